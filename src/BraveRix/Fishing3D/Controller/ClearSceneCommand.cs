@@ -1,0 +1,31 @@
+using PureMVC.Patterns.Command;
+using PureMVC.Interfaces;
+using BraveRix.Fishing3D.View;
+using LuaFramework;
+using FishNetMsgProtocol;
+
+namespace BraveRix.Fishing3D.Controller
+{
+    public class ClearSceneCommand : SimpleCommand
+    {
+        public override void Execute(INotification notification)
+        {
+            var body = (SRspGameStep)notification.Body;
+
+            var clearSceneMediator = (ClearSceneMediator)Facade.RetrieveMediator("Fishing3D.ClearSceneMediator");
+            var sceneFishMediator = (SceneFishMediator)Facade.RetrieveMediator("SceneFishMediator");
+
+
+            // waveside 0 means the wave runs upward; any other value runs it the other way.
+            bool up = body.waveside == 0 ? true : false;
+            // The current fish are handed to the wave, so this must run before the scene's fish
+            // are removed.
+            var allFish = sceneFishMediator.View.GetAllFish();
+            clearSceneMediator.View.ShowWave(up, allFish);
+
+            AudioManager mgr = LuaHelper.GetAudioManager("Fishing3D");
+            mgr.PlaySound("Audio", "019");
+        }
+
+    }
+}

@@ -1,0 +1,951 @@
+using System;
+using HedgehogTeam.EasyTouch;
+using LuaInterface;
+
+public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
+{
+	/// <summary>
+	/// Lua calls this as a native callback, so the attribute has to stay and the method has to stay
+	/// static. It is the setter behind `EasyTouch.On_Cancel2Fingers` on the script side and only
+	/// adds or removes handlers; it never replaces the whole list.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_Cancel2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			// Stack slot 2 holds the right-hand side of the assignment from Lua. Only the wrapper
+			// object that `+=` or `-=` produces is userdata, so a bare function or nil assigned
+			// with `=` takes the error branch.
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				// Userdata that is not an EventObject makes this cast throw, which the catch also
+				// reports to the script.
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				// The value from luaL_throw is returned as is so the Lua error unwinds from here.
+				// No subscription change happens on this path.
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_Cancel2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			// An op that is neither Add nor Sub changes nothing and still returns success.
+			if (eventObject.op == EventOp.Add)
+			{
+				// The cast throws InvalidCastException when the script built the delegate for a
+				// different handler type; the catch below turns that into a Lua error instead of
+				// letting it cross into native code.
+				EasyTouch.Cancel2FingersHandler p_On_Cancel2Fingers = (EasyTouch.Cancel2FingersHandler)eventObject.func;
+				// Adding the same delegate twice subscribes it twice, so it then runs twice per
+				// event.
+				EasyTouch.On_Cancel2Fingers += p_On_Cancel2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.Cancel2FingersHandler p_On_Cancel2Fingers2 = (EasyTouch.Cancel2FingersHandler)eventObject.func;
+				// Removing a delegate that was never added leaves the event as it was. Removal
+				// only matches when the script passes an equal delegate to the one it added
+				// earlier.
+				EasyTouch.On_Cancel2Fingers -= p_On_Cancel2Fingers2;
+			}
+			// Zero tells Lua that no return values were pushed.
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			// Every managed exception is handed to ToLua here so it becomes a script error. An
+			// exception must not escape a native callback.
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules as the Cancel2Fingers setter, for `On_TouchStart`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_TouchStart(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_TouchStart' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				// A delegate type mismatch throws here and is reported as a script error.
+				EasyTouch.TouchStartHandler p_On_TouchStart = (EasyTouch.TouchStartHandler)eventObject.func;
+				// Adding the same delegate twice makes it fire twice per event. Each `+=` needs a
+				// matching `-=`.
+				EasyTouch.On_TouchStart += p_On_TouchStart;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.TouchStartHandler p_On_TouchStart2 = (EasyTouch.TouchStartHandler)eventObject.func;
+				EasyTouch.On_TouchStart -= p_On_TouchStart2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_TouchDown`. Slot 2 must be the `+=`/`-=` wrapper.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_TouchDown(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_TouchDown' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.TouchDownHandler p_On_TouchDown = (EasyTouch.TouchDownHandler)eventObject.func;
+				// Each `+=` from the script needs a matching `-=`, or the handler stays
+				// subscribed.
+				EasyTouch.On_TouchDown += p_On_TouchDown;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.TouchDownHandler p_On_TouchDown2 = (EasyTouch.TouchDownHandler)eventObject.func;
+				EasyTouch.On_TouchDown -= p_On_TouchDown2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_TouchUp`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_TouchUp(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_TouchUp' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.TouchUpHandler p_On_TouchUp = (EasyTouch.TouchUpHandler)eventObject.func;
+				EasyTouch.On_TouchUp += p_On_TouchUp;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.TouchUpHandler p_On_TouchUp2 = (EasyTouch.TouchUpHandler)eventObject.func;
+				EasyTouch.On_TouchUp -= p_On_TouchUp2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_SimpleTap`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_SimpleTap(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_SimpleTap' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.SimpleTapHandler p_On_SimpleTap = (EasyTouch.SimpleTapHandler)eventObject.func;
+				// Repeated adds stack up. One `-=` removes only one of them.
+				EasyTouch.On_SimpleTap += p_On_SimpleTap;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.SimpleTapHandler p_On_SimpleTap2 = (EasyTouch.SimpleTapHandler)eventObject.func;
+				EasyTouch.On_SimpleTap -= p_On_SimpleTap2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_DoubleTap`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_DoubleTap(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_DoubleTap' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.DoubleTapHandler p_On_DoubleTap = (EasyTouch.DoubleTapHandler)eventObject.func;
+				EasyTouch.On_DoubleTap += p_On_DoubleTap;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.DoubleTapHandler p_On_DoubleTap2 = (EasyTouch.DoubleTapHandler)eventObject.func;
+				EasyTouch.On_DoubleTap -= p_On_DoubleTap2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_LongTapStart`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_LongTapStart(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_LongTapStart' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.LongTapStartHandler p_On_LongTapStart = (EasyTouch.LongTapStartHandler)eventObject.func;
+				EasyTouch.On_LongTapStart += p_On_LongTapStart;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.LongTapStartHandler p_On_LongTapStart2 = (EasyTouch.LongTapStartHandler)eventObject.func;
+				EasyTouch.On_LongTapStart -= p_On_LongTapStart2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_LongTap`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_LongTap(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_LongTap' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.LongTapHandler p_On_LongTap = (EasyTouch.LongTapHandler)eventObject.func;
+				EasyTouch.On_LongTap += p_On_LongTap;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.LongTapHandler p_On_LongTap2 = (EasyTouch.LongTapHandler)eventObject.func;
+				EasyTouch.On_LongTap -= p_On_LongTap2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_LongTapEnd`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_LongTapEnd(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_LongTapEnd' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.LongTapEndHandler p_On_LongTapEnd = (EasyTouch.LongTapEndHandler)eventObject.func;
+				EasyTouch.On_LongTapEnd += p_On_LongTapEnd;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.LongTapEndHandler p_On_LongTapEnd2 = (EasyTouch.LongTapEndHandler)eventObject.func;
+				EasyTouch.On_LongTapEnd -= p_On_LongTapEnd2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_DragStart`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_DragStart(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_DragStart' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.DragStartHandler p_On_DragStart = (EasyTouch.DragStartHandler)eventObject.func;
+				// Handlers stay subscribed until the script removes them with `-=`.
+				EasyTouch.On_DragStart += p_On_DragStart;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.DragStartHandler p_On_DragStart2 = (EasyTouch.DragStartHandler)eventObject.func;
+				EasyTouch.On_DragStart -= p_On_DragStart2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_Drag`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_Drag(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_Drag' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.DragHandler p_On_Drag = (EasyTouch.DragHandler)eventObject.func;
+				EasyTouch.On_Drag += p_On_Drag;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.DragHandler p_On_Drag2 = (EasyTouch.DragHandler)eventObject.func;
+				// If this delegate was never added, the removal changes nothing and raises no
+				// error.
+				EasyTouch.On_Drag -= p_On_Drag2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_DragEnd`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_DragEnd(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_DragEnd' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.DragEndHandler p_On_DragEnd = (EasyTouch.DragEndHandler)eventObject.func;
+				EasyTouch.On_DragEnd += p_On_DragEnd;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.DragEndHandler p_On_DragEnd2 = (EasyTouch.DragEndHandler)eventObject.func;
+				EasyTouch.On_DragEnd -= p_On_DragEnd2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_SwipeStart`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_SwipeStart(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_SwipeStart' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.SwipeStartHandler p_On_SwipeStart = (EasyTouch.SwipeStartHandler)eventObject.func;
+				EasyTouch.On_SwipeStart += p_On_SwipeStart;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.SwipeStartHandler p_On_SwipeStart2 = (EasyTouch.SwipeStartHandler)eventObject.func;
+				EasyTouch.On_SwipeStart -= p_On_SwipeStart2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_Swipe`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_Swipe(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_Swipe' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.SwipeHandler p_On_Swipe = (EasyTouch.SwipeHandler)eventObject.func;
+				EasyTouch.On_Swipe += p_On_Swipe;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.SwipeHandler p_On_Swipe2 = (EasyTouch.SwipeHandler)eventObject.func;
+				EasyTouch.On_Swipe -= p_On_Swipe2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_SwipeEnd`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_SwipeEnd(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_SwipeEnd' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.SwipeEndHandler p_On_SwipeEnd = (EasyTouch.SwipeEndHandler)eventObject.func;
+				EasyTouch.On_SwipeEnd += p_On_SwipeEnd;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.SwipeEndHandler p_On_SwipeEnd2 = (EasyTouch.SwipeEndHandler)eventObject.func;
+				EasyTouch.On_SwipeEnd -= p_On_SwipeEnd2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_TouchStart2Fingers`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_TouchStart2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_TouchStart2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.TouchStart2FingersHandler p_On_TouchStart2Fingers = (EasyTouch.TouchStart2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchStart2Fingers += p_On_TouchStart2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.TouchStart2FingersHandler p_On_TouchStart2Fingers2 = (EasyTouch.TouchStart2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchStart2Fingers -= p_On_TouchStart2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_TouchDown2Fingers`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_TouchDown2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_TouchDown2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.TouchDown2FingersHandler p_On_TouchDown2Fingers = (EasyTouch.TouchDown2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchDown2Fingers += p_On_TouchDown2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.TouchDown2FingersHandler p_On_TouchDown2Fingers2 = (EasyTouch.TouchDown2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchDown2Fingers -= p_On_TouchDown2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_TouchUp2Fingers`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_TouchUp2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_TouchUp2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.TouchUp2FingersHandler p_On_TouchUp2Fingers = (EasyTouch.TouchUp2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchUp2Fingers += p_On_TouchUp2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.TouchUp2FingersHandler p_On_TouchUp2Fingers2 = (EasyTouch.TouchUp2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchUp2Fingers -= p_On_TouchUp2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_SimpleTap2Fingers`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_SimpleTap2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_SimpleTap2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.SimpleTap2FingersHandler p_On_SimpleTap2Fingers = (EasyTouch.SimpleTap2FingersHandler)eventObject.func;
+				EasyTouch.On_SimpleTap2Fingers += p_On_SimpleTap2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.SimpleTap2FingersHandler p_On_SimpleTap2Fingers2 = (EasyTouch.SimpleTap2FingersHandler)eventObject.func;
+				EasyTouch.On_SimpleTap2Fingers -= p_On_SimpleTap2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_DoubleTap2Fingers`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_DoubleTap2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_DoubleTap2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.DoubleTap2FingersHandler p_On_DoubleTap2Fingers = (EasyTouch.DoubleTap2FingersHandler)eventObject.func;
+				EasyTouch.On_DoubleTap2Fingers += p_On_DoubleTap2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.DoubleTap2FingersHandler p_On_DoubleTap2Fingers2 = (EasyTouch.DoubleTap2FingersHandler)eventObject.func;
+				EasyTouch.On_DoubleTap2Fingers -= p_On_DoubleTap2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_LongTapStart2Fingers`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_LongTapStart2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_LongTapStart2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.LongTapStart2FingersHandler p_On_LongTapStart2Fingers = (EasyTouch.LongTapStart2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTapStart2Fingers += p_On_LongTapStart2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.LongTapStart2FingersHandler p_On_LongTapStart2Fingers2 = (EasyTouch.LongTapStart2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTapStart2Fingers -= p_On_LongTapStart2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_LongTap2Fingers`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_LongTap2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_LongTap2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.LongTap2FingersHandler p_On_LongTap2Fingers = (EasyTouch.LongTap2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTap2Fingers += p_On_LongTap2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.LongTap2FingersHandler p_On_LongTap2Fingers2 = (EasyTouch.LongTap2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTap2Fingers -= p_On_LongTap2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_LongTapEnd2Fingers`.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_LongTapEnd2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_LongTapEnd2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.LongTapEnd2FingersHandler p_On_LongTapEnd2Fingers = (EasyTouch.LongTapEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTapEnd2Fingers += p_On_LongTapEnd2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.LongTapEnd2FingersHandler p_On_LongTapEnd2Fingers2 = (EasyTouch.LongTapEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTapEnd2Fingers -= p_On_LongTapEnd2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Same add/remove rules, for `On_Twist`. Any new event setter added here needs the same
+	/// userdata check, cast inside the try, and a zero return on success.
+	/// </summary>
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_Twist(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_Twist' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.TwistHandler p_On_Twist = (EasyTouch.TwistHandler)eventObject.func;
+				EasyTouch.On_Twist += p_On_Twist;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				// The cast runs before removal, so a wrong delegate type is reported as an error
+				// rather than silently ignored.
+				EasyTouch.TwistHandler p_On_Twist2 = (EasyTouch.TwistHandler)eventObject.func;
+				EasyTouch.On_Twist -= p_On_Twist2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+}

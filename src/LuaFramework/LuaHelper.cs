@@ -1,0 +1,72 @@
+using UnityEngine;
+using LuaInterface;
+
+namespace LuaFramework
+{
+    /// <summary>
+    /// Gives scripts static access to managers. Managers must be set before any getter is called,
+    /// or the getter throws.
+    /// </summary>
+    public static class LuaHelper
+    {
+        private static Managers managers;
+
+        [NoToLua]
+        public static Managers Managers
+        {
+            set
+            {
+                managers = value;
+            }
+        }
+
+        public static LuaManager GetLuaManager()
+        {
+            return managers.GetLuaManager();
+        }
+
+        public static HeadManager GetHeadManager()
+        {
+            return managers.GetHeadManager();
+        }
+
+        public static NetworkManager GetNetworkManager()
+        {
+            return managers.GetNetworkManager();
+        }
+
+        /// <summary>
+        /// Resource and audio managers are kept per game name, so each game has its own instance.
+        /// </summary>
+        public static ResourceManager GetResourceManager(string gameName)
+        {
+            return managers.GetResourceManager(gameName); 
+        }
+
+        public static ResourceManager AddResourceManager(string gameName)
+        {
+            return managers.AddResourceManager(gameName);  
+        }
+
+        public static bool RemoveResourceManager(string gameName)
+        {
+            return managers.RemoveResourceManager(gameName);
+        }
+
+        public static AudioManager GetAudioManager(string gameName)
+        {
+            return managers.GetAudioManager(gameName);
+        }
+
+        public static AudioManager AddAudioManager(string gameName)
+        {
+            return managers.AddAudioManager(gameName);
+        }
+
+        public static bool RemoveAudioManager(string gameName)
+        {
+            return managers.RemoveAudioManager(gameName);
+        }
+
+    }
+}

@@ -1,0 +1,806 @@
+using System;
+
+public class LuaFramework_ResourceManagerWrap
+{
+	/// <summary>
+	/// Binds the Lua names to the static wrappers below. A name that is not registered here cannot
+	/// be reached from Lua, even if the C# method exists.
+	/// </summary>
+	public static void Register(LuaInterface.LuaState L)
+	{
+		// ABManager is registered as the base class, so Lua lookups that miss on ResourceManager
+		// fall through to the inherited members.
+		L.BeginClass(typeof(LuaFramework.ResourceManager), typeof(LuaFramework.ABManager));
+		L.RegFunction("CheckFirstPackage", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.CheckFirstPackage));
+		L.RegFunction("Validation", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.Validation));
+		L.RegFunction("InitializeBatchLoadSetUp", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.InitializeBatchLoadSetUp));
+		L.RegFunction("ResetBatchLoadSetUp", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.ResetBatchLoadSetUp));
+		L.RegFunction("LoadAsset", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.LoadAsset));
+		L.RegFunction("LoadAllAssets", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.LoadAllAssets));
+		L.RegFunction("LoadScene", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.LoadScene));
+		L.RegFunction("UnloadAssetBundle", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.UnloadAssetBundle));
+		L.RegFunction("CheckResourceLocalCache", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.CheckResourceLocalCache));
+		L.RegFunction("IsResourceLoading", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.IsResourceLoading));
+		L.RegFunction("LoadTextureResource", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.LoadTextureResource));
+		L.RegFunction("LoadAudioClipResource", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.LoadAudioClipResource));
+		L.RegFunction("GetLoadingResourceCount", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.GetLoadingResourceCount));
+		L.RegFunction("GetResourceObject", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.GetResourceObject));
+		L.RegFunction("UnloadResource", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.UnloadResource));
+		// Lua's == on two userdata calls this metamethod. It compares with UnityEngine.Object's
+		// overloaded operator, so a destroyed object compares equal to null even while its wrapper
+		// still exists.
+		L.RegFunction("__eq", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.op_Equality));
+		// ToLua's generic ToString bridge serves __tostring, so printing a manager from Lua calls
+		// the C# ToString.
+		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
+		L.EndClass();
+	}
+
+	/// <summary>
+	/// The attribute marks this method as a native callback, which ahead-of-time compiled Unity
+	/// builds need in order to call static methods from native Lua code. Every exported function in
+	/// this class keeps it.
+	/// </summary>
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int CheckFirstPackage(IntPtr L)
+	{
+		int result;
+		try
+		{
+			LuaInterface.ToLua.CheckArgsCount(L, 1);
+			// CheckFirstPackage is static on ResourceManager, so slot 1 is the package id, not a
+			// manager instance. That is why only one argument is expected.
+			string iD = LuaInterface.ToLua.CheckString(L, 1);
+			bool b = LuaFramework.ResourceManager.CheckFirstPackage(iD);
+			// The return value is the number of values pushed for Lua: 1 here for the boolean.
+			// Wrappers that push nothing return 0.
+			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			// Any managed exception is turned into a Lua error here, so no exception crosses the
+			// native boundary. The return value comes from that call.
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int Validation(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			if (num == 3)
+			{
+				// Slot 1 is the instance that was called with Lua's colon syntax. CheckObject
+				// raises an error if the value is nil or not a ResourceManager.
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetBundleName = LuaInterface.ToLua.CheckString(L, 2);
+				string crc = LuaInterface.ToLua.CheckString(L, 3);
+				// 1048576 is 1024 * 1024. This value and the trailing 8 are the defaults passed
+				// for the parameters a shorter call leaves out. The six-argument form names them
+				// unzipSize and unzipInterval, so every shorter form must keep passing the same
+				// pair or calls will behave differently depending on argument count.
+				resourceManager.Validation(assetBundleName, crc, 1048576L, 8);
+				result = 0;
+				return result;
+			}
+			// Four arguments are ambiguous between a retry count and a file size. The first
+			// matching type check wins, and an argument that satisfies both checks is treated as a
+			// retry count.
+			if (num == 4 && LuaInterface.TypeChecker.CheckTypes<int>(L, 4))
+			{
+				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetBundleName2 = LuaInterface.ToLua.CheckString(L, 2);
+				string crc2 = LuaInterface.ToLua.CheckString(L, 3);
+				// lua_tonumber is not a strict check, but CheckTypes<int> has already accepted
+				// this slot. The double is truncated toward zero when cast to int.
+				int retryTimes = (int)LuaInterface.LuaDLL.lua_tonumber(L, 4);
+				resourceManager2.Validation(assetBundleName2, crc2, retryTimes, 1048576L, 8);
+				result = 0;
+				return result;
+			}
+			// A four-argument call reaches this branch only when slot 4 failed the int check
+			// above, so a plain Lua number is read as a retry count, never as a file size. Keep
+			// the int test before this one, or four-argument calls will start passing sizes
+			// instead of retry counts.
+			if (num == 4 && LuaInterface.TypeChecker.CheckTypes<long>(L, 4))
+			{
+				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetBundleName3 = LuaInterface.ToLua.CheckString(L, 2);
+				string crc3 = LuaInterface.ToLua.CheckString(L, 3);
+				// tolua_toint64 reads the value as a 64-bit integer, so sizes above the int range
+				// are kept intact.
+				long fileSize = LuaInterface.LuaDLL.tolua_toint64(L, 4);
+				resourceManager3.Validation(assetBundleName3, crc3, fileSize, 8);
+				result = 0;
+				return result;
+			}
+			// In the five-argument forms the order of slots 4 and 5 picks the overload. Int then
+			// long means retry count then size, long then int means size then retry count. If both
+			// checks could match, this int-first branch wins.
+			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<int, long>(L, 4))
+			{
+				LuaFramework.ResourceManager resourceManager4 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetBundleName4 = LuaInterface.ToLua.CheckString(L, 2);
+				string crc4 = LuaInterface.ToLua.CheckString(L, 3);
+				int retryTimes2 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 4);
+				long fileSize2 = LuaInterface.LuaDLL.tolua_toint64(L, 5);
+				resourceManager4.Validation(assetBundleName4, crc4, retryTimes2, fileSize2, 8);
+				result = 0;
+				return result;
+			}
+			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<long, int>(L, 4))
+			{
+				LuaFramework.ResourceManager resourceManager5 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetBundleName5 = LuaInterface.ToLua.CheckString(L, 2);
+				string crc5 = LuaInterface.ToLua.CheckString(L, 3);
+				long fileSize3 = LuaInterface.LuaDLL.tolua_toint64(L, 4);
+				int retryTimes3 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 5);
+				// This call passes no trailing 8, unlike the other short forms, so the managed
+				// overload picked here supplies its own default for the last parameter.
+				resourceManager5.Validation(assetBundleName5, crc5, fileSize3, retryTimes3);
+				result = 0;
+				return result;
+			}
+			// With all six arguments there is no ambiguity left to resolve. The luaL_check*
+			// readers raise a Lua error on a wrong type instead of silently converting it.
+			if (num == 6)
+			{
+				LuaFramework.ResourceManager resourceManager6 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetBundleName6 = LuaInterface.ToLua.CheckString(L, 2);
+				string crc6 = LuaInterface.ToLua.CheckString(L, 3);
+				// A fractional Lua number is truncated here, so 2.9 becomes 2 retries.
+				int retryTimes4 = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 4);
+				long unzipSize = LuaInterface.LuaDLL.tolua_checkint64(L, 5);
+				int unzipInterval = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+				resourceManager6.Validation(assetBundleName6, crc6, retryTimes4, unzipSize, unzipInterval);
+				result = 0;
+				return result;
+			}
+			// Reached when the argument count or types match no overload. Lua gets an error naming
+			// the method instead of a silent no-op.
+			result = LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.Validation");
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int InitializeBatchLoadSetUp(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			// Arity alone selects the overload. Every slot that is present is read with a strict
+			// check, so a nil passed for an optional callback raises an error rather than counting
+			// as absent.
+			if (num == 3)
+			{
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable table = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction onLoadFinish = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				// The defaults 0.7 and 0.3 fill progressStep and callbackStep when Lua omits them,
+				// and they add up to 1.0. Each extra Lua argument replaces exactly one trailing
+				// default, from left to right. Missing callbacks and the reset table are passed as
+				// null, so the manager must accept null for every optional slot.
+				resourceManager.InitializeBatchLoadSetUp(table, onLoadFinish, null, null, 0.7f, 0.3f, null);
+				result = 0;
+				return result;
+			}
+			if (num == 4)
+			{
+				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable table2 = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction onLoadFinish2 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onUpdateProgress = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager2.InitializeBatchLoadSetUp(table2, onLoadFinish2, onUpdateProgress, null, 0.7f, 0.3f, null);
+				result = 0;
+				return result;
+			}
+			if (num == 5)
+			{
+				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable table3 = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction onLoadFinish3 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onUpdateProgress2 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaFunction onLoadFail = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				resourceManager3.InitializeBatchLoadSetUp(table3, onLoadFinish3, onUpdateProgress2, onLoadFail, 0.7f, 0.3f, null);
+				result = 0;
+				return result;
+			}
+			if (num == 6)
+			{
+				LuaFramework.ResourceManager resourceManager4 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable table4 = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction onLoadFinish4 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onUpdateProgress3 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaFunction onLoadFail2 = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				float progressStep = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+				// Only progressStep comes from Lua here. callbackStep keeps its 0.3 default even
+				// if the caller's progressStep makes the pair no longer add up to 1.0.
+				resourceManager4.InitializeBatchLoadSetUp(table4, onLoadFinish4, onUpdateProgress3, onLoadFail2, progressStep, 0.3f, null);
+				result = 0;
+				return result;
+			}
+			if (num == 7)
+			{
+				LuaFramework.ResourceManager resourceManager5 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable table5 = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction onLoadFinish5 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onUpdateProgress4 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaFunction onLoadFail3 = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				float progressStep2 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+				float callbackStep = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 7);
+				resourceManager5.InitializeBatchLoadSetUp(table5, onLoadFinish5, onUpdateProgress4, onLoadFail3, progressStep2, callbackStep, null);
+				result = 0;
+				return result;
+			}
+			if (num == 8)
+			{
+				LuaFramework.ResourceManager resourceManager6 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable table6 = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction onLoadFinish6 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onUpdateProgress5 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaFunction onLoadFail4 = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				float progressStep3 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+				float callbackStep2 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 7);
+				// resetProgress must be a table. Passing nil to this eight-argument form raises an
+				// error instead of falling back to the seven-argument behaviour.
+				LuaInterface.LuaTable resetProgress = LuaInterface.ToLua.CheckLuaTable(L, 8);
+				resourceManager6.InitializeBatchLoadSetUp(table6, onLoadFinish6, onUpdateProgress5, onLoadFail4, progressStep3, callbackStep2, resetProgress);
+				result = 0;
+				return result;
+			}
+			result = LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.InitializeBatchLoadSetUp");
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int ResetBatchLoadSetUp(IntPtr L)
+	{
+		int result;
+		try
+		{
+			// ResetBatchLoadSetUp takes only the instance, so any extra Lua argument is an error
+			// rather than being ignored.
+			LuaInterface.ToLua.CheckArgsCount(L, 1);
+			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+			resourceManager.ResetBatchLoadSetUp();
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int LoadAsset(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			if (num == 3)
+			{
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction onLoad = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				resourceManager.LoadAsset(unzipFullName, onLoad, null);
+				result = 0;
+				return result;
+			}
+			// Four-argument LoadAsset has three shapes. They are told apart only by the types in
+			// slots 3 and 4: function and table, string and function, or boolean and function.
+			// Each branch reads with To* instead of Check* because CheckTypes has already
+			// confirmed the types. A new four-argument shape must not overlap with these checks,
+			// or the earlier branch will take it.
+			if (num == 4 && LuaInterface.TypeChecker.CheckTypes<LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName2 = LuaInterface.ToLua.CheckString(L, 2);
+				// ToLuaFunction is used without a check because the branch condition already
+				// proved slot 3 is a function.
+				LuaInterface.LuaFunction onLoad2 = LuaInterface.ToLua.ToLuaFunction(L, 3);
+				LuaInterface.LuaTable profile = LuaInterface.ToLua.ToLuaTable(L, 4);
+				resourceManager2.LoadAsset(unzipFullName2, onLoad2, profile);
+				result = 0;
+				return result;
+			}
+			if (num == 4 && LuaInterface.TypeChecker.CheckTypes<string, LuaInterface.LuaFunction>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName3 = LuaInterface.ToLua.CheckString(L, 2);
+				// ToString is used without a check here. The CheckTypes<string, ...> guard has
+				// already accepted slot 3.
+				string assetBundleName = LuaInterface.ToLua.ToString(L, 3);
+				LuaInterface.LuaFunction onLoad3 = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				resourceManager3.LoadAsset(unzipFullName3, assetBundleName, onLoad3, null);
+				result = 0;
+				return result;
+			}
+			if (num == 4 && LuaInterface.TypeChecker.CheckTypes<bool, LuaInterface.LuaFunction>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager4 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName4 = LuaInterface.ToLua.CheckString(L, 2);
+				// lua_toboolean follows Lua truthiness, but the guard has already required a real
+				// boolean, so only true and false get this far.
+				bool recordLoad = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				LuaInterface.LuaFunction onLoad4 = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				resourceManager4.LoadAsset(unzipFullName4, recordLoad, onLoad4, null);
+				result = 0;
+				return result;
+			}
+			// The five-argument shapes are checked in this order: string, function, table; then
+			// boolean, function, table; then string, boolean, function. They differ in slot 3 or
+			// slot 5, so at most one can match.
+			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<string, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager5 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName5 = LuaInterface.ToLua.CheckString(L, 2);
+				string assetBundleName2 = LuaInterface.ToLua.ToString(L, 3);
+				LuaInterface.LuaFunction onLoad5 = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				LuaInterface.LuaTable profile2 = LuaInterface.ToLua.ToLuaTable(L, 5);
+				resourceManager5.LoadAsset(unzipFullName5, assetBundleName2, onLoad5, profile2);
+				result = 0;
+				return result;
+			}
+			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager6 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName6 = LuaInterface.ToLua.CheckString(L, 2);
+				bool recordLoad2 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				LuaInterface.LuaFunction onLoad6 = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				LuaInterface.LuaTable profile3 = LuaInterface.ToLua.ToLuaTable(L, 5);
+				resourceManager6.LoadAsset(unzipFullName6, recordLoad2, onLoad6, profile3);
+				result = 0;
+				return result;
+			}
+			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<string, bool, LuaInterface.LuaFunction>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager7 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName7 = LuaInterface.ToLua.CheckString(L, 2);
+				string assetBundleName3 = LuaInterface.ToLua.ToString(L, 3);
+				bool recordLoad3 = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				LuaInterface.LuaFunction onLoad7 = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				resourceManager7.LoadAsset(unzipFullName7, assetBundleName3, recordLoad3, onLoad7, null);
+				result = 0;
+				return result;
+			}
+			// The six-argument form is the only LoadAsset shape that uses the strict Check*
+			// readers. A wrong type here becomes a Lua error instead of falling through to the
+			// "invalid arguments" message.
+			if (num == 6)
+			{
+				LuaFramework.ResourceManager resourceManager8 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName8 = LuaInterface.ToLua.CheckString(L, 2);
+				string assetBundleName4 = LuaInterface.ToLua.CheckString(L, 3);
+				bool recordLoad4 = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
+				LuaInterface.LuaFunction onLoad8 = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				LuaInterface.LuaTable profile4 = LuaInterface.ToLua.CheckLuaTable(L, 6);
+				resourceManager8.LoadAsset(unzipFullName8, assetBundleName4, recordLoad4, onLoad8, profile4);
+				result = 0;
+				return result;
+			}
+			result = LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.LoadAsset");
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int LoadAllAssets(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			// The four-argument form is read strictly. CheckMonoType raises a Lua error unless
+			// slot 3 holds a System.Type.
+			if (num == 4)
+			{
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetBundleName = LuaInterface.ToLua.CheckString(L, 2);
+				Type type = LuaInterface.ToLua.CheckMonoType(L, 3);
+				LuaInterface.LuaFunction onLoad = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager.LoadAllAssets(assetBundleName, type, onLoad, null);
+				result = 0;
+				return result;
+			}
+			// Both five-argument shapes start at slot 3. Type, function, table means an optional
+			// profile. Boolean, Type, function means a recordLoad flag before the type.
+			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<Type, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetBundleName2 = LuaInterface.ToLua.CheckString(L, 2);
+				Type type2 = (Type)LuaInterface.ToLua.ToObject(L, 3);
+				LuaInterface.LuaFunction onLoad2 = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				LuaInterface.LuaTable profile = LuaInterface.ToLua.ToLuaTable(L, 5);
+				resourceManager2.LoadAllAssets(assetBundleName2, type2, onLoad2, profile);
+				result = 0;
+				return result;
+			}
+			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<bool, Type, LuaInterface.LuaFunction>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetBundleName3 = LuaInterface.ToLua.CheckString(L, 2);
+				bool recordLoad = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				// The unchecked cast to Type relies on CheckTypes having accepted slot 4 as a
+				// Type.
+				Type type3 = (Type)LuaInterface.ToLua.ToObject(L, 4);
+				LuaInterface.LuaFunction onLoad3 = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				resourceManager3.LoadAllAssets(assetBundleName3, recordLoad, type3, onLoad3, null);
+				result = 0;
+				return result;
+			}
+			if (num == 6)
+			{
+				LuaFramework.ResourceManager resourceManager4 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetBundleName4 = LuaInterface.ToLua.CheckString(L, 2);
+				bool recordLoad2 = LuaInterface.LuaDLL.luaL_checkboolean(L, 3);
+				Type type4 = LuaInterface.ToLua.CheckMonoType(L, 4);
+				LuaInterface.LuaFunction onLoad4 = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				LuaInterface.LuaTable profile2 = LuaInterface.ToLua.CheckLuaTable(L, 6);
+				resourceManager4.LoadAllAssets(assetBundleName4, recordLoad2, type4, onLoad4, profile2);
+				result = 0;
+				return result;
+			}
+			result = LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.LoadAllAssets");
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int LoadScene(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			if (num == 4)
+			{
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string sceneName = LuaInterface.ToLua.CheckString(L, 2);
+				// The four-argument LoadScene form requires a real boolean. luaL_checkboolean
+				// rejects nil and numbers instead of applying Lua truthiness.
+				bool isAdditive = LuaInterface.LuaDLL.luaL_checkboolean(L, 3);
+				LuaInterface.LuaFunction onLoad = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager.LoadScene(sceneName, isAdditive, onLoad, null);
+				result = 0;
+				return result;
+			}
+			// Slot 3 decides the five-argument LoadScene shape. A boolean means scene name plus
+			// additive flag. A string means a full name plus a bundle name. Two booleans add the
+			// activeOnLoad flag.
+			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string sceneName2 = LuaInterface.ToLua.CheckString(L, 2);
+				bool isAdditive2 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				LuaInterface.LuaFunction onLoad2 = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				LuaInterface.LuaTable profile = LuaInterface.ToLua.ToLuaTable(L, 5);
+				resourceManager2.LoadScene(sceneName2, isAdditive2, onLoad2, profile);
+				result = 0;
+				return result;
+			}
+			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<string, bool, LuaInterface.LuaFunction>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+				string assetBundleName = LuaInterface.ToLua.ToString(L, 3);
+				bool isAdditive3 = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				LuaInterface.LuaFunction onLoad3 = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				resourceManager3.LoadScene(unzipFullName, assetBundleName, isAdditive3, onLoad3, null);
+				result = 0;
+				return result;
+			}
+			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<bool, bool, LuaInterface.LuaFunction>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager4 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string sceneName3 = LuaInterface.ToLua.CheckString(L, 2);
+				// The first flag is isAdditive and the second is activeOnLoad. Swapping them in
+				// Lua swaps their meaning with no error, because both slots are booleans.
+				bool isAdditive4 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				bool activeOnLoad = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				LuaInterface.LuaFunction onLoad4 = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				resourceManager4.LoadScene(sceneName3, isAdditive4, activeOnLoad, onLoad4, null);
+				result = 0;
+				return result;
+			}
+			// The six-argument shapes again differ only in slot 3, string versus boolean. Slots 4
+			// to 6 are the same types in both.
+			if (num == 6 && LuaInterface.TypeChecker.CheckTypes<string, bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager5 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName2 = LuaInterface.ToLua.CheckString(L, 2);
+				string assetBundleName2 = LuaInterface.ToLua.ToString(L, 3);
+				bool isAdditive5 = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				LuaInterface.LuaFunction onLoad5 = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				LuaInterface.LuaTable profile2 = LuaInterface.ToLua.ToLuaTable(L, 6);
+				resourceManager5.LoadScene(unzipFullName2, assetBundleName2, isAdditive5, onLoad5, profile2);
+				result = 0;
+				return result;
+			}
+			if (num == 6 && LuaInterface.TypeChecker.CheckTypes<bool, bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			{
+				LuaFramework.ResourceManager resourceManager6 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName3 = LuaInterface.ToLua.CheckString(L, 2);
+				bool isAdditive6 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				bool activeOnLoad2 = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				LuaInterface.LuaFunction onLoad6 = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				LuaInterface.LuaTable profile3 = LuaInterface.ToLua.ToLuaTable(L, 6);
+				resourceManager6.LoadScene(unzipFullName3, isAdditive6, activeOnLoad2, onLoad6, profile3);
+				result = 0;
+				return result;
+			}
+			result = LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.LoadScene");
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int UnloadAssetBundle(IntPtr L)
+	{
+		int result;
+		try
+		{
+			// Exactly the instance and one name are required. Any other argument count raises an
+			// error before the unload is attempted.
+			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+			string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+			resourceManager.UnloadAssetBundle(unzipFullName);
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int CheckResourceLocalCache(IntPtr L)
+	{
+		int result;
+		try
+		{
+			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+			string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+			// The result is pushed as a Lua boolean, and one return value is reported.
+			bool b = resourceManager.CheckResourceLocalCache(unzipFullName);
+			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int IsResourceLoading(IntPtr L)
+	{
+		int result;
+		try
+		{
+			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+			string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+			// Only the manager's answer for this single name is returned. The count of all pending
+			// loads comes from GetLoadingResourceCount.
+			bool b = resourceManager.IsResourceLoading(unzipFullName);
+			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int LoadTextureResource(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			if (num == 3)
+			{
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction onFinished = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				resourceManager.LoadTextureResource(unzipFullName, onFinished, null, null);
+				result = 0;
+				return result;
+			}
+			if (num == 4)
+			{
+				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName2 = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction onFinished2 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onProgress = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager2.LoadTextureResource(unzipFullName2, onFinished2, onProgress, null);
+				result = 0;
+				return result;
+			}
+			if (num == 5)
+			{
+				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName3 = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction onFinished3 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onProgress2 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaTable profile = LuaInterface.ToLua.CheckLuaTable(L, 5);
+				resourceManager3.LoadTextureResource(unzipFullName3, onFinished3, onProgress2, profile);
+				result = 0;
+				return result;
+			}
+			result = LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.LoadTextureResource");
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int LoadAudioClipResource(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			if (num == 3)
+			{
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction onFinished = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				resourceManager.LoadAudioClipResource(unzipFullName, onFinished, null, null);
+				result = 0;
+				return result;
+			}
+			if (num == 4)
+			{
+				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName2 = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction onFinished2 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onProgress = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager2.LoadAudioClipResource(unzipFullName2, onFinished2, onProgress, null);
+				result = 0;
+				return result;
+			}
+			if (num == 5)
+			{
+				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName3 = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction onFinished3 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onProgress2 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaTable profile = LuaInterface.ToLua.CheckLuaTable(L, 5);
+				resourceManager3.LoadAudioClipResource(unzipFullName3, onFinished3, onProgress2, profile);
+				result = 0;
+				return result;
+			}
+			result = LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.LoadAudioClipResource");
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int GetLoadingResourceCount(IntPtr L)
+	{
+		int result;
+		try
+		{
+			LuaInterface.ToLua.CheckArgsCount(L, 1);
+			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+			int i = resourceManager.GetLoadingResourceCount();
+			// The count goes to Lua as an integer.
+			LuaInterface.LuaDLL.lua_pushinteger(L, i);
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int GetResourceObject(IntPtr L)
+	{
+		int result;
+		try
+		{
+			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+			string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+			// The object is pushed as it is, so Lua receives whatever the manager returns for this
+			// name, including a null result.
+			UnityEngine.Object resourceObject = resourceManager.GetResourceObject(unzipFullName);
+			LuaInterface.ToLua.Push(L, resourceObject);
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int UnloadResource(IntPtr L)
+	{
+		int result;
+		try
+		{
+			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+			string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+			// Unloading goes through the manager by name. This wrapper keeps no reference of its
+			// own that would need clearing.
+			resourceManager.UnloadResource(unzipFullName);
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int op_Equality(IntPtr L)
+	{
+		int result;
+		try
+		{
+			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			// Both operands are cast to UnityEngine.Object. A non-Unity operand throws
+			// InvalidCastException, which the catch below turns into a Lua error.
+			UnityEngine.Object x = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
+			UnityEngine.Object y = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
+			bool b = x == y;
+			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+}
