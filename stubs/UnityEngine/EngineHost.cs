@@ -13,7 +13,7 @@ namespace UnityEngine
         internal static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         internal static readonly List<KeyValuePair<Object, float>> s_PendingDestroys = new List<KeyValuePair<Object, float>>();
         static readonly List<Action> s_NextFrame = new List<Action>();
-        static readonly Dictionary<string, MethodInfo> s_Methods = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, int), MethodInfo> s_Methods = new Dictionary<(Type, string, int), MethodInfo>();
 
         // Test and host settings; Reset restores the defaults (environment variables or folders under the working directory).
         public static string DataPath { get { return Application.s_DataPath; } set { Application.s_DataPath = value; } }
@@ -182,7 +182,7 @@ namespace UnityEngine
 
         internal static MethodInfo FindMethod(Type type, string name, int argCount)
         {
-            string key = type.AssemblyQualifiedName + ":" + name + ":" + argCount;
+            var key = (type, name, argCount);
             if (s_Methods.TryGetValue(key, out MethodInfo found)) return found;
             for (Type t = type; found == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -233,7 +233,13 @@ namespace UnityEngine
         {
             while (!c.m_Done)
             {
-                if (c.m_Stack.Count == 0) { c.m_Done = true; return; }
+                if (c.m_Stack.Count == 0)
+                {
+                    // A coroutine waiting on this one goes on in the same frame.
+                    c.m_Done = true;
+                    foreach (Coroutine w in s_Coroutines.ToArray()) if (!w.m_Done && w.m_Wait == (object)c) Step(w);
+                    return;
+                }
                 IEnumerator top = c.m_Stack.Peek();
                 bool more;
                 try { more = top.MoveNext(); }
