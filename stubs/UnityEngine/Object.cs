@@ -147,7 +147,7 @@ namespace UnityEngine
                 return nl;
             }
             if (!type.IsDefined(typeof(SerializableAttribute), false) || typeof(Delegate).IsAssignableFrom(type) || type.Namespace?.StartsWith("System") == true) return v;
-            object copy = type.IsValueType ? v : Activator.CreateInstance(type, true);
+            object copy = type.IsValueType ? v : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
             if (!type.IsValueType) map[v] = copy;
             foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 if (!f.IsDefined(typeof(NonSerializedAttribute), false)) f.SetValue(copy, CloneValue(f.GetValue(v), map));
