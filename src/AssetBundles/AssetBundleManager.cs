@@ -224,8 +224,7 @@ namespace AssetBundles
 
 			foreach (var dependency in dependencies)
 			{
-				// This looks up the error for assetBundleName, not for the dependency.
-				if (m_DownloadingErrors.TryGetValue (assetBundleName, out error)) // 依赖包加载错误
+				if (m_DownloadingErrors.TryGetValue (dependency, out error)) // 依赖包加载错误
 					return bundle;
 
 				// 检查所有依赖项是否加载
@@ -303,6 +302,7 @@ namespace AssetBundles
 					{
 						m_DownloadingErrors.Add(key, string.Format("{0} is not a valid asset bundle.", key));
                         keysToError.Add(key);
+                        keysToRemove.Add(key);
 
 						Debug.LogErrorFormat("[ERROR] Local loading sucess but asset bunlde is null! asset name: {0}, asset bundle name: {1}, asset path: {2}.", GetAssetName(key), key, GetAssetPath(key) );
 						continue;
@@ -400,6 +400,7 @@ namespace AssetBundles
                     UnityWebRequest www = GetErrorAssetBundleRepairWWW(key);
 					m_ErrorRepairWWWs[key] = www;
 				}
+				m_ErrorRepairWWWs[key].SendWebRequest();
 			}
 
 			// 删除下载请求

@@ -737,7 +737,7 @@ namespace AssetBundles
         {
             UnityWebRequest www = UnityWebRequest.Get(Utility.MakeUrl(configFileServerPath));
             www.downloadHandler = new DownloadHandlerBuffer();
-            www.disposeUploadHandlerOnDispose = true;
+            www.disposeDownloadHandlerOnDispose = true;
 
             yield return www.SendWebRequest();
 

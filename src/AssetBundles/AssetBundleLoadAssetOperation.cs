@@ -1,0 +1,7 @@
+namespace AssetBundles
+{
+    public abstract class AssetBundleLoadAssetOperation : AssetBundleLoadOperation
+    {
+        public abstract T GetAsset<T>() where T : UnityEngine.Object;
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Threading;
+using UnityEngine;
+
+// Shared test setup: a fresh engine with temp folders, frame ticking, zip bundles.
+public static class TestWorld
+{
+    public static string Root;
+
+    public static void Reset()
+    {
+        EngineHost.Reset();
+        Root = Path.Combine(Path.GetTempPath(), "braverix-" + Guid.NewGuid().ToString("N")).Replace('\\', '/');
+        EngineHost.DataPath = Dir("data");
+        EngineHost.StreamingAssetsPath = Dir("data/StreamingAssets");
+        EngineHost.PersistentDataPath = Dir("persistent");
+    }
+
+    public static string Dir(string relative)
+    {
+        return Directory.CreateDirectory(Root + "/" + relative).FullName.Replace('\\', '/');
+    }
+
+    // Ticks frames of 20 ms until done() holds; false if maxFrames pass first.
+    public static bool TickUntil(Func<bool> done, int maxFrames = 3000)
+    {
+        for (int i = 0; i < maxFrames && !done(); i++)
+        {
+            EngineHost.Tick(0.02f);
+            Thread.Sleep(1);
+        }
+        return done();
+    }
+
+    public static void WriteBundle(string path, params (string name, byte[] data)[] assets)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        using (ZipArchive zip = new ZipArchive(File.Create(path), ZipArchiveMode.Create))
+            foreach (var asset in assets)
+                using (Stream s = zip.CreateEntry(asset.name).Open())
+                    s.Write(asset.data, 0, asset.data.Length);
+    }
+}
