@@ -73,6 +73,7 @@ public class AssetBundlesTests
         Assert.True(manager.IsFirstDownload() && manager.IsDone());
         Assert.True(AssetBundleValidationOperation.CheckFirstPackage(Game));
         Assert.Equal(File.ReadAllBytes(ServerRoot + "/lua/luaout"), File.ReadAllBytes(Utility.GetGameCodePathLocation(Application.persistentDataPath, Game, false) + "/luaout"));
+        Assert.Equal(Directory.GetFiles(ServerRoot + "/ab").Length, Directory.GetFiles(LocalAb).Length);
 
         Assert.Equal(-1, Run(manager));
         Assert.False(manager.IsFirstDownload());
@@ -113,7 +114,7 @@ public class AssetBundlesTests
         manager.LoadLevelAsync("Scenes", Game, false, true, (done, p) => { progress.Add(p); loaded = done; });
         Assert.True(TestWorld.TickUntil(() => loaded));
         Assert.Equal(Game, SceneManager.GetActiveScene().name);
-        Assert.Equal(1f, progress[progress.Count - 1]);
+        Assert.True(progress.Count > 1 && progress[progress.Count - 1] == 1f);
         Assert.Null(manager.GetLoadedAssetBundle("scenes", out error));
     }
 
