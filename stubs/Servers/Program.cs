@@ -1,0 +1,26 @@
+// Stand-ins for the servers the game talks to: one sub-command each, bound to 127.0.0.1.
+using System;
+using System.Threading;
+
+namespace BraveRix.Servers
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            int port = 18080;
+            for (int i = 1; i + 1 < args.Length; i++)
+                if (args[i] == "--port")
+                    port = int.Parse(args[i + 1]);
+            if (args.Length > 0 && args[0] == "shop")
+            {
+                var shop = new ShopServer();
+                shop.Start(port);
+                Console.WriteLine("shop server at " + shop.Url + " (Ctrl+C stops)");
+                Thread.Sleep(Timeout.Infinite);
+            }
+            Console.Error.WriteLine("usage: Servers shop [--port N]");
+            return 1;
+        }
+    }
+}
