@@ -1,7 +1,6 @@
 // Stand-in for ToLua's LuaInterface.ToLua, TypeChecker and StackTraits<T>: reading and pushing values for the
 // generated wraps on KeraLua (Lua 5.4). Numbers read back as double, as under ToLua's LuaJIT; checks throw LuaException.
 using System;
-using System.Collections.Generic;
 using KeraLua;
 
 namespace LuaInterface
@@ -10,8 +9,6 @@ namespace LuaInterface
     {
         /// <summary>Makes a delegate of the given type that calls a Lua function; set by the DelegateFactory.</summary>
         public static Func<Type, LuaFunction, Delegate> CreateDelegate;
-
-        static readonly Dictionary<(Type, IntPtr), Delegate> delegates = new Dictionary<(Type, IntPtr), Delegate>();
 
         internal static LuaException ArgError(IntPtr L, int pos, string expected)
         {
@@ -129,6 +126,7 @@ namespace LuaInterface
             Lua l = LuaDLL.Get(L);
             if (l.Type(pos) != LuaType.Function) return (Delegate)CheckObject(L, pos, type);
             Delegate d;
+            var delegates = LuaState.Get(L).delegates;
             var key = (type, l.ToPointer(pos));
             if (delegates.TryGetValue(key, out d)) return d;
             if (CreateDelegate == null) throw new LuaException("no delegate factory for " + type.FullName);
