@@ -149,8 +149,8 @@ public class AssetBundlesTests
         manager.LoadObjectAsync("Fish", false, o => { });
         string error;
         Assert.True(TestWorld.TickUntil(() => manager.GetLoadedAssetBundle("common", out error) != null));
-        Assert.True(TestWorld.TickUntil(() => File.ReadAllText(LocalAb + "/common") != "broken"));
-        Assert.Equal(File.ReadAllBytes(ServerRoot + "/ab/common"), File.ReadAllBytes(LocalAb + "/common"));
+        byte[] served = File.ReadAllBytes(ServerRoot + "/ab/common");
+        Assert.True(TestWorld.TickUntil(() => System.MemoryExtensions.SequenceEqual(File.ReadAllBytes(LocalAb + "/common"), served)));
     }
 
     // A dependency that cannot be loaded or repaired is reported, and the asset still loads.
