@@ -19,7 +19,15 @@ namespace BraveRix.Servers
                 Console.WriteLine("shop server at " + shop.Url + " (Ctrl+C stops)");
                 Thread.Sleep(Timeout.Infinite);
             }
-            Console.Error.WriteLine("usage: Servers shop [--port N]");
+            if (args.Length > 0 && args[0] == "fish")
+            {
+                var fish = new FishServer();
+                if (Array.IndexOf(args, "--match") > 0) fish.RoomType = 3;
+                fish.Start(port);
+                Console.WriteLine("fish server at 127.0.0.1:" + fish.Port + " (Ctrl+C stops)");
+                Thread.Sleep(Timeout.Infinite);
+            }
+            Console.Error.WriteLine("usage: Servers shop|fish [--port N] [--match]");
             return 1;
         }
     }
