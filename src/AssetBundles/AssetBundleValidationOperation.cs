@@ -185,6 +185,14 @@ namespace AssetBundles
         }
 
         /// <summary>
+        /// 校验方法(带游戏ID, 游戏ID不参与校验)
+        /// </summary>
+        public void Validation(string baseSeverPath, string gameName, int gameID, long filterWaitingUpdateSize, int progressCount)
+        {
+            Validation(baseSeverPath, gameName, filterWaitingUpdateSize, progressCount);
+        }
+
+        /// <summary>
         /// Get current game name from work. 
         /// </summary>
         /// <returns>Empty string for no work !</returns>

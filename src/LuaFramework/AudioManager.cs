@@ -59,8 +59,8 @@ namespace LuaFramework
             public AudioSource source;
 
             /// <summary>
-            /// Every entry starts unpaused. The id stays with the entry for its whole life,
-            /// including while it sits in the pool.
+            /// Every entry starts unpaused. A pooled entry keeps its id until it is reused under a
+            /// reserved id.
             /// </summary>
             public AudioSourceInfo(int id, string name, GameObject go, AudioSource source)
             {
@@ -103,7 +103,7 @@ namespace LuaFramework
         List<AudioSourceInfo> usedAudioSourceList = new List<AudioSourceInfo>();
         List<AudioSourceInfo> unusedAudioSourceList = new List<AudioSourceInfo>();
         /// <summary>
-        /// Holds every source ever created, pooled ones too; entries are never removed.
+        /// Holds every source ever created, pooled ones too, under its current id.
         /// </summary>
         Dictionary<int, AudioSourceInfo> audioSourceIdDic = new Dictionary<int, AudioSourceInfo>();
         Dictionary<string, AudioClip> audioClipDic = new Dictionary<string, AudioClip>();
@@ -588,8 +588,8 @@ namespace LuaFramework
         /// <returns>音频源对象包装.</returns>
         AudioSourceInfo GetAudioSourceInfo(string name, int manualID = Int32.MinValue)
         {
-            // Reuse takes the oldest pooled entry. A pooled entry keeps the id it was created
-            // with, so manualID is used only when a new source object is made.
+            // Reuse takes the oldest pooled entry. A reserved manualID replaces its old id, so the
+            // id handed out before the load finished finds this source.
             if (unusedAudioSourceList.Count > 0)
             {
                 var info = unusedAudioSourceList[0];
@@ -597,6 +597,13 @@ namespace LuaFramework
                 usedAudioSourceList.Add(info);
 
                 info.name = name;
+                info.isPuased = false;
+                if (manualID != Int32.MinValue)
+                {
+                    audioSourceIdDic.Remove(info.id);
+                    info.id = manualID;
+                    audioSourceIdDic.Add(manualID, info);
+                }
 
                 //set active
                 info.gameObject.SetActive(true);
@@ -847,7 +854,7 @@ namespace LuaFramework
                 }
                 else
                 {
-                    var clip = LoadAudioClip(clipName);
+                    var clip = LoadAudioClip(zipName, clipName);
                     musicAudioSource.clip = clip;
                     musicAudioSource.volume = volume;
                     musicAudioSource.pitch = pitch;
@@ -958,7 +965,7 @@ namespace LuaFramework
             }
             else
             {
-                var clip = LoadAudioClip(clipName);
+                var clip = LoadAudioClip(zipName, clipName);
                 var info = GetAudioSourceInfo(clipName);
                 var _source = info.source;
                 _source.clip = clip;

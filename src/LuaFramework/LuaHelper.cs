@@ -1,5 +1,6 @@
 using UnityEngine;
 using LuaInterface;
+using PureMVC.Interfaces;
 
 namespace LuaFramework
 {
@@ -66,6 +67,35 @@ namespace LuaFramework
         public static bool RemoveAudioManager(string gameName)
         {
             return managers.RemoveAudioManager(gameName);
+        }
+
+        /// <summary>
+        /// Lua表实现的命令、中介、代理注册到门面. 含InitializeMacroCommand的命令表注册为宏命令.
+        /// </summary>
+        public static void RegisterCommand(string notificationName, LuaTable commandTable, bool isSelf)
+        {
+            if (commandTable.GetLuaFunction("InitializeMacroCommand") != null)
+                Facade.RegisterCommand(notificationName, () => new LuaMacroCommand(commandTable, isSelf));
+            else
+                Facade.RegisterCommand(notificationName, () => new LuaSimpleCommand(commandTable, isSelf));
+        }
+
+        public static void RegisterMediator(LuaTable mediatorTable, LuaTable viewTable, bool isSelf)
+        {
+            Facade.RegisterMediator(new LuaMediator(mediatorTable, viewTable, isSelf));
+        }
+
+        public static void RegisterProxy(LuaTable proxyTable, LuaTable dataTable, bool isSelf)
+        {
+            Facade.RegisterProxy(new LuaProxy(proxyTable, dataTable, isSelf));
+        }
+
+        private static IFacade Facade
+        {
+            get
+            {
+                return PureMVC.Patterns.Facade.Instance;
+            }
         }
 
     }
