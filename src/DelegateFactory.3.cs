@@ -665,4 +665,1169 @@ public partial class DelegateFactory
             return result;
         }
 	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TouchUpHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TouchUpHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public System.Action System_Action(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return () =>	{ };
+		}
+	
+		if (!flag)
+        {
+            System_Action_Event target = new System_Action_Event(func);
+            System.Action result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            System_Action_Event target = new System_Action_Event(func, self);
+            System.Action result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_System_Action(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action), L, pos);
+    }
+
+    private void Push_System_Action(IntPtr L, System.Action o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.DoubleTapHandler HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.DoubleTapHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.DoubleTapHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DoubleTapHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DoubleTapHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.LongTapStartHandler HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTapStartHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTapStartHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTapStartHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTapStartHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.LongTapHandler HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTapHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTapHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTapHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTapHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.LongTapEndHandler HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTapEndHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTapEndHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTapEndHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTapEndHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.DragStartHandler HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.DragStartHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.DragStartHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DragStartHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DragStartHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.DragHandler HedgehogTeam_EasyTouch_EasyTouch_DragHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DragHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DragHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.DragHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DragHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DragHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.DragHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DragHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DragHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DragHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DragHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.DragEndHandler HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.DragEndHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.DragEndHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DragEndHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DragEndHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.SwipeStartHandler HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.SwipeStartHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.SwipeStartHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SwipeStartHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SwipeStartHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.SwipeHandler HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.SwipeHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.SwipeHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SwipeHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SwipeHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.SwipeEndHandler HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.SwipeEndHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.SwipeEndHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SwipeEndHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SwipeEndHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.TouchStart2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.TouchStart2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.TouchStart2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchStart2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TouchStart2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.TouchDown2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.TouchDown2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.TouchDown2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchDown2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TouchDown2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.TouchUp2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.TouchUp2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.TouchUp2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchUp2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TouchUp2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.SimpleTap2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.SimpleTap2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.SimpleTap2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SimpleTap2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SimpleTap2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.DoubleTap2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.DoubleTap2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.DoubleTap2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DoubleTap2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DoubleTap2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.LongTapStart2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTapStart2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTapStart2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTapStart2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTapStart2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.LongTap2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTap2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTap2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTap2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTap2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.LongTapEnd2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTapEnd2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.LongTapEnd2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTapEnd2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTapEnd2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.TwistHandler HedgehogTeam_EasyTouch_EasyTouch_TwistHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_TwistHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_TwistHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.TwistHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_TwistHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_TwistHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.TwistHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TwistHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TwistHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TwistHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TwistHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.TwistEndHandler HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.TwistEndHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.TwistEndHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TwistEndHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TwistEndHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.PinchHandler HedgehogTeam_EasyTouch_EasyTouch_PinchHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_PinchHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_PinchHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.PinchHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_PinchHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_PinchHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.PinchHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_PinchHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.PinchHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_PinchHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.PinchHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.PinchInHandler HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.PinchInHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.PinchInHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.PinchInHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.PinchInHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.PinchOutHandler HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.PinchOutHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.PinchOutHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.PinchOutHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.PinchOutHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.PinchEndHandler HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.PinchEndHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.PinchEndHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.PinchEndHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.PinchEndHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.DragStart2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.DragStart2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.DragStart2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DragStart2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DragStart2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.Drag2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.Drag2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.Drag2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.Drag2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.Drag2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.DragEnd2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.DragEnd2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.DragEnd2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DragEnd2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DragEnd2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.SwipeStart2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.SwipeStart2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.SwipeStart2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SwipeStart2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SwipeStart2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.Swipe2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.Swipe2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.Swipe2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.Swipe2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.Swipe2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.SwipeEnd2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.SwipeEnd2FingersHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.SwipeEnd2FingersHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SwipeEnd2FingersHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SwipeEnd2FingersHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.EasyTouchIsReadyHandler HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return () =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.EasyTouchIsReadyHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.EasyTouchIsReadyHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.EasyTouchIsReadyHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.EasyTouchIsReadyHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.OverUIElementHandler HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.OverUIElementHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.OverUIElementHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.OverUIElementHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.OverUIElementHandler o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public HedgehogTeam.EasyTouch.EasyTouch.UIElementTouchUpHandler HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return (param0) =>	{ };
+		}
+	
+		if (!flag)
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler_Event(func);
+            HedgehogTeam.EasyTouch.EasyTouch.UIElementTouchUpHandler result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler_Event target = new HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler_Event(func, self);
+            HedgehogTeam.EasyTouch.EasyTouch.UIElementTouchUpHandler result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+	}
+
+    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.UIElementTouchUpHandler), L, pos);
+    }
+
+    private void Push_HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.UIElementTouchUpHandler o)
+    {
+        ToLua.Push(L, o);
+    }
 }

@@ -948,4 +948,1586 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 		}
 		return result;
 	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_TwistEnd(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_TwistEnd' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.TwistEndHandler p_On_TwistEnd = (EasyTouch.TwistEndHandler)eventObject.func;
+				EasyTouch.On_TwistEnd += p_On_TwistEnd;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.TwistEndHandler p_On_TwistEnd2 = (EasyTouch.TwistEndHandler)eventObject.func;
+				EasyTouch.On_TwistEnd -= p_On_TwistEnd2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_Pinch(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_Pinch' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.PinchHandler p_On_Pinch = (EasyTouch.PinchHandler)eventObject.func;
+				EasyTouch.On_Pinch += p_On_Pinch;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.PinchHandler p_On_Pinch2 = (EasyTouch.PinchHandler)eventObject.func;
+				EasyTouch.On_Pinch -= p_On_Pinch2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_PinchIn(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_PinchIn' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.PinchInHandler p_On_PinchIn = (EasyTouch.PinchInHandler)eventObject.func;
+				EasyTouch.On_PinchIn += p_On_PinchIn;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.PinchInHandler p_On_PinchIn2 = (EasyTouch.PinchInHandler)eventObject.func;
+				EasyTouch.On_PinchIn -= p_On_PinchIn2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_PinchOut(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_PinchOut' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.PinchOutHandler p_On_PinchOut = (EasyTouch.PinchOutHandler)eventObject.func;
+				EasyTouch.On_PinchOut += p_On_PinchOut;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.PinchOutHandler p_On_PinchOut2 = (EasyTouch.PinchOutHandler)eventObject.func;
+				EasyTouch.On_PinchOut -= p_On_PinchOut2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_PinchEnd(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_PinchEnd' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.PinchEndHandler p_On_PinchEnd = (EasyTouch.PinchEndHandler)eventObject.func;
+				EasyTouch.On_PinchEnd += p_On_PinchEnd;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.PinchEndHandler p_On_PinchEnd2 = (EasyTouch.PinchEndHandler)eventObject.func;
+				EasyTouch.On_PinchEnd -= p_On_PinchEnd2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_DragStart2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_DragStart2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.DragStart2FingersHandler p_On_DragStart2Fingers = (EasyTouch.DragStart2FingersHandler)eventObject.func;
+				EasyTouch.On_DragStart2Fingers += p_On_DragStart2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.DragStart2FingersHandler p_On_DragStart2Fingers2 = (EasyTouch.DragStart2FingersHandler)eventObject.func;
+				EasyTouch.On_DragStart2Fingers -= p_On_DragStart2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_Drag2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_Drag2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.Drag2FingersHandler p_On_Drag2Fingers = (EasyTouch.Drag2FingersHandler)eventObject.func;
+				EasyTouch.On_Drag2Fingers += p_On_Drag2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.Drag2FingersHandler p_On_Drag2Fingers2 = (EasyTouch.Drag2FingersHandler)eventObject.func;
+				EasyTouch.On_Drag2Fingers -= p_On_Drag2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_DragEnd2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_DragEnd2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.DragEnd2FingersHandler p_On_DragEnd2Fingers = (EasyTouch.DragEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_DragEnd2Fingers += p_On_DragEnd2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.DragEnd2FingersHandler p_On_DragEnd2Fingers2 = (EasyTouch.DragEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_DragEnd2Fingers -= p_On_DragEnd2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_SwipeStart2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_SwipeStart2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.SwipeStart2FingersHandler p_On_SwipeStart2Fingers = (EasyTouch.SwipeStart2FingersHandler)eventObject.func;
+				EasyTouch.On_SwipeStart2Fingers += p_On_SwipeStart2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.SwipeStart2FingersHandler p_On_SwipeStart2Fingers2 = (EasyTouch.SwipeStart2FingersHandler)eventObject.func;
+				EasyTouch.On_SwipeStart2Fingers -= p_On_SwipeStart2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_Swipe2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_Swipe2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.Swipe2FingersHandler p_On_Swipe2Fingers = (EasyTouch.Swipe2FingersHandler)eventObject.func;
+				EasyTouch.On_Swipe2Fingers += p_On_Swipe2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.Swipe2FingersHandler p_On_Swipe2Fingers2 = (EasyTouch.Swipe2FingersHandler)eventObject.func;
+				EasyTouch.On_Swipe2Fingers -= p_On_Swipe2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_SwipeEnd2Fingers(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_SwipeEnd2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.SwipeEnd2FingersHandler p_On_SwipeEnd2Fingers = (EasyTouch.SwipeEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_SwipeEnd2Fingers += p_On_SwipeEnd2Fingers;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.SwipeEnd2FingersHandler p_On_SwipeEnd2Fingers2 = (EasyTouch.SwipeEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_SwipeEnd2Fingers -= p_On_SwipeEnd2Fingers2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_EasyTouchIsReady(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_EasyTouchIsReady' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.EasyTouchIsReadyHandler p_On_EasyTouchIsReady = (EasyTouch.EasyTouchIsReadyHandler)eventObject.func;
+				EasyTouch.On_EasyTouchIsReady += p_On_EasyTouchIsReady;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.EasyTouchIsReadyHandler p_On_EasyTouchIsReady2 = (EasyTouch.EasyTouchIsReadyHandler)eventObject.func;
+				EasyTouch.On_EasyTouchIsReady -= p_On_EasyTouchIsReady2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_OverUIElement(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_OverUIElement' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.OverUIElementHandler p_On_OverUIElement = (EasyTouch.OverUIElementHandler)eventObject.func;
+				EasyTouch.On_OverUIElement += p_On_OverUIElement;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.OverUIElementHandler p_On_OverUIElement2 = (EasyTouch.OverUIElementHandler)eventObject.func;
+				EasyTouch.On_OverUIElement -= p_On_OverUIElement2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int set_On_UIElementTouchUp(IntPtr L)
+	{
+		int result;
+		try
+		{
+			EventObject eventObject = null;
+			if (LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				eventObject = (EventObject)ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				result = LuaDLL.luaL_throw(L, "The event 'HedgehogTeam.EasyTouch.EasyTouch.On_UIElementTouchUp' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+				return result;
+			}
+			if (eventObject.op == EventOp.Add)
+			{
+				EasyTouch.UIElementTouchUpHandler p_On_UIElementTouchUp = (EasyTouch.UIElementTouchUpHandler)eventObject.func;
+				EasyTouch.On_UIElementTouchUp += p_On_UIElementTouchUp;
+			}
+			else if (eventObject.op == EventOp.Sub)
+			{
+				EasyTouch.UIElementTouchUpHandler p_On_UIElementTouchUp2 = (EasyTouch.UIElementTouchUpHandler)eventObject.func;
+				EasyTouch.On_UIElementTouchUp -= p_On_UIElementTouchUp2;
+			}
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.UIElementTouchUpHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.UIElementTouchUpHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.OverUIElementHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.OverUIElementHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.EasyTouchIsReadyHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.EasyTouchIsReadyHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeEnd2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeEnd2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.Swipe2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.Swipe2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeStart2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeStart2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragEnd2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragEnd2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.Drag2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.Drag2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragStart2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragStart2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchEndHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchEndHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchOutHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchOutHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchInHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchInHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_PinchHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TwistEndHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TwistEndHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_TwistHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TwistHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TwistHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapEnd2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapEnd2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTap2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTap2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapStart2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapStart2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DoubleTap2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DoubleTap2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SimpleTap2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SimpleTap2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchUp2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchUp2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchDown2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchDown2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchStart2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchStart2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeEndHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeEndHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeStartHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeStartHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragEndHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragEndHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_DragHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragStartHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragStartHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapEndHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapEndHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapStartHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapStartHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DoubleTapHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DoubleTapHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SimpleTapHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SimpleTapHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_TouchUpHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchUpHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchUpHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_TouchDownHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchDownHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchDownHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_TouchStartHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchStartHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchStartHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_Cancel2FingersHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.Cancel2FingersHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.Cancel2FingersHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	private static int HedgehogTeam_EasyTouch_EasyTouch_TouchCancelHandler(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			if (count == 1)
+			{
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchCancelHandler), func);
+				ToLua.Push(L, arg);
+			}
+			else
+			{
+				LuaTable self = ToLua.CheckLuaTable(L, 2);
+				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchCancelHandler), func, self);
+				ToLua.Push(L, arg2);
+			}
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
 }

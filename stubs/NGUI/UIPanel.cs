@@ -1,0 +1,9 @@
+// Stands in for NGUI's UIPanel: only the delegate types the Lua delegate factory names.
+using UnityEngine;
+
+public class UIPanel : MonoBehaviour
+{
+    public delegate void OnGeometryUpdated();
+    public delegate void OnClippingMoved(UIPanel panel);
+    public delegate Material OnCreateMaterial(UIWidget widget, Material mat);
+}
