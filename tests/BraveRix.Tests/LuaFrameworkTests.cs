@@ -267,6 +267,47 @@ end";
     }
 
     [Fact]
+    public void NetworkManagerPumpsServicesMadeFromLua()
+    {
+        TestWorld.Reset();
+        LuaHelper.Managers = new Managers();
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        LuaState lua = NewLua(@"
+local nm = LuaFramework.LuaHelper.GetNetworkManager()
+function Connect(port)
+  svc = nm:CreateNetServicesInstance('Net')
+  svc:ConnectServer('127.0.0.1', port)
+  return nm:HasNetServicesInstance('Net') and nm:CreateNetServicesInstance('Net') == svc
+end
+function Close() nm:RemoveNetServicesInstance('Net') return nm:HasNetServicesInstance('Net') end");
+        Assert.Equal(true, lua.GetFunction("Connect").Call(new object[] { ((IPEndPoint)listener.LocalEndpoint).Port })[0]);
+        BraveRix.LuaNetServices svc = LuaHelper.GetNetworkManager().GetNetServicesInstance("Net");
+        List<int> connects = new List<int>();
+        List<BraveRix.LuaNetCmdPack> packs = new List<BraveRix.LuaNetCmdPack>();
+        svc.OnConnect += connects.Add;
+        svc.OnLuaReceivePacket = packs.Add;
+        using TcpClient peer = listener.AcceptTcpClient();
+        peer.ReceiveTimeout = 5000;
+        NetworkStream stream = peer.GetStream();
+        Assert.True(TestWorld.TickUntil(() => connects.Count == 1));
+
+        lua.DoString("svc:SendEmptyPacket(9)");
+        Assert.True(TestWorld.TickUntil(() => peer.Available >= 10));
+        byte[] frame = new byte[10];
+        stream.ReadExactly(frame);
+        Assert.Equal(new byte[] { 0, 0, 0, 6, 0, 9 }, frame.Take(6));
+        stream.Write(new byte[] { 0, 0, 0, 7, 0, 42, 0, 0, 0, 1, 7 });
+        Assert.True(TestWorld.TickUntil(() => packs.Count == 1));
+        Assert.Equal(42, packs[0].msgID);
+
+        Assert.Equal(false, lua.GetFunction("Close").Call()[0]);
+        Assert.Equal(0, stream.Read(frame));
+        listener.Stop();
+        lua.Dispose();
+    }
+
+    [Fact]
     public void LuaTablesActAsPureMvcMembers()
     {
         TestWorld.Reset();
