@@ -61,7 +61,7 @@ namespace BraveRix.Fishing3D
             TurretViewDic.TryGetValue(player.seatindex,out _viewInfo);
             TurretData _data;
             TurretDataDic.TryGetValue(1,out _data);
-            RobotIns.Attribute();
+            RobotIns.Attribute(player, _viewInfo, _data, RobotParent);
             RobotList.Add(RobotIns);
         }
 

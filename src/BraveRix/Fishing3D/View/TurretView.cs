@@ -97,8 +97,8 @@ namespace BraveRix.Fishing3D.View
         {
             for (int i = 0; i < TurretGroup.Length; i++)
             {
-                // A seat with no turret in it throws here, since only the index is checked.
-                if (removeId == i)
+                // A seat with no turret in it is skipped.
+                if (removeId == i && TurretGroup[i] != null)
                 {
                     TurretGroup[i].DestroyObject();
                     WaitJoinSpriteState(removeId, true);

@@ -1,0 +1,7 @@
+namespace BraveRix.Fishing3D
+{
+    public enum OperatorType
+    {
+        Manual
+    }
+}
