@@ -11,6 +11,7 @@ public class CatchTheBlueTorch : MonoBehaviour {
 		if (BlueTorch == null)
 		{
 			Debug.LogError("Setup Blue torch on Inspector");
+			yield break;
 		}
 
 		// Wait a bit...

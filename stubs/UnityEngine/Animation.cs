@@ -1,0 +1,36 @@
+// Stand-in for UnityEngine.Animation and AnimationState: clips by name, the one played last counts as playing.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Animation : Behaviour
+    {
+        readonly Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
+        string m_Playing;
+
+        public AnimationState this[string name] { get { return m_States.TryGetValue(name, out AnimationState s) ? s : null; } }
+
+        public void AddClip(AnimationClip clip, string newName) { m_States[newName] = new AnimationState { name = newName, clip = clip }; }
+
+        public bool Play(string animation)
+        {
+            if (!m_States.ContainsKey(animation)) return false;
+            m_Playing = animation;
+            return true;
+        }
+
+        public bool IsPlaying(string name) { return m_Playing == name; }
+    }
+
+    public sealed class AnimationState
+    {
+        public string name;
+        public AnimationClip clip;
+        public float speed = 1f;
+    }
+
+    public sealed class AnimationClip : Object
+    {
+        public float length { get; set; }
+    }
+}
