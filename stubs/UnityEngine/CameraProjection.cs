@@ -1,9 +1,12 @@
-// Stand-in for UnityEngine.Camera's projection: an orthographic view of the Screen size, without rotation; Camera.main is the camera tagged MainCamera.
+// Stand-in for UnityEngine.Camera's projection: an orthographic view of the Screen size, without rotation; the aspect follows the screen;
+// Camera.main is the camera tagged MainCamera.
 namespace UnityEngine
 {
-    public partial class Camera
+    public partial class Camera : Behaviour
     {
-        public float orthographicSize = 1f;
+        public float fieldOfView { get; set; } = 60f;
+        public float orthographicSize { get; set; } = 5f;
+        public float aspect { get { return (float)Screen.width / Screen.height; } }
 
         public static Camera main
         {
@@ -15,14 +18,12 @@ namespace UnityEngine
             }
         }
 
-        float HalfWidth { get { return orthographicSize * Screen.width / Screen.height; } }
-
         public Vector3 ScreenToViewportPoint(Vector3 p) { return new Vector3(p.x / Screen.width, p.y / Screen.height, p.z); }
 
         public Vector3 ViewportToWorldPoint(Vector3 p)
         {
             Vector3 c = transform.position;
-            return new Vector3(c.x + (p.x * 2f - 1f) * HalfWidth, c.y + (p.y * 2f - 1f) * orthographicSize, c.z + p.z);
+            return new Vector3(c.x + (p.x * 2f - 1f) * orthographicSize * aspect, c.y + (p.y * 2f - 1f) * orthographicSize, c.z + p.z);
         }
 
         public Vector3 ScreenToWorldPoint(Vector3 p) { return ViewportToWorldPoint(ScreenToViewportPoint(p)); }
@@ -30,7 +31,7 @@ namespace UnityEngine
         public Vector3 WorldToScreenPoint(Vector3 p)
         {
             Vector3 c = transform.position;
-            return new Vector3(((p.x - c.x) / HalfWidth + 1f) * 0.5f * Screen.width, ((p.y - c.y) / orthographicSize + 1f) * 0.5f * Screen.height, p.z - c.z);
+            return new Vector3(((p.x - c.x) / (orthographicSize * aspect) + 1f) * 0.5f * Screen.width, ((p.y - c.y) / orthographicSize + 1f) * 0.5f * Screen.height, p.z - c.z);
         }
     }
 }
