@@ -1,7 +1,29 @@
-// Stand-in for UnityEngine.Renderer: the base type of MeshRenderer; partial, so other areas add their members.
+// Stand-in for UnityEngine.Renderer, MeshRenderer and Material: nothing is drawn; renderers keep their sorting order, materials their settings and named colours.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
-    public partial class Renderer : Component
+    public class Renderer : Component
     {
+        Material[] m_Materials = { new Material() };
+
+        public int sortingOrder;
+        public Material[] materials { get { return m_Materials; } set { m_Materials = value; } }
+        public Material material { get { return m_Materials[0]; } set { m_Materials[0] = value; } }
+    }
+
+    public class MeshRenderer : Renderer
+    {
+    }
+
+    public class Material : Object
+    {
+        readonly Dictionary<string, Color> m_Colors = new Dictionary<string, Color>();
+
+        public int renderQueue { get; set; } = 2000;
+        public Vector2 mainTextureOffset { get; set; }
+
+        public Color GetColor(string name) { return m_Colors.TryGetValue(name, out Color c) ? c : default(Color); }
+        public void SetColor(string name, Color value) { m_Colors[name] = value; }
     }
 }
