@@ -1,0 +1,9 @@
+// Stands in for NGUI's NGUIText: the label alignments.
+public static class NGUIText
+{
+    public enum Alignment
+    {
+        Left,
+        Center,
+    }
+}

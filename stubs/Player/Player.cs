@@ -1,0 +1,106 @@
+// Stands in for the Unity player: creates the start object, runs the frames at about 30 fps and
+// feeds the input lines typed on stdin. The log and the label texts shown go to the console.
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+
+static class Player
+{
+    const float FrameTime = 1f / 30f;
+
+    static bool s_Quit;
+    static float s_WaitUntil;
+
+    static int Main(string[] args)
+    {
+        string start = args.Length > 0 ? args[0] : "AppMain";
+        Type type = Array.Find(typeof(BraveRix.GameInfoVO).Assembly.GetTypes(), t => t.Name == start && typeof(Component).IsAssignableFrom(t));
+        if (type == null)
+        {
+            Console.Error.WriteLine("No component named " + start);
+            return 1;
+        }
+
+        BlockingCollection<string> lines = new BlockingCollection<string>();
+        new Thread(() =>
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null)
+                lines.Add(line);
+            lines.CompleteAdding();
+        }) { IsBackground = true }.Start();
+
+        new GameObject(start).AddComponent(type);
+
+        Stopwatch clock = Stopwatch.StartNew();
+        for (long frame = 1; !s_Quit && !EngineHost.QuitRequested; frame++)
+        {
+            string line;
+            if (Time.time >= s_WaitUntil)
+            {
+                if (lines.TryTake(out line))
+                    Run(line.Trim());
+                else if (lines.IsCompleted)
+                    break;
+            }
+            EngineHost.Tick(FrameTime);
+
+            // Sleeps only what is left of the frame's time.
+            long ahead = (long)(frame * FrameTime * 1000) - clock.ElapsedMilliseconds;
+            if (ahead > 0)
+                Thread.Sleep((int)ahead);
+        }
+        return 0;
+    }
+
+    static void Run(string line)
+    {
+        string[] words = line.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0)
+            return;
+        string arg = words.Length > 1 ? words[1] : "";
+        try
+        {
+            switch (words[0])
+            {
+                case "click":
+                    // NGUI sends the OnClick message to the object under the touch.
+                    GameObject go = GameObject.Find(arg);
+                    if (go == null)
+                        Console.WriteLine("click: nothing shown at " + arg);
+                    else
+                        foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+                            mb.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(mb, null);
+                    break;
+                case "touch":
+                case "swipe":
+                    // The EasyTouch stand-in takes a gesture through its static HostGesture(string, float, float).
+                    string[] xy = arg.Split(' ');
+                    MethodInfo hook = typeof(GameObject).Assembly.GetType("HedgehogTeam.EasyTouch.EasyTouch")?.GetMethod("HostGesture");
+                    if (hook == null)
+                        Console.WriteLine(words[0] + ": no EasyTouch here");
+                    else
+                        hook.Invoke(null, new object[] { words[0], float.Parse(xy[0]), float.Parse(xy[1]) });
+                    break;
+                case "key":
+                    Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
+                    break;
+                case "wait":
+                    s_WaitUntil = Time.time + float.Parse(arg);
+                    break;
+                case "quit":
+                    s_Quit = true;
+                    break;
+                default:
+                    throw new ArgumentException(line);
+            }
+        }
+        catch (Exception e)
+        {
+            Console.WriteLine(e.GetBaseException().Message + " (commands: click <path> | touch x y | swipe x y | key <KeyCode> | wait <seconds> | quit)");
+        }
+    }
+}
