@@ -1,10 +1,7 @@
-// Stand-in for UnityEngine.Collision and Collider: types for the physics messages only, no physics.
+// Stand-in for UnityEngine.Collision and Collider: the types of the physics messages only, no physics.
 namespace UnityEngine
 {
     public class Collider : Component { }
 
-    public class Collision
-    {
-        public Collider collider { get; internal set; }
-    }
+    public class Collision { }
 }
