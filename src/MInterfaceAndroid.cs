@@ -296,7 +296,7 @@ public class MInterfaceAndroid : MInterfaceDefault
                 }
                 catch (Exception e)
                 {
-                    UnityEngine.Debug.LogError("[MagicSDK]Decode Error: " + e.Data);
+                    UnityEngine.Debug.LogError("[MagicSDK]Decode Error: " + e.Message);
                 }
             }
             else
@@ -636,7 +636,7 @@ public class MInterfaceAndroid : MInterfaceDefault
 
     public override void ExecuteFinishLevel(string level)
     {
-        SDKCall("CallOnEvent", level);
+        SDKCall("CallFinishLevel", level);
     }
 
     public override void ExecuteBuy(string item, int number, double price)

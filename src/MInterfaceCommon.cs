@@ -239,7 +239,7 @@ public sealed class MInterfaceCommon
 				}
 				catch (Exception err)
 				{
-					Debug.LogError("[MagicSDK]" + "Decode Error: " + err.Data);
+					Debug.LogError("[MagicSDK]" + "Decode Error: " + err.Message);
 				}
 			}
 			else
@@ -275,7 +275,7 @@ public sealed class MInterfaceCommon
 				}
 				catch (Exception err)
 				{
-					Debug.LogError("[MagicSDK]" + "Decode Error: " + err.Data);
+					Debug.LogError("[MagicSDK]" + "Decode Error: " + err.Message);
 				}
 			}
 			else
@@ -345,7 +345,7 @@ public sealed class MInterfaceCommon
 				}
 				catch (Exception err)
 				{
-					Debug.LogError("[MagicSDK]" + "Decode Error: " + err.Data);
+					Debug.LogError("[MagicSDK]" + "Decode Error: " + err.Message);
 				}
 			}
 			else
@@ -379,7 +379,7 @@ public sealed class MInterfaceCommon
 				}
 				catch (Exception err)
 				{
-					Debug.LogError("[MagicSDK]" + "Decode Error: " + err.Data);
+					Debug.LogError("[MagicSDK]" + "Decode Error: " + err.Message);
 				}
 			}
 			else

@@ -22,7 +22,18 @@ public abstract class MInterfaceDefault
                 {
                     if (_instance == null)
                     {
-                        _instance = new MInterfaceAndroid();
+                        if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.Android)
+                        {
+                            _instance = new MInterfaceAndroid();
+                        }
+                        else if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.IPhonePlayer)
+                        {
+                            _instance = new MInterfaceIOS();
+                        }
+                        else
+                        {
+                            _instance = new MInterfaceWindows();
+                        }
                     }
                 }
             }

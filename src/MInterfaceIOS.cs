@@ -153,7 +153,7 @@ public class MInterfaceIOS : MInterfaceDefault
                 }
                 catch (Exception ex)
                 {
-                    Debug.LogError("[MagicSDK]Decode Error: " + ex.Data);
+                    Debug.LogError("[MagicSDK]Decode Error: " + ex.Message);
                 }
             }
             else

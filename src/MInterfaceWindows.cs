@@ -73,7 +73,7 @@ public class MInterfaceWindows : MInterfaceDefault
                 }
                 catch (Exception ex)
                 {
-                    Debug.LogError("[MagicSDK]Decode Error: " + ex.Data);
+                    Debug.LogError("[MagicSDK]Decode Error: " + ex.Message);
                 }
 
                 Debug.LogFormat("[MagicSDK]Local-> VersionCode:{0}", MGlobalDefine.getInstance().MGameData.Local_VersionCode);

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GameCenterSDK
 {
     /// <summary>
@@ -35,6 +37,7 @@ namespace GameCenterSDK
         public string Ad_Agency;
         public string Ad_Type;
         public int LoadAdsIndex;
+        public List<VarAdImageOptions> AdOptionsItems = new List<VarAdImageOptions>();
 
         public int Local_VersionCode;
         public string Local_VersionName;

@@ -47,6 +47,12 @@ namespace UnityEngine
         public static bool isPlaying { get { return true; } }
         public static int targetFrameRate;
 
+        // No browser here: the address is logged.
+        public static void OpenURL(string url)
+        {
+            Debug.Log("OpenURL " + url);
+        }
+
         public static void Quit()
         {
             PlayerPrefs.Save();

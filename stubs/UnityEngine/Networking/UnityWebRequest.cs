@@ -26,6 +26,11 @@ namespace UnityEngine.Networking
             return new UnityWebRequest { url = uri, downloadHandler = new DownloadHandlerBuffer() };
         }
 
+        public static string UnEscapeURL(string s, Encoding e)
+        {
+            return System.Web.HttpUtility.UrlDecode(s, e);
+        }
+
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             m_SendFrame = Time.frameCount;

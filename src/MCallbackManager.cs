@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// 原生回调接收对象: 原生层以 UnitySendMessage("MCallbackManager", "OnCallBack", msg) 回调,
+/// 消息转交 MInterfaceDefault.mInstance.OnListenerCallBack
+/// </summary>
+public class MCallbackManager : MonoBehaviour
+{
+	public static void InitCallback()
+	{
+		if (GameObject.Find("MCallbackManager") == null)
+		{
+			GameObject go = new GameObject("MCallbackManager");
+			DontDestroyOnLoad(go);
+			go.AddComponent<MCallbackManager>();
+		}
+	}
+
+	public void OnCallBack(string result)
+	{
+		MInterfaceDefault.mInstance.OnListenerCallBack(result);
+	}
+}
