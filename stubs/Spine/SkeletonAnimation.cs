@@ -12,7 +12,7 @@ namespace Spine
         public float TrackTime;
     }
 
-    public class AnimationState
+    public partial class AnimationState
     {
         public delegate void TrackEntryDelegate(TrackEntry trackEntry);
         public event TrackEntryDelegate Complete;
