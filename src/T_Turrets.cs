@@ -290,6 +290,8 @@ public class BulletObj : BraveRix.IPoolObject
         PoolObject.transform.position = startPosition;
         PoolObject.transform.up = direction;
         currentPositon = startPosition;
+        isCheckTrigger = checkTrigger;
+        lastNormal = Vector3.zero;
     }
 
     public void Move(float speed)

@@ -16,8 +16,8 @@ namespace BraveRix.Fishing3D.Controller
             var sceneFishMediator = (SceneFishMediator)Facade.RetrieveMediator("SceneFishMediator");
 
 
-            // waveside 0 means the wave runs upward; any other value runs it the other way.
-            bool up = body.waveside == 0 ? true : false;
+            // waveside 1 runs the wave forward (left to right), -1 the other way.
+            bool up = body.waveside == 1 ? true : false;
             // The current fish are handed to the wave, so this must run before the scene's fish
             // are removed.
             var allFish = sceneFishMediator.View.GetAllFish();

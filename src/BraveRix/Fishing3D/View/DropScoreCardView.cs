@@ -97,10 +97,9 @@ namespace BraveRix.Fishing3D.View
                     dropBigScoreCardCallBack(fishInfo.DeadBigCardEffect);
                 }
             }
-            if (!string.IsNullOrEmpty(fishInfo.DeadSmallCard))
+            if (!string.IsNullOrEmpty(fishInfo.DeadSmallCard) && (fishInfo.DeadSmallCard.StartsWith("xyu1") || fishInfo.DeadSmallCard.StartsWith("xyu2")))
             {
-                // The card name's prefix picks the pool. A name with neither prefix spawns nothing
-                // and reuses the last card.
+                // The card name's prefix picks the pool; a name with neither prefix plays no card.
                 if (fishInfo.DeadSmallCard.StartsWith("xyu1"))
                 {
                     m_SmallScoreCard = m_SmallScoreCardPool.Spawn<SmallScoreCard>();
