@@ -10,7 +10,7 @@ namespace UnityEngine
 
         public AnimationState this[string name] { get { return m_States.TryGetValue(name, out AnimationState s) ? s : null; } }
 
-        public void AddClip(AnimationClip clip, string newName) { m_States[newName] = new AnimationState { name = newName, clip = clip }; }
+        public void AddClip(AnimationClip clip, string newName) { m_States[newName] = new AnimationState(); }
 
         public bool Play(string animation)
         {
@@ -24,13 +24,8 @@ namespace UnityEngine
 
     public sealed class AnimationState
     {
-        public string name;
-        public AnimationClip clip;
         public float speed = 1f;
     }
 
-    public sealed class AnimationClip : Object
-    {
-        public float length { get; set; }
-    }
+    public sealed class AnimationClip : Object { }
 }
