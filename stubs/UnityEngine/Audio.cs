@@ -17,6 +17,7 @@ namespace UnityEngine
 
         float Played { get { return m_Started < 0f ? m_Played : m_Played + (Time.time - m_Started) * pitch; } }
 
+        public float time { get { return Played; } set { m_Played = value; if (m_Started >= 0f) m_Started = Time.time; } }
         public bool isPlaying { get { return m_Started >= 0f && clip != null && (loop || Played < clip.length); } }
 
         public void Play() { m_Played = 0f; m_Started = Time.time; m_Paused = false; }

@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.ParticleSystem: play state only, no particles are simulated, so Clear has nothing to remove.
 namespace UnityEngine
 {
-    public class ParticleSystem : Component
+    public partial class ParticleSystem : Component
     {
         bool m_Playing, m_Paused;
 

@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Quaternion: rotations with Unity's Euler order (Z, then X, then Y).
 namespace UnityEngine
 {
-    public struct Quaternion
+    public partial struct Quaternion
     {
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }

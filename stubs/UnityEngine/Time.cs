@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Time: follows the frames EngineHost.Tick runs.
 namespace UnityEngine
 {
-    public static class Time
+    public static partial class Time
     {
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }

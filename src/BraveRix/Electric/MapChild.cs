@@ -329,10 +329,9 @@ namespace BraveRix.Electric
             }
             else if (playerState.mapType == MapType.RIGHTUP)
             {
-                // A diagonal after START or END uses the "upright" or "upleft" corner piece and
-                // records RIGHT or LEFT. Any other preceding type matches no branch, so actualType
-                // keeps the value from the last call.
-                if (preType == MapType.START || preType == MapType.END)
+                // A diagonal after UP uses the "upright" or "upleft" corner piece and records RIGHT
+                // or LEFT.
+                if (preType == MapType.UP)
                 {
                     childrenDic["upright"].SetActive(true);
                     actualType = MapType.RIGHT;
@@ -354,7 +353,7 @@ namespace BraveRix.Electric
             }
             else if (playerState.mapType == MapType.LEFTUP)
             {
-                if (preType == MapType.START || preType == MapType.END)
+                if (preType == MapType.UP)
                 {
                     childrenDic["upleft"].SetActive(true);
                     actualType = MapType.LEFT;
@@ -376,59 +375,33 @@ namespace BraveRix.Electric
             }
 
             SetSprite();
-
-            // NORMAL tiles return before pruning because SetScale may later swap them to the small
-            // piece and must still find it in childrenDic.
-            if (actualType == MapType.NORMAL)
-            {
-                return;
-            }
-
-            // 取消多余地图
-            List<GameObject> destroyList = new List<GameObject>();
-            // Destroy only takes effect at the end of the frame, so the names stay in childrenDic
-            // while the objects are gone; later lookups such as GetRotateByType and ShowText need
-            // the keys they read to belong to children left active.
-            for (int i = 0; i < allChildren.Length; i++)
-            {
-                if (allChildren[i].activeSelf == false)
-                {
-                    destroyList.Add(allChildren[i]);
-                }
-            }
-
-            foreach (var destroyObj in destroyList)
-            {
-                Destroy(destroyObj);
-            }
         }
 
         public void ShowText(string text)
         {
-            // Only the first assigned tap object is used; its text is shown only when the matching
-            // corner or jump child is active. Any trash attached to this tile is recycled once and
-            // then dropped.
-            if (upleftTap)
+            // The tap object of the active corner or jump child gets the text. Any trash attached
+            // to this tile is recycled once and then dropped.
+            if (upleftTap && childrenDic["upleft"].activeSelf)
             {
                 upleftTap.SetActive(childrenDic["upleft"].activeSelf);
                 upleftTap.GetComponent<TextMesh>().text = text;
             }
-            else if (uprightTap)
+            else if (uprightTap && childrenDic["upright"].activeSelf)
             {
                 uprightTap.SetActive(childrenDic["upright"].activeSelf);
                 uprightTap.GetComponent<TextMesh>().text = text;
             }
-            else if (leftupTap)
+            else if (leftupTap && childrenDic["leftup"].activeSelf)
             {
                 leftupTap.SetActive(childrenDic["leftup"].activeSelf);
                 leftupTap.GetComponent<TextMesh>().text = text;
             }
-            else if (rightupTap)
+            else if (rightupTap && childrenDic["rightup"].activeSelf)
             {
                 rightupTap.SetActive(childrenDic["rightup"].activeSelf);
                 rightupTap.GetComponent<TextMesh>().text = text;
             }
-            else if (jumpTap)
+            else if (jumpTap && childrenDic["jump"].activeSelf)
             {
                 jumpTap.SetActive(childrenDic["jump"].activeSelf);
                 jumpTap.GetComponent<TextMesh>().text = text;
@@ -449,8 +422,7 @@ namespace BraveRix.Electric
             }
 
             // Corner pieces report half of the 45 degree turn: +22.5 for the left ones and -22.5
-            // for any other non-normal piece. A pruned "normal" child still answers activeSelf,
-            // which reads false on a destroyed object only after the frame ends.
+            // for any other non-normal piece.
             if (childrenDic["leftup"].activeSelf || childrenDic["upleft"].activeSelf)
             {
                 return 22.5f;
@@ -512,29 +484,6 @@ namespace BraveRix.Electric
                     normalRoadEndSprite.transform.SetScaleX(scaleX); //左右镜像
                     middleSprite.transform.SetScaleX(scaleX);        //左右镜像
                 }
-            }
-
-            // Only a tile still of type NORMAL prunes its unused children here; SMALL tiles keep
-            // theirs. SetType does the reverse check, so a NORMAL tile keeps every child until
-            // SetScale runs, since SetScale still needs both "small" and "normal".
-            if (actualType != MapType.NORMAL)
-            {
-                return;
-            }
-
-            // 取消多余地图
-            List<GameObject> destroyList = new List<GameObject>();
-            for (int i = 0; i < allChildren.Length; i++)
-            {
-                if (allChildren[i].activeSelf == false)
-                {
-                    destroyList.Add(allChildren[i]);
-                }
-            }
-
-            foreach (var destroyObj in destroyList)
-            {
-                Destroy(destroyObj);
             }
         }
 

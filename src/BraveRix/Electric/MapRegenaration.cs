@@ -162,6 +162,7 @@ namespace BraveRix.Electric
         {
             isLoading = true;
             bool onLoadDone = false;
+            bool onLoadOk = false;
             if (notes == null || notes.Count <= 0)
             {
                 isLoading = false;
@@ -173,28 +174,20 @@ namespace BraveRix.Electric
             midiDuration = notes.LastOrDefault().atTime;
 
 
-            // The callback runs on the worker thread and only sets a flag, because Unity objects
+            // The callback runs on the worker thread and only sets flags, because Unity objects
             // must not be touched off the main thread.
             Regenarate(notes, (onDone) =>
             {
-                if (onDone)
-                {
-                    onLoadDone = true;
-                }
-                else
-                {
-                    onLoadDone = false;
-                }
+                onLoadOk = onDone;
+                onLoadDone = true;
             });
-            // If the worker reports false, onLoadDone stays false and this loop never ends, so
-            // isLoading stays true.
             while (!onLoadDone)
             {
                 yield return null;
             }
 
 
-            if (onLoadDone)
+            if (onLoadOk)
             {
                 genThread = null;
                 yield return DoRegenarate(actionOnDone);
@@ -286,10 +279,8 @@ namespace BraveRix.Electric
                 catch (Exception ex)
                 {
                     Debug.LogError($"{i} {ex.Message} at {ex.StackTrace}");
-                    // On failure actionOnDone gets false, and then gets true again after the loop.
-                    // Callers can see both calls.
                     actionOnDone(false);
-                    break;
+                    yield break;
                 }
             }
             totalActions = playerActionQueue.Count;

@@ -37,10 +37,8 @@ namespace BraveRix.Electric
 
                 tracks.Add(trackMusic);
 
-                // OpenOrCreate does not truncate, so a longer existing file keeps its trailing
-                // bytes past the new data.
-                FileStream fs = File.Open(pathFile, FileMode.OpenOrCreate);
-                MidiFileWriter.WriteSMF(new MidiFile(MidiFormat.Single, tracks, _ticksPerQn), fs, isDone);
+                FileStream fs = File.Open(pathFile, FileMode.Create);
+                MidiFileWriter.WriteSMF(new MidiFile(MidiFormat.MultiTrack, tracks, _ticksPerQn), fs, isDone);
                 fs.Close();
                 fs.Dispose();
             }
@@ -294,7 +292,7 @@ namespace BraveRix.Electric
         /// Splits sorted times into runs where each gap is at most 2 * msPerNote. Only runs of two
         /// or more notes are kept. A single-element input returns no chains.
         /// </summary>
-        private static List<List<double>> GetNoteChains(List<double> stepNotesList, float msPerNote)
+        internal static List<List<double>> GetNoteChains(List<double> stepNotesList, float msPerNote)
         {
             List<double> nextChainNotes = new List<double>();
             nextChainNotes.Add(stepNotesList[0]);

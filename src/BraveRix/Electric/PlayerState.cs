@@ -89,12 +89,14 @@ namespace BraveRix.Electric
                 case MapType.LEFT:
                     return -90;
                 case MapType.UP:
-                    return 0;
+                    return 90;
                 case MapType.DOWN:
                     return 180;
                 case MapType.RIGHT_UP:
+                case MapType.LEFTUP:
                     return 45;
                 case MapType.RIGHT_DOWN:
+                case MapType.RIGHTUP:
                     return 135;
                 default:
                     return -1;
@@ -107,8 +109,8 @@ namespace BraveRix.Electric
             float x = 0;
             float y = 0;
 
-            // Unknown types give a zero vector. The x term is negated cosine, so RIGHT at 90°
-            // gives roughly (0, 1) and UP at 0° gives (-1, 0).
+            // Unknown types give a zero vector. The x term is negated cosine, so UP at 90° gives
+            // (0, 1), LEFTUP at 45° up-left and RIGHTUP at 135° up-right.
             if (radian != -1)
             {
                 x = -Mathf.Cos(radian * Mathf.Deg2Rad);

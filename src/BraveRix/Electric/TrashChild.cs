@@ -29,8 +29,7 @@ namespace BraveRix.Electric
         }
 
         /// <summary>
-        /// Sprites past size are destroyed, not hidden, so a pooled instance cannot grow again
-        /// after a smaller size. Size 1 swaps a random one of the first 4 sprites into slot 0,
+        /// Sprites past size are hidden. Size 1 swaps a random one of the first 4 sprites into slot 0,
         /// along with their positions, so needs at least 4 entries.
         /// </summary>
         public void SetSize(int size, bool enabledCollider)
@@ -69,7 +68,7 @@ namespace BraveRix.Electric
                 }
                 else
                 {
-                    Destroy(trashes[i].gameObject);
+                    trashes[i].gameObject.SetActive(false);
                 }
             }
         }
