@@ -104,6 +104,13 @@ namespace UnityEngine
                 foreach (object o in items) list.Add(o);
                 return list;
             }
+            // A [Serializable] class field may hold references too: its members are set one by one.
+            if (v.ValueKind == JsonValueKind.Object && type.IsClass && type.IsDefined(typeof(SerializableAttribute), false))
+            {
+                object o = Activator.CreateInstance(type);
+                foreach (JsonProperty p in v.EnumerateObject()) Set(o, p.Name, p.Value, root);
+                return o;
+            }
             return JsonSerializer.Deserialize(v.GetRawText(), type, s_Options);
         }
     }
