@@ -18,6 +18,7 @@ public class LuaFramework_LuaHelperWrap
 		L.RegFunction("RegisterCommand", RegisterCommand);
 		L.RegFunction("RegisterMediator", RegisterMediator);
 		L.RegFunction("RegisterProxy", RegisterProxy);
+		L.RegFunction("SendNotification", SendNotification);
 		L.EndStaticLibs();
 	}
 
@@ -217,6 +218,23 @@ public class LuaFramework_LuaHelperWrap
 			LuaTable arg1 = ToLua.CheckLuaTable(L, 2);
 			bool arg2 = LuaDLL.luaL_checkboolean(L, 3);
 			LuaFramework.LuaHelper.RegisterProxy(arg0, arg1, arg2);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int SendNotification(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			string arg0 = ToLua.CheckString(L, 1);
+			object arg1 = ToLua.ToObject(L, 2);
+			LuaFramework.LuaHelper.SendNotification(arg0, arg1);
 			return 0;
 		}
 		catch (Exception e)

@@ -90,6 +90,14 @@ namespace LuaFramework
             Facade.RegisterProxy(new LuaProxy(proxyTable, dataTable, isSelf));
         }
 
+        /// <summary>
+        /// 脚本发送通知, 如 LoadingStageProgress, LoadingFinished (Lua表作通知体).
+        /// </summary>
+        public static void SendNotification(string notificationName, object body)
+        {
+            Facade.SendNotification(notificationName, body);
+        }
+
         private static IFacade Facade
         {
             get

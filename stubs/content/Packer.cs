@@ -49,6 +49,7 @@ public static class Packer
             writer.Write(JsonSerializer.Serialize(manifest));
         assetContext.assetBundleInfoList.Add(Info("ab", manifestBundle, false));
 
+        Directory.CreateDirectory(Utility.GetConfigPathLocation(outFolder, game));
         AssetBundleVersion version = new AssetBundleVersion();
         version.platform = Utility.GetPlatformName();
         version.codeVersion.UpgradeVersionCode();

@@ -29,6 +29,7 @@ namespace BraveRix.Controller
             else
             {
                 Debug.LogErrorFormat("[ERROR] {0} notification.Body type is error!", GetType().Name);
+                return;
             }
 
             long needDownloadSize = 0;

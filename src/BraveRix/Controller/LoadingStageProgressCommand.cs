@@ -30,6 +30,7 @@ namespace BraveRix.Controller
             else
             {
                 Debug.LogErrorFormat("[ERROR] {0} notification.Body type is error!", GetType().Name);
+                return;
             }
 
             float stageProgress = StageProgress(body);

@@ -1,0 +1,18 @@
+// Stand-in for UnityEngine.Animator, RuntimeAnimatorController and AnimationClip: the controller's clips and their lengths.
+namespace UnityEngine
+{
+    public class Animator : Behaviour
+    {
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+    }
+
+    public class RuntimeAnimatorController : Object
+    {
+        public AnimationClip[] animationClips { get; set; }
+    }
+
+    public class AnimationClip : Object
+    {
+        public float length { get; set; }
+    }
+}
