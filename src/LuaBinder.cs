@@ -23,6 +23,13 @@ public static class LuaBinder
 		BraveRix_LuaNetServicesWrap.Register(L);
 		BraveRix_LuaNetCmdPackWrap.Register(L);
 		L.EndModule();
+		L.BeginModule("HedgehogTeam");
+		L.BeginModule("EasyTouch");
+		HedgehogTeam_EasyTouch_EasyTouchWrap.Register(L);
+		HedgehogTeam_EasyTouch_GestureWrap.Register(L);
+		L.EndModule();
+		L.EndModule();
+		tk2dUIItemWrap.Register(L);
 		L.EndModule();
 	}
 }

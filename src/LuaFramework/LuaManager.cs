@@ -104,6 +104,7 @@ namespace LuaFramework
                 lua = new LuaState();
                 lua.Loader = ReadCode;
                 LuaBinder.Bind(lua);
+                DelegateFactory.Init();
                 lua.Start();
             }
 

@@ -122,6 +122,8 @@ namespace HedgehogTeam.EasyTouch
         public LayerMask nGUILayers;
         public List<Camera> nGUICameras = new List<Camera>();
         public bool enableSimulation;
+        public KeyCode twistKey;
+        public KeyCode swipeKey;
         public bool showGuiInspector;
         public bool showSelectInspector;
         public bool showGestureInspector;

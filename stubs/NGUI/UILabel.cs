@@ -3,7 +3,7 @@
 using System;
 using UnityEngine;
 
-public class UILabel : MonoBehaviour
+public partial class UILabel : MonoBehaviour
 {
     string mText = "";
 
