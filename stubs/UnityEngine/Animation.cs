@@ -26,6 +26,4 @@ namespace UnityEngine
     {
         public float speed = 1f;
     }
-
-    public sealed class AnimationClip : Object { }
 }
