@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BraveRix.Electric;
+using BraveRix.Electric.MidiCS;
+using BraveRix.Electric.MidiCS.Events;
+using LuaFramework;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// Electric, the music road runner, on its packed content (stubs/content/Electric).
+public class ElectricTests
+{
+    const string Rhythm = "{\"beats\":[{\"time\":0.5,\"bpm\":120},{\"time\":1.0,\"bpm\":120}],\"onsets\":[{\"type\":0,\"time\":0.6,\"strength\":8,\"rank\":4},{\"type\":1,\"time\":0.7,\"strength\":30,\"rank\":1}]}";
+
+    static string Content(string path)
+    {
+        string dir = AppContext.BaseDirectory;
+        while (!File.Exists(dir + "/BraveRix.sln"))
+            dir = Path.GetDirectoryName(dir);
+        return dir + "/stubs/content/Electric/" + path;
+    }
+
+    static void SetConfig(string abTesting)
+    {
+        Config.gameConfig = JsonUtility.FromJson<GameConfig>(File.ReadAllText(Content("Data/GameConfig.txt")));
+        Config.curTrack = JsonUtility.FromJson<Track>(File.ReadAllText(Content("Data/Track1.txt")));
+        Config.abTesting = abTesting;
+    }
+
+    static List<NoteData> Notes()
+    {
+        using (FileStream fs = File.OpenRead(Content("Midi/track1.bytes")))
+            return MidiUtils.MidiToNoteData(MidiFileReader.FromStream(fs).Tracks[1], 76);
+    }
+
+    // The game published and validated through its ResourceManager; the scene made from its prefab.
+    static GameObject Published()
+    {
+        TestWorld.Reset();
+        string server = TestWorld.Root + "/server";
+        Packer.Pack(Path.GetDirectoryName(Content("Data")), server);
+        File.WriteAllText(TestWorld.Dir("server/electric") + "/track1.rthm", Rhythm);
+        LuaHelper.Managers = new Managers();
+        ResourceManager rm = LuaHelper.AddResourceManager("Electric");
+        LuaHelper.AddAudioManager("Electric");
+        bool ended = false;
+        rm.OnEnd = () => ended = true;
+        rm.Validation(server, "Electric", 2);
+        Assert.True(TestWorld.TickUntil(() => ended));
+        GameObject scene = null;
+        rm.LoadAsset("Prefabs", "Electric", false, (Object o) => scene = (GameObject)Object.Instantiate(o));
+        Assert.True(TestWorld.TickUntil(() => scene != null));
+        return scene;
+    }
+
+    static MapRegenaration Level(GameObject scene, List<NoteData> notes, bool expect = true)
+    {
+        MapRegenaration map = scene.GetComponentInChildren<MapRegenaration>();
+        Helper.mapRegenaration = map;
+        bool init = false;
+        map.Init(() => init = true);
+        Assert.True(TestWorld.TickUntil(() => init));
+        bool? ok = null;
+        map.StartCoroutine(map.Loading(notes, b => ok = b));
+        Assert.True(TestWorld.TickUntil(() => ok != null && !map.isLoading));
+        Assert.Equal(expect, ok);
+        return map;
+    }
+
+    static List<MapChild> Tiles(MapRegenaration map)
+    {
+        List<MapChild> tiles = new List<MapChild>();
+        for (MapChild t; (t = map.GetMapAtIndex(tiles.Count)) != null; )
+            tiles.Add(t);
+        return tiles;
+    }
+
+    [Fact]
+    public void MidiUtilities_WriteOverLongerFile_ReadBack_MergeLanes_AnalysisRows()
+    {
+        List<NoteData> lanes = MidiUtils.ConvertToNoteDatas(new[] { new List<float> { 0.5f, 1.5f }, new List<float> { 1.0f, 1.55f, 2.0f } });
+        Assert.Equal(new[] { 0.5f, 1.0f, 1.5f, 2.0f }, lanes.Select(n => n.atTime));
+        Assert.Equal(new[] { 100, 101, 100, 101 }, lanes.Select(n => n.noteKey));
+
+        string path = TestWorld.Dir("midi-" + Guid.NewGuid().ToString("N")) + "/lanes.mid";
+        File.WriteAllBytes(path, new byte[4096]);
+        bool? done = null;
+        MidiUtils.NoteDataToFileMidi(b => done = b, path, lanes);
+        Assert.True(done);
+        MidiFile file;
+        using (FileStream fs = File.OpenRead(path))
+        {
+            file = MidiFileReader.FromStream(fs);
+            Assert.Equal(fs.Length, fs.Position);
+        }
+        Assert.Equal(MidiFormat.MultiTrack, file.Format);
+        Assert.Equal("BraveRix", file.Tracks[1].Name);
+        List<NoteData> back = MidiUtils.MidiToNoteData(file.Tracks[1]);
+        Assert.Equal(lanes.Select(n => n.atTime), back.Select(n => n.atTime));
+        Assert.Equal(lanes.Select(n => n.noteKey), back.Select(n => n.noteKey));
+
+        SetConfig("A");
+        MidiTrack song = MidiFileReader.FromStream(File.OpenRead(Content("Midi/track1.bytes"))).Tracks[1];
+        string[] row = MidiUtils.MidiAnalysis("track1", song, 0.15f).Split('\t');
+        Assert.Equal(28, row.Length);
+        Assert.Equal("track1", row[0]);
+        Assert.Equal(0.125, double.Parse(row[2]), 3);
+        string[] raw = MidiToGame.MidiAnalysisRawData(MidiUtils.MidiToNoteData(song, 76), Config.curTrack).Split('\t');
+        Assert.Equal(27, raw.Length);
+        Assert.Equal(new[] { "1", "track1" }, raw.Take(2));
+    }
+
+    [Fact]
+    public void LevelFromNotes_RoadFollowsNotes_V2Flags_SecondLoadReusesPools_FailedLoadEnds()
+    {
+        List<NoteData> notes = Notes();
+        Assert.Equal(87, notes.Count);
+        Assert.Equal(76, notes[0].noteKey);
+        Assert.Equal(2, notes[0].numOfNotesAppear);
+        GameObject scene = Published();
+        SetConfig("A");
+        MapRegenaration map = Level(scene, notes);
+
+        List<MapChild> tiles = Tiles(map);
+        Assert.Equal(MapType.START, tiles[0].playerState.mapType);
+        Assert.Equal(MapType.END, tiles[tiles.Count - 1].playerState.mapType);
+        List<PlayerState> taps = map.mapCode.Where(c => c.mapType >= MapType.UP).ToList();
+        Assert.Equal(map.mapCode.Count - taps.Count, map.mapCode.Count(c => c.mapType == MapType.NORMAL));
+        Assert.Equal(taps.Count, map.GetTotalActionCount());
+        for (int i = 1; i < taps.Count; i++)
+        {
+            Assert.False(taps[i - 1].mapType == MapType.LEFTUP && taps[i].mapType == MapType.RIGHTUP);
+            Assert.Equal(taps[i].isJump, taps[i].mapType == taps[i - 1].mapType);
+        }
+        Assert.Contains(taps, t => t.isJump);
+
+        // Each tap tile lies one gap of road (time × speed × 60) past the previous one, upward.
+        List<MapChild> tapTiles = tiles.Where(t => t.playerState.mapType >= MapType.UP).ToList();
+        for (int i = 1; i < tapTiles.Count; i++)
+        {
+            PlayerState a = tapTiles[i - 1].playerState, b = tapTiles[i].playerState;
+            Assert.InRange((b.point - a.point).magnitude - (b.atTime - a.atTime) * 9f, -0.01f, 0.01f);
+            Assert.True(b.point.y > a.point.y);
+        }
+        // Every tile shows its piece; turns out of UP use the corner pieces.
+        Assert.All(tiles, t => Assert.Contains(t.allChildren, c => c && c.activeSelf));
+        Assert.Contains(tiles, t => t.allChildren.Any(c => (c.name == "upleft" || c.name == "upright") && c.activeSelf));
+
+        map.Reborn(0);
+        Assert.Equal(3, map.realCheckpointProcess.Count);
+        Assert.Equal(2, tiles.Count(t => t.playerState.isStar));
+        MapChild star = map.GetMapAtStar(1, out int starIndex);
+        Assert.True(star.playerState.atTime >= 0.35f * map.midiDuration);
+        Assert.Same(star, map.GetMapAtProcess(0.4f, out int processIndex));
+        Assert.Equal(1, map.GetStarByProcess(map.realCheckpointProcess[0] + 1));
+        Assert.Same(tapTiles[0].playerState, map.GetNextAction());
+        Assert.Equal(tapTiles.Count - 1, map.GetRemainingActionCount());
+
+        // v2 (A/B group B) takes jumps and camera turns from GameLevelHelper; the next load reuses
+        // the pooled tiles whole.
+        map.ClearAll();
+        SetConfig("B");
+        Level(scene, notes);
+        Assert.True(GameLevelHelper.Active);
+        Assert.Contains(map.mapCode, c => c.isCamera);
+        Assert.Contains(map.mapCode, c => c.isJump);
+        Assert.All(Tiles(map), t => Assert.Contains(t.allChildren, c => c && c.activeSelf));
+
+        // No note survives the spacing filter: the load reports false once and ends.
+        Level(scene, new List<NoteData> { new NoteData() }, false);
+    }
+}
