@@ -6,6 +6,7 @@ using BraveRix.Electric;
 using BraveRix.Electric.MidiCS;
 using BraveRix.Electric.MidiCS.Events;
 using LuaFramework;
+using LuaInterface;
 using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -48,7 +49,7 @@ public class ElectricTests
         LuaHelper.AddAudioManager("Electric");
         bool ended = false;
         rm.OnEnd = () => ended = true;
-        rm.Validation(server, "Electric", 2);
+        rm.Validation("file://" + server, "Electric", 2);
         Assert.True(TestWorld.TickUntil(() => ended));
         GameObject scene = null;
         rm.LoadAsset("Prefabs", "Electric", false, (Object o) => scene = (GameObject)Object.Instantiate(o));
@@ -171,5 +172,114 @@ public class ElectricTests
 
         // No note survives the spacing filter: the load reports false once and ends.
         Level(scene, new List<NoteData> { new NoteData() }, false);
+    }
+
+    static void Music(Action<AudioClip> onReady)
+    {
+        MusicController.LoadAudioClip(c => MusicController.Init(() => onReady(c), c, false), "Audio", "track1", "track1.rthm");
+    }
+
+    [Fact]
+    public void Music_ClipAndRhythm_PlayPauseStopPitch_BeatsAndOnsetsReachSubscribers()
+    {
+        Published();
+        AudioClip clip = null;
+        Music(c => clip = c);
+        Assert.True(TestWorld.TickUntil(() => clip != null));
+        Assert.Equal(25f, clip.length);
+
+        List<string> heard = new List<string>();
+        Action<Beat> onBeat = b => heard.Add("beat " + b.time);
+        Action<OnsetType, Onset> onSet = (t, o) => heard.Add("onset " + t);
+        MusicController.OnBeatHandle += onBeat;
+        MusicController.OnSetHandle += onSet;
+        bool latency = false;
+        MusicController.Play(0f, false, 0.5f, 0f, () => latency = true);
+        Assert.True(TestWorld.TickUntil(() => MusicController.TimeReal > 1.1f));
+        MusicController.OnBeatHandle -= onBeat;
+        MusicController.OnSetHandle -= onSet;
+        // The weak, low-ranked Mid onset is filtered out.
+        Assert.Equal(new[] { "beat 0.5", "onset Low", "beat 1" }, heard);
+        Assert.True(latency);
+
+        MusicController.Pause(true);
+        float at = MusicController.TimeReal;
+        TestWorld.TickUntil(() => false, 10);
+        Assert.False(MusicController.IsRealPlaying);
+        Assert.Equal(at, MusicController.TimeReal);
+        MusicController.Pause(false);
+        Assert.True(MusicController.IsRealPlaying);
+
+        float pitch = 1f;
+        MusicController.SetPitch(0.5f, 0.2f, p => pitch = p);
+        Assert.True(TestWorld.TickUntil(() => pitch == 0.5f));
+        bool stopped = false;
+        MusicController.Stop(() => stopped = true);
+        Assert.True(TestWorld.TickUntil(() => stopped));
+        Assert.False(MusicController.IsRealPlaying || MusicController.IsFakePlaying);
+    }
+
+    [Fact]
+    public void Run_TapsTurnAndJump_DeathRespawnsAtStar_FinishCallsOnEndGame_PauseResume()
+    {
+        GameObject scene = Published();
+        SetConfig("A");
+        MapRegenaration map = Level(scene, Notes());
+        PlayerController player = scene.GetComponentInChildren<PlayerController>();
+        player.speed = Config.curTrack.speed;
+        LuaState lua = new LuaState();
+        lua.Start();
+        lua.DoString("ends = {} player = { monitorData = {} } function player.OnEndGame(self, done) table.insert(ends, done) end");
+        player.AttachLua(lua.GetTable("player"));
+        bool ready = false;
+        Music(c => ready = true);
+        Assert.True(TestWorld.TickUntil(() => ready));
+        player.EnableTouch(true, false);
+        HedgehogTeam.EasyTouch.EasyTouch.On_TouchStart += g => player.TouchHandle();
+        Func<int> ends = () => lua.GetTable("ends").ToArray().Length;
+
+        // A player who taps at each point while near it; stops tapping after untilProcess.
+        Func<float, bool> run = untilProcess =>
+        {
+            int before = ends();
+            HedgehogTeam.EasyTouch.EasyTouch.HostGesture("touch", 0, 0);
+            return TestWorld.TickUntil(() =>
+            {
+                PlayerState next = player.nextAction;
+                if (player.isStart && next != null && player.process < untilProcess && (next.point - player.transform.position).magnitude < 0.3f)
+                    HedgehogTeam.EasyTouch.EasyTouch.HostGesture("touch", 0, 0);
+                return ends() > before;
+            });
+        };
+
+        // Stopping after the first checkpoint: death, then respawn at its star.
+        Assert.True(run(45f));
+        Assert.False(player.isCompleted);
+        Assert.Equal(1, player.savePointAtStar);
+        Assert.Equal(false, lua.GetTable("ends")[1]);
+        player.EnableTouch(false, true);
+        MapChild star = map.GetMapAtStar(1, out int starIndex);
+        Assert.Equal(star.transform.position, player.transform.position);
+
+        // Paused, the player stands and the music holds.
+        // The road around the star shows within the next culling pass (0.7 s); the tap comes after.
+        TestWorld.TickUntil(() => false, 50);
+        HedgehogTeam.EasyTouch.EasyTouch.HostGesture("touch", 0, 0);
+        Assert.True(TestWorld.TickUntil(() => player.isStart));
+        player.Pause();
+        Vector3 at = player.transform.position;
+        TestWorld.TickUntil(() => false, 10);
+        Assert.Equal(at, player.transform.position);
+        Assert.False(MusicController.IsRealPlaying);
+        player.Resume();
+        Assert.True(TestWorld.TickUntil(() => player.transform.position != at));
+
+        // A full restart played to the end finishes the level.
+        player.EnableTouch(true, false);
+        Assert.Equal(Vector3.zero, player.transform.position);
+        Assert.True(run(101f));
+        Assert.True(player.isCompleted);
+        Assert.Equal(100f, player.process);
+        Assert.Equal(true, lua.GetTable("ends")[ends()]);
     }
 }

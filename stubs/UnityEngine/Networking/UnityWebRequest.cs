@@ -34,7 +34,7 @@ namespace UnityEngine.Networking
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             m_SendFrame = Time.frameCount;
-            m_Task = url.StartsWith("file://") ? Task.Run(() => File.ReadAllBytes(url.Substring(7))) : s_Http.GetByteArrayAsync(url);
+            m_Task = url.StartsWith("file://") ? Task.Run(() => File.ReadAllBytes(new Uri(url).LocalPath)) : s_Http.GetByteArrayAsync(url);
             return new UnityWebRequestAsyncOperation(this);
         }
 
