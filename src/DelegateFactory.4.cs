@@ -65,6 +65,9 @@ public partial class DelegateFactory
 		dict.Add(typeof(System.Action<UnityEngine.Object[]>), factory.System_Action_UnityEngine_Objects);
 		dict.Add(typeof(System.Action<LuaFramework.TextAssetBuffer>), factory.System_Action_LuaFramework_TextAssetBuffer);
 		dict.Add(typeof(System.Action<float>), factory.System_Action_float);
+		dict.Add(typeof(System.Action<bool>), factory.System_Action_bool);
+		dict.Add(typeof(System.Action<Beat>), factory.System_Action_Beat);
+		dict.Add(typeof(System.Action<OnsetType,Onset>), factory.System_Action_OnsetType_Onset);
 		dict.Add(typeof(System.Action<UnityEngine.Texture>), factory.System_Action_UnityEngine_Texture);
 		dict.Add(typeof(System.Action<bool,float>), factory.System_Action_bool_float);
 		dict.Add(typeof(System.Action<bool,UnityEngine.Texture>), factory.System_Action_bool_UnityEngine_Texture);

@@ -5,6 +5,13 @@ public static class LuaBinder
 	public static void Bind(LuaState L)
 	{
 		L.BeginModule(null);
+		L.BeginModule("UnityEngine");
+		UnityEngine_ObjectWrap.Register(L);
+		UnityEngine_GameObjectWrap.Register(L);
+		UnityEngine_MonoBehaviourWrap.Register(L);
+		UnityEngine_TextAssetWrap.Register(L);
+		UnityEngine_JsonUtilityWrap.Register(L);
+		L.EndModule();
 		L.BeginModule("AssetBundles");
 		AssetBundles_AssetBundleManagerWrap.Register(L);
 		L.EndModule();
@@ -22,6 +29,20 @@ public static class LuaBinder
 		BraveRix_NetServicesWrap.Register(L);
 		BraveRix_LuaNetServicesWrap.Register(L);
 		BraveRix_LuaNetCmdPackWrap.Register(L);
+		L.BeginModule("Electric");
+		BraveRix_Electric_PlayerControllerWrap.Register(L);
+		BraveRix_Electric_DefaultCharacterWrap.Register(L);
+		BraveRix_Electric_MapRegenarationWrap.Register(L);
+		BraveRix_Electric_MusicControllerWrap.Register(L);
+		BraveRix_Electric_MidiUtilsWrap.Register(L);
+		BraveRix_Electric_ConfigWrap.Register(L);
+		BraveRix_Electric_TrackWrap.Register(L);
+		BraveRix_Electric_HelperWrap.Register(L);
+		L.BeginModule("MidiCS");
+		BraveRix_Electric_MidiCS_MidiFileReaderWrap.Register(L);
+		BraveRix_Electric_MidiCS_MidiFileWrap.Register(L);
+		L.EndModule();
+		L.EndModule();
 		L.EndModule();
 		L.BeginModule("HedgehogTeam");
 		L.BeginModule("EasyTouch");

@@ -38,7 +38,7 @@ public class ElectricTests
     }
 
     // The game published and validated through its ResourceManager; the scene made from its prefab.
-    static GameObject Published()
+    static GameObject Published(bool makeScene = true)
     {
         TestWorld.Reset();
         string server = TestWorld.Root + "/server";
@@ -51,6 +51,8 @@ public class ElectricTests
         rm.OnEnd = () => ended = true;
         rm.Validation("file://" + server, "Electric", 2);
         Assert.True(TestWorld.TickUntil(() => ended));
+        if (!makeScene)
+            return null;
         GameObject scene = null;
         rm.LoadAsset("Prefabs", "Electric", false, (Object o) => scene = (GameObject)Object.Instantiate(o));
         Assert.True(TestWorld.TickUntil(() => scene != null));
@@ -220,23 +222,22 @@ public class ElectricTests
     }
 
     [Fact]
-    public void Run_TapsTurnAndJump_DeathRespawnsAtStar_FinishCallsOnEndGame_PauseResume()
+    public void Run_StartedFromLua_TapsTurnAndJump_DeathRespawnsAtStar_PauseResume_FinishCallsOnEndGame()
     {
-        GameObject scene = Published();
-        SetConfig("A");
-        MapRegenaration map = Level(scene, Notes());
-        PlayerController player = scene.GetComponentInChildren<PlayerController>();
-        player.speed = Config.curTrack.speed;
-        LuaState lua = new LuaState();
-        lua.Start();
-        lua.DoString("ends = {} player = { monitorData = {} } function player.OnEndGame(self, done) table.insert(ends, done) end");
-        player.AttachLua(lua.GetTable("player"));
-        bool ready = false;
-        Music(c => ready = true);
-        Assert.True(TestWorld.TickUntil(() => ready));
-        player.EnableTouch(true, false);
-        HedgehogTeam.EasyTouch.EasyTouch.On_TouchStart += g => player.TouchHandle();
-        Func<int> ends = () => lua.GetTable("ends").ToArray().Length;
+        Published(false);
+        List<string> logs = new List<string>();
+        Application.LogCallback onLog = (text, stack, type) => logs.Add(text);
+        Application.logMessageReceived += onLog;
+        Helper.mapRegenaration = null;
+        LuaManager lm = LuaHelper.GetLuaManager();
+        lm.AddLuaPath("Electric");
+        lm.AddLuaBundle("Electric");
+        lm.StartLua(1, "Electric", 0, b => { });
+        Assert.True(TestWorld.TickUntil(() => logs.Contains("[Electric] ready at action 0, tap to run")));
+        MapRegenaration map = Helper.mapRegenaration;
+        PlayerController player = map.player;
+        Assert.Equal(0.15f, player.speed);
+        Func<int> ends = () => logs.Count(l => l.StartsWith("[Electric] died") || l.StartsWith("[Electric] completed"));
 
         // A player who taps at each point while near it; stops tapping after untilProcess.
         Func<float, bool> run = untilProcess =>
@@ -254,15 +255,16 @@ public class ElectricTests
 
         // Stopping after the first checkpoint: death, then respawn at its star.
         Assert.True(run(45f));
+        Assert.Contains(logs, l => l.StartsWith("[Electric] tap 1/") && l.Contains("perfect"));
         Assert.False(player.isCompleted);
         Assert.Equal(1, player.savePointAtStar);
-        Assert.Equal(false, lua.GetTable("ends")[1]);
+        Assert.StartsWith("[Electric] died at 4", logs.Last(l => l.Contains(" at ")));
         player.EnableTouch(false, true);
         MapChild star = map.GetMapAtStar(1, out int starIndex);
         Assert.Equal(star.transform.position, player.transform.position);
 
-        // Paused, the player stands and the music holds.
-        // The road around the star shows within the next culling pass (0.7 s); the tap comes after.
+        // Paused, the player stands and the music holds. The road around the star shows within
+        // the next culling pass (0.7 s); the tap comes after.
         TestWorld.TickUntil(() => false, 50);
         HedgehogTeam.EasyTouch.EasyTouch.HostGesture("touch", 0, 0);
         Assert.True(TestWorld.TickUntil(() => player.isStart));
@@ -279,7 +281,7 @@ public class ElectricTests
         Assert.Equal(Vector3.zero, player.transform.position);
         Assert.True(run(101f));
         Assert.True(player.isCompleted);
-        Assert.Equal(100f, player.process);
-        Assert.Equal(true, lua.GetTable("ends")[ends()]);
+        Assert.Equal("[Electric] completed at 100%", logs.Last(l => l.Contains(" at ")));
+        Application.logMessageReceived -= onLog;
     }
 }

@@ -1,17 +1,18 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace BraveRix.Electric.MidiCS
 {
     public class MidiFile
     {
         public MidiFormat Format;
-        public List<MidiTrack> Tracks;
+        public MidiTrack[] Tracks;
         public ushort TicksPerQn;
 
         public MidiFile(MidiFormat format, List<MidiTrack> tracks, ushort ticksPerQn)
         {
             Format = format;
-            Tracks = tracks;
+            Tracks = tracks.ToArray();
             TicksPerQn = ticksPerQn;
         }
     }

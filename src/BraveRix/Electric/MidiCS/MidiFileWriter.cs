@@ -19,7 +19,7 @@ namespace BraveRix.Electric.MidiCS
             output.Write(Encoding.ASCII.GetBytes("MThd"), 0, 4);
             WriteBig(output, 6, 4);
             WriteBig(output, (uint)file.Format, 2);
-            WriteBig(output, (uint)file.Tracks.Count, 2);
+            WriteBig(output, (uint)file.Tracks.Length, 2);
             WriteBig(output, file.TicksPerQn, 2);
 
             foreach (MidiTrack track in file.Tracks)
