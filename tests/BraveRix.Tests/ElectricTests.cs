@@ -14,8 +14,6 @@ using Object = UnityEngine.Object;
 // Electric, the music road runner, on its packed content (stubs/content/Electric).
 public class ElectricTests
 {
-    const string Rhythm = "{\"beats\":[{\"time\":0.5,\"bpm\":120},{\"time\":1.0,\"bpm\":120}],\"onsets\":[{\"type\":0,\"time\":0.6,\"strength\":8,\"rank\":4},{\"type\":1,\"time\":0.7,\"strength\":30,\"rank\":1}]}";
-
     static string Content(string path)
     {
         string dir = AppContext.BaseDirectory;
@@ -43,7 +41,7 @@ public class ElectricTests
         TestWorld.Reset();
         string server = TestWorld.Root + "/server";
         Packer.Pack(Path.GetDirectoryName(Content("Data")), server);
-        File.WriteAllText(TestWorld.Dir("server/electric") + "/track1.rthm", Rhythm);
+        File.Copy(Content("track1.rthm"), TestWorld.Dir("server/electric") + "/track1.rthm");
         LuaHelper.Managers = new Managers();
         ResourceManager rm = LuaHelper.AddResourceManager("Electric");
         LuaHelper.AddAudioManager("Electric");
@@ -88,7 +86,8 @@ public class ElectricTests
         Assert.Equal(new[] { 0.5f, 1.0f, 1.5f, 2.0f }, lanes.Select(n => n.atTime));
         Assert.Equal(new[] { 100, 101, 100, 101 }, lanes.Select(n => n.noteKey));
 
-        string path = TestWorld.Dir("midi-" + Guid.NewGuid().ToString("N")) + "/lanes.mid";
+        TestWorld.Reset();
+        string path = TestWorld.Dir("midi") + "/lanes.mid";
         File.WriteAllBytes(path, new byte[4096]);
         bool? done = null;
         MidiUtils.NoteDataToFileMidi(b => done = b, path, lanes);
