@@ -265,21 +265,21 @@ namespace LuaFramework
 
         private string GetResourceLocalUrl(string remoteUrl)
         {
-            return AssetBundles.Utility.MakeUrl(GetResourceLocalCacheFullPath(remoteUrl));
+            return Utility.MakeUrl(GetResourceLocalCacheFullPath(remoteUrl));
         }
 
         private string GetResourceLocalCacheFullPath(string remoteUrl)
         {
             // The cache file name is the MD5 of the full remote URL, so a change to the base URL
             // or game name misses every existing cache entry.
-            string localCacheName = AssetBundles.Utility.MD5Encrypt(remoteUrl);
+            string localCacheName = Utility.MD5Encrypt(remoteUrl);
             var cacheFile = Application.persistentDataPath + "/" + cachePath + "/" + localCacheName;
             return cacheFile;
         }
 
         private string GetResourceLocalCacheName(string relativeUrl)
         {
-            return AssetBundles.Utility.MD5Encrypt(GetResourceRemoteUrl(relativeUrl));
+            return Utility.MD5Encrypt(GetResourceRemoteUrl(relativeUrl));
         }
 
         private Networking.DownloadHandler GetDownloadHandler(DownloadHandlerType type, string url = null, AudioType audioType = AudioType.OGGVORBIS)

@@ -3,7 +3,7 @@ using LuaInterface;
 
 namespace LuaFramework
 {
-    public static class Utility
+    public class Utility : AssetBundles.Utility
     {
         /// <summary>
         /// 新建Lua表, Lua未启动时返回null
