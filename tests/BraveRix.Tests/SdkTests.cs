@@ -73,6 +73,8 @@ public class SdkTests : IDisposable
         Data.Net_VersionName = "1.0.3";
         MCallSDKFunction.getInstance().Call_CheckUpdate(e => answer = e);
         Assert.Equal("New version 1.0.3", answer);
+        MCallSDKFunction.getInstance().Call_ExecuteUpdate();
+        Assert.Contains("[MagicSDK]执行下载更新版本！", logs);
     }
 
     [Fact]
