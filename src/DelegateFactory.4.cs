@@ -164,7 +164,7 @@ public partial class DelegateFactory
 	}
 
 	/// <summary>
-	/// Takes dg out of obj; a delegate made from a Lua function also matches another one made from the same function and self.
+	/// Takes dg out of obj; a delegate made from a Lua function also matches another one made from the same LuaFunction and self.
 	/// </summary>
 	public static Delegate RemoveDelegate(Delegate obj, Delegate dg)
 	{
