@@ -5,7 +5,7 @@ using System.IO;
 
 public static class MCaptureHelper {
 
-	public static readonly string PICTUREPATH = "/mnt/sdcard/DCIM/Camera/";
+	public static readonly string PICTUREPATH = Application.platform == RuntimePlatform.Android ? "/mnt/sdcard/DCIM/Camera/" : Application.persistentDataPath + "/DCIM/Camera/";
 	/// <summary>
 	/// 获取截屏图片，并保存到相册目录
 	/// </summary>

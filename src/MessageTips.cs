@@ -133,7 +133,7 @@ public class MessageTips : MTokenUtils
                     TargetDelta = 0;
                 }
                 //透明度检测
-                if (0 <= GetWidgetAlpha() && !Alive)
+                if (GetWidgetAlpha() <= 0 && !Alive)
                 {
                     IsCompletes = true;
                 }
