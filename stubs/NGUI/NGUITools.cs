@@ -1,8 +1,15 @@
-// Stands in for NGUI's NGUITools: child creation, activation and the camera that draws a layer.
+// Stands in for NGUI's NGUITools: the UI sound volume, kept in PlayerPrefs as NGUI does; child
+// creation, activation and the camera that draws a layer.
 using UnityEngine;
 
 public static class NGUITools
 {
+    public static float soundVolume
+    {
+        get { return PlayerPrefs.GetFloat("Sound", 1f); }
+        set { PlayerPrefs.SetFloat("Sound", value); }
+    }
+
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
         GameObject go = (GameObject)Object.Instantiate(prefab, parent.transform);
