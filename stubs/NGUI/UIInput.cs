@@ -1,7 +1,9 @@
-// Stands in for NGUI's UIInput: only the delegate types the Lua delegate factory names.
+// Stands in for NGUI's UIInput: the text typed into the field (the Player's "type" line), and its validation delegate type.
 using UnityEngine;
 
 public class UIInput : MonoBehaviour
 {
     public delegate char OnValidate(string text, int charIndex, char addedChar);
+
+    public string value = "";
 }
