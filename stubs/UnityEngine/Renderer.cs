@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Renderer and Material: nothing is drawn; materials keep their settings and named colours.
+// Stand-in for UnityEngine.Renderer, MeshRenderer and Material: nothing is drawn; renderers keep their sorting order, materials their settings and named colours.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -7,8 +7,13 @@ namespace UnityEngine
     {
         Material[] m_Materials = { new Material() };
 
+        public int sortingOrder;
         public Material[] materials { get { return m_Materials; } set { m_Materials = value; } }
         public Material material { get { return m_Materials[0]; } set { m_Materials[0] = value; } }
+    }
+
+    public class MeshRenderer : Renderer
+    {
     }
 
     public class Material : Object
