@@ -34,6 +34,7 @@ public class LobbyTests : IDisposable
         Application.logMessageReceived -= OnLog;
         Facade.Instance.RemoveMediator(LoadingMediator.NAME);
         Facade.Instance.RemoveMediator(UpdateAppMediator.NAME);
+        Facade.Instance.RemoveMediator("Listener");
         shop.Stop();
     }
 
@@ -67,6 +68,14 @@ public class LobbyTests : IDisposable
         EngineHost.Tick(0.02f);
     }
 
+    class Listener : PureMVC.Patterns.Mediator.Mediator
+    {
+        public List<KeyValuePair<string, object>> heard = new List<KeyValuePair<string, object>>();
+        public Listener() : base("Listener") { }
+        public override string[] ListNotificationInterests() { return new[] { "Update", "LuaStartGame", "SwitchScreen" }; }
+        public override void HandleNotification(PureMVC.Interfaces.INotification n) { heard.Add(new KeyValuePair<string, object>(n.Name, n.Body)); }
+    }
+
     static T Find<T>(string path) where T : Component
     {
         GameObject go = GameObject.Find("UI Root/Camera/" + path);
@@ -76,8 +85,11 @@ public class LobbyTests : IDisposable
     [Fact]
     public void NoAppUpdate_DownloadsLoadsAndStartsTheGame_LoadingFinishedCloses_QuitGameLoadsMain()
     {
+        Listener listener = new Listener();
+        Facade.Instance.RegisterMediator(listener);
         Start("1");
         Assert.NotNull(LuaHelper.GetLuaManager());
+        Assert.Equal(new KeyValuePair<string, object>("Update", 0.02f), listener.heard[0]);
         UILabel label = Find<UILabel>("Top/LoadingPanel(Clone)/parent/progressSlider/progressLabel");
         UISlider slider = Find<UISlider>("Top/LoadingPanel(Clone)/parent/progressSlider");
         List<string> shown = new List<string>();
@@ -92,8 +104,10 @@ public class LobbyTests : IDisposable
         Assert.Equal("100%", shown[shown.Count - 1]);
         Assert.Equal(1f, slider.value);
         Assert.False(label);
+        Assert.Equal(Game, (listener.heard.Find(h => h.Key == "LuaStartGame").Value as LuaInterface.LuaTable)["gameName"]);
 
         Facade.Instance.SendNotification("QuitGame", Game);
+        Assert.Equal(false, listener.heard.FindLast(h => h.Key == "SwitchScreen").Value);
         Assert.True(TestWorld.TickUntil(() => SceneManager.GetActiveScene().name == "Main"));
     }
 
