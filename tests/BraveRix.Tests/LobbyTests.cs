@@ -118,6 +118,7 @@ public class LobbyTests : IDisposable
         Assert.True(TestWorld.TickUntil(() => Facade.Instance.HasMediator(UpdateAppMediator.NAME)));
         UILabel title = Find<UILabel>("Global/UpdateAppPanel(Clone)/parent/titleLabel");
         Assert.Equal("更新提示", title.text);
+        Assert.Equal("检测到有新的版本，是否确定更新？", Find<UILabel>("Global/UpdateAppPanel(Clone)/parent/contentLabel").text);
 
         EventDelegate.Execute(Find<UIButton>("Global/UpdateAppPanel(Clone)/parent/sureButton").onClick);
         Assert.False(title.gameObject.activeInHierarchy);
