@@ -27,5 +27,8 @@ namespace UnityEngine
         public float speed = 1f;
     }
 
-    public sealed class AnimationClip : Object { }
+    public sealed class AnimationClip : Object
+    {
+        public float length { get; set; }
+    }
 }
