@@ -73,17 +73,15 @@ static class Player
                         Console.WriteLine("click: nothing shown at " + arg);
                     else
                         foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
-                            mb.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(mb, null);
+                            if (mb is tk2dUIItem)
+                                ((tk2dUIItem)mb).SimulateClick();
+                            else
+                                mb.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(mb, null);
                     break;
                 case "touch":
                 case "swipe":
-                    // The EasyTouch stand-in takes a gesture through its static HostGesture(string, float, float).
                     string[] xy = arg.Split(' ');
-                    MethodInfo hook = typeof(GameObject).Assembly.GetType("HedgehogTeam.EasyTouch.EasyTouch")?.GetMethod("HostGesture");
-                    if (hook == null)
-                        Console.WriteLine(words[0] + ": no EasyTouch here");
-                    else
-                        hook.Invoke(null, new object[] { words[0], float.Parse(xy[0]), float.Parse(xy[1]) });
+                    HedgehogTeam.EasyTouch.EasyTouch.HostGesture(words[0], float.Parse(xy[0]), float.Parse(xy[1]));
                     break;
                 case "key":
                     Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
