@@ -102,6 +102,8 @@ namespace BraveRix.Servers
                 file["AdOptions"] = new object[0];
                 return JsonSerializer.Serialize(file, s_json);
             }
+            if (path.EndsWith("/webserver.json"))
+                return "(the encrypted profile is not part of this source)";
             if (path == "/pay/validate")
                 return Json("state", PayValidateState);
             if (path == "/pay")

@@ -34,8 +34,18 @@ namespace UnityEngine.Networking
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             m_SendFrame = Time.frameCount;
-            m_Task = url.StartsWith("file://") ? Task.Run(() => File.ReadAllBytes(url.Substring(7))) : s_Http.GetByteArrayAsync(url);
+            m_Task = url.StartsWith("file://") ? Task.Run(() => File.ReadAllBytes(url.Substring(7))) : s_Http.GetByteArrayAsync(MapHost(url));
             return new UnityWebRequestAsyncOperation(this);
+        }
+
+        // BRAVERIX_HOSTS="name=127.0.0.1:port,…" points a host that the code names at this machine.
+        static string MapHost(string uri)
+        {
+            Uri u = new Uri(uri);
+            foreach (string pair in (Environment.GetEnvironmentVariable("BRAVERIX_HOSTS") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries))
+                if (pair.Split('=')[0] == u.Host)
+                    return u.Scheme + "://" + pair.Split('=')[1] + u.PathAndQuery;
+            return uri;
         }
 
         // Takes the result in once the transfer has ended and a frame has passed since sending.
