@@ -5,5 +5,6 @@ public static class NGUIText
     {
         Left,
         Center,
+        Right,
     }
 }

@@ -5,6 +5,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
+using GameCenterSDK;
 using UnityEngine;
 
 static class Player
@@ -88,6 +89,30 @@ static class Player
                 case "key":
                     Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
                     break;
+                case "type":
+                    // Text typed into the NGUI input field at the path.
+                    string[] field = arg.Split(' ', 2);
+                    GameObject.Find(field[0]).GetComponent<UIInput>().value = field.Length > 1 ? field[1] : "";
+                    break;
+                case "scan":
+                    // The device's code scanner hands the code (none: cancelled) to the scan screen, as its
+                    // UnitySendMessage("MQrcodeManager", "OnScanResult", code) does.
+                    GameObject scanner = GameObject.Find("MQrcodeManager");
+                    if (scanner == null)
+                        Console.WriteLine("scan: no scan screen open");
+                    else
+                        foreach (MonoBehaviour mb in scanner.GetComponents<MonoBehaviour>())
+                            mb.GetType().GetMethod("OnScanResult", new[] { typeof(string) })?.Invoke(mb, new object[] { arg });
+                    break;
+                case "shop":
+                    // Behind the undecoded configuration: the SDK start reads the shop stand-in's version file.
+                    MGameData data = MGlobalDefine.getInstance().MGameData;
+                    data.Sys_IPAddress = arg;
+                    data.Sys_LineID = "1";
+                    data.Local_VersionCode = 1;
+                    data.Local_VersionName = "1.0.0";
+                    MInterfaceCommon.mInstance.GetNetVersionInfo("1");
+                    break;
                 case "wait":
                     s_WaitUntil = Time.time + float.Parse(arg);
                     break;
@@ -100,7 +125,7 @@ static class Player
         }
         catch (Exception e)
         {
-            Console.WriteLine(e.GetBaseException().Message + " (commands: click <path> | touch x y | swipe x y | key <KeyCode> | wait <seconds> | quit)");
+            Console.WriteLine(e.GetBaseException().Message + " (commands: click <path> | touch x y | swipe x y | key <KeyCode> | type <path> <text> | scan [code] | shop <host:port> | wait <seconds> | quit)");
         }
     }
 }

@@ -26,6 +26,11 @@ namespace UnityEngine.Networking
             return new UnityWebRequest { url = uri, downloadHandler = new DownloadHandlerBuffer() };
         }
 
+        public static string EscapeURL(string s)
+        {
+            return System.Web.HttpUtility.UrlEncode(s, Encoding.UTF8);
+        }
+
         public static string UnEscapeURL(string s, Encoding e)
         {
             return System.Web.HttpUtility.UrlDecode(s, e);
@@ -54,6 +59,7 @@ namespace UnityEngine.Networking
 
         public bool isDone { get { return Poll(); } }
         public string error { get { Poll(); return m_Error; } }
+        public bool isNetworkError { get { return error != null; } }
         public float downloadProgress { get { return Poll() ? 1f : 0f; } }
 
         public void Dispose()
