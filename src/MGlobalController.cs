@@ -6,8 +6,6 @@ using UnityEngine;
 /// </summary>
 public class MGlobalController : MonoBehaviour
 {
-    public static GameStates mGameState { get; private set; }
-
     private static GameObject _uiRoot;
 
     private void Awake()
@@ -22,7 +20,6 @@ public class MGlobalController : MonoBehaviour
 
     public static void ExecuteStep(GameStates step)
     {
-        mGameState = step;
         Debug.Log("[MagicSDK]ExecuteStep: " + step);
         MGameData data = MGlobalDefine.getInstance().MGameData;
         switch (step)

@@ -92,7 +92,7 @@ public class CouponTests : IDisposable
         new GameObject("MGlobalController").AddComponent<MGlobalController>();
         TestWorld.TickUntil(() => Logged("webserver.json") >= 2, 2000);
 
-        Assert.Equal(GameStates.STATE_INIT, MGlobalController.mGameState);
+        Assert.Equal(0, Logged("STATE_CHECKFORUPDATES"));
         Assert.NotNull(GameObject.Find("UIRoot(Clone)/MainWindow"));
         Assert.True(Logged("webserver.json") >= 2);
     }
@@ -109,7 +109,7 @@ public class CouponTests : IDisposable
 
         Login("123456");
         Assert.NotNull(Shown("BtnScanCode"));
-        Assert.Equal(GameStates.STATE_MAINWINDOW, MGlobalController.mGameState);
+        Assert.Equal(1, Logged("ExecuteStep: STATE_MAINWINDOW"));
         Assert.Null(GameObject.Find("StartWindow"));
         Assert.Null(GameObject.Find("InputName"));
     }
@@ -172,7 +172,7 @@ public class CouponTests : IDisposable
         Assert.Equal(1, data.LogoutStates);
         Assert.Equal(2, Logged("ExecuteStep: STATE_INIT"));
         Assert.Equal("shop01", Shown("InputName").GetComponent<UIInput>().value);
-        Assert.Equal(GameStates.STATE_LOGINWINDOW, MGlobalController.mGameState);
+        Assert.Equal(2, Logged("ExecuteStep: STATE_LOGINWINDOW"));
         Assert.Null(GameObject.Find("BtnScanCode"));
     }
 
