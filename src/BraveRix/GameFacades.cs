@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using PureMVC.Interfaces;
 using PureMVC.Patterns;
+using BraveRix.Fishing3D.Controller;
+using BraveRix.Fishing3D.Model;
+using BraveRix.Fishing3D.View;
 
 namespace BraveRix
 {
@@ -15,10 +18,45 @@ namespace BraveRix
             public Dictionary<string, Func<ICommand>> commands = new Dictionary<string, Func<ICommand>>();
             public Func<IProxy>[] proxies = new Func<IProxy>[0];
             public Func<IMediator>[] mediators = new Func<IMediator>[0];
+            // 注册后发出的启动通知(游戏名为body)
+            public string startUp;
         }
 
         // 游戏名 -> 门面成员
-        static Dictionary<string, GameMembers> games = new Dictionary<string, GameMembers>();
+        static Dictionary<string, GameMembers> games = new Dictionary<string, GameMembers>()
+        {
+            { "Fishing3D", new GameMembers
+                {
+                    commands = new Dictionary<string, Func<ICommand>>()
+                    {
+                        { "Fishing3D.StartUp", () => new StartUpCommand() },
+                        { "Fishing3D.ServerMessage", () => new ServerMessageCommand() },
+                        { "Fishing3D.ClearScene", () => new ClearSceneCommand() },
+                    },
+                    proxies = new Func<IProxy>[]
+                    {
+                        () => new SelfDeskProxy(SelfDeskProxy.NAME, new SelfDeskModel { players = new List<FishNetMsgProtocol.SeatPlayer>() }),
+                        () => new RoomProxy(RoomProxy.NAME, new RoomModel()),
+                        () => new Fishing3DProxy(),
+                    },
+                    mediators = new Func<IMediator>[]
+                    {
+                        () => new Fishing3DMediator(Fishing3DMediator.NAME),
+                        () => new SceneMediator(SceneMediator.NAME, new SceneView()),
+                        () => new SceneFishMediator(SceneFishMediator.NAME, new SceneFishView()),
+                        () => new SceneFlagMediator(SceneFlagMediator.NAME, new SceneFlagView()),
+                        () => new ClearSceneMediator(ClearSceneMediator.NAME, new ClearSceneView()),
+                        () => new EffectMediator(EffectMediator.NAME, new EffectView()),
+                        () => new TurretMediator(TurretMediator.NAME, new TurretView()),
+                        () => new SkillMediator(SkillMediator.NAME, new SkillView()),
+                        () => new BubbleMediator(BubbleMediator.NAME, new BubbleView()),
+                        () => new DropGoldMediator(DropGoldMediator.NAME, new DropGoldView()),
+                        () => new DropScoreCardMediator(DropScoreCardMediator.NAME, new DropScoreCardView()),
+                    },
+                    startUp = "Fishing3D.StartUp",
+                }
+            },
+        };
 
         // 已注册的代理与中介，卸载时移除
         static Dictionary<string, List<INotifier>> registered = new Dictionary<string, List<INotifier>>();
@@ -49,6 +87,10 @@ namespace BraveRix
                 list.Add(m);
             }
             registered[gameName] = list;
+            if (members.startUp != null)
+            {
+                Facade.Instance.SendNotification(members.startUp, gameName);
+            }
         }
 
         public static void DisposeGameFacade(string gameName)

@@ -64,7 +64,7 @@ namespace BraveRix
         }
     }
 
-    public class Utility {
+    public partial class Utility {
         public static UIRoot uiRoot;
 		/// <summary>
 		/// Unity's == null is also true for a destroyed root, so the cache refreshes by itself

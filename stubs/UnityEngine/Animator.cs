@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Animator, RuntimeAnimatorController and AnimationClip: the controller's clips and their lengths.
+// Stand-in for UnityEngine.Animator, RuntimeAnimatorController: the controller's clips and their lengths.
 namespace UnityEngine
 {
     public class Animator : Behaviour
@@ -9,10 +9,5 @@ namespace UnityEngine
     public class RuntimeAnimatorController : Object
     {
         public AnimationClip[] animationClips { get; set; }
-    }
-
-    public class AnimationClip : Object
-    {
-        public float length { get; set; }
     }
 }

@@ -10,6 +10,7 @@ namespace BraveRix
     {
         static Dictionary<string, Type> classRefDict = new Dictionary<string, Type>()
         {
+            { "Fishing3D", typeof(Fishing3D.Fishing3DNetworkServices) },
         };
 
         public static bool HasNetworkServicesClassRef(string key)

@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
+using BraveRix;
+using BraveRix.Fishing3D;
+using BraveRix.Fishing3D.Model;
+using BraveRix.Fishing3D.View;
+using BraveRix.Servers;
+using CustomOperationMsgProtocol;
+using FishNetMsgProtocol;
+using HedgehogTeam.EasyTouch;
+using LuaFramework;
+using PureMVC.Interfaces;
+using UnityEngine;
+using Xunit;
+using Facade = PureMVC.Patterns.Facade;
+
+// Fishing3D against the fish server stand-in; the test plays the lobby's and the game script's part.
+public class FishTests
+{
+    const string Game = "Fishing3D";
+    static readonly string[] Prefabs = { "FTurretPanel", "FTurret", "FDropScoreCardPanel", "FDropGoldPanel", "FBubblePanel", "FSkillPanel",
+        "ClearScene_Wave_0", "ClearScene_Wave_1", "Fish1", "Fish2", "Fish3" };
+
+    class Spy : PureMVC.Patterns.Mediator.Mediator
+    {
+        readonly string[] m_Names;
+        public List<INotification> Got = new List<INotification>();
+        public Spy(params string[] names) : base("Spy") { m_Names = names; }
+        public override string[] ListNotificationInterests() { return m_Names; }
+        public override void HandleNotification(INotification n) { Got.Add(n); }
+        public bool Has(string name) { return Got.Any(n => n.Name == name); }
+    }
+
+    FishServer m_Server;
+    string m_Url;
+    // A 4x4 PNG header: the engine reads the size only.
+    static readonly byte[] Png = { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 4, 0, 0, 0, 4 };
+    Spy m_Spy;
+
+    static string ContentDir()
+    {
+        string dir = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "BraveRix.sln"))) dir = Path.GetDirectoryName(dir);
+        return Path.Combine(dir, "stubs", "content", Game);
+    }
+
+    // The lobby's part (app, validated game resources, the scene's objects, the facade) with a fish server of a room type.
+    void StartGame(int roomType, Action<FishServer> tune = null)
+    {
+        GameFacades.DisposeGameFacade(Game);
+        Facade.Instance.RemoveMediator("Spy");
+        TestWorld.Reset();
+        EasyTouch.ForceClearEvents();
+        NetworkDataModel.Clear();
+        string server = TestWorld.Dir("server");
+        Directory.CreateDirectory(AssetBundles.Utility.GetAssetLocation(server, Game) + "/config");
+        Packer.Pack(ContentDir(), server);
+        new GameObject("AppMain").AddComponent<AppMain>();
+        LuaHelper.Managers = new Managers();
+        ResourceManager rm = LuaHelper.AddResourceManager(Game);
+        bool ended = false;
+        rm.OnEnd = () => ended = true;
+        m_Url = Serve(server);
+        rm.Validation(m_Url, Game, 1048576L, 8);
+        Assert.True(TestWorld.TickUntil(() => ended));
+        LuaHelper.AddAudioManager(Game);
+        int left = Prefabs.Length;
+        foreach (string name in Prefabs) rm.LoadAsset("Prefabs", name, false, o => left--);
+        Assert.True(TestWorld.TickUntil(() => left == 0));
+
+        new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        GameObject ui = GameObject.Find("UI Root/Camera");
+        ui.AddComponent<Camera>();
+        ui.AddComponent<UICamera>();
+        new GameObject("Easytouch").AddComponent<EasyTouch>();
+        new GameObject("SceneBackground");
+        new GameObject("BulletCollisionBorder");
+        new GameObject("LogoFlag").AddComponent<WavySprite>();
+
+        m_Server = new FishServer { RoomType = roomType, LaunchSeconds = 1000, ClearSceneSeconds = 1000 };
+        if (tune != null) tune(m_Server);
+        m_Server.Start();
+        m_Spy = new Spy("Fishing3D.SceneInitFinished", "Fishing3D.GameInitFinished", "Fishing3D.CatchedFish", "Fishing3D.UseSkill",
+            "Fishing3D.DisplayEffect", "Fishing3D.UpdateSelfQuitSceneInfo");
+        Facade.Instance.RegisterMediator(m_Spy);
+        GameFacades.CreateGameFacade(Game);
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.SceneInitFinished")));
+        Facade.Instance.SendNotification("LoadingFinished", Game);
+    }
+
+    // The resource server: the packed folder over http on 127.0.0.1, query strings ignored.
+    static string Serve(string root)
+    {
+        System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        HttpListener http = new HttpListener();
+        http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        http.Start();
+        Task.Run(async () =>
+        {
+            while (http.IsListening)
+            {
+                HttpListenerContext c = await http.GetContextAsync();
+                string file = root + Uri.UnescapeDataString(c.Request.Url.AbsolutePath);
+                if (File.Exists(file)) c.Response.OutputStream.Write(File.ReadAllBytes(file));
+                else c.Response.StatusCode = 404;
+                c.Response.Close();
+            }
+        });
+        return "http://127.0.0.1:" + port;
+    }
+
+    static void Send(NetServices net, NetMsgType id, ProtoBuf.IExtensible msg)
+    {
+        MemoryStream ms = new MemoryStream();
+        ProtoBuf.Serializer.NonGeneric.Serialize(ms, msg);
+        net.netClient.Send((ushort)id, ms.ToArray());
+    }
+
+    // Connects through the NetworkManager as the game script does, logs in and sits down.
+    NetServices Join(string key, string user)
+    {
+        NetServices net = LuaHelper.GetNetworkManager().CreateNetServicesInstance(key);
+        net.ConnectServer("127.0.0.1", m_Server.Port);
+        Send(net, NetMsgType.CReqLogin, new CReqLogin { usercode = user });
+        Send(net, NetMsgType.CReqSelectDesk, new CReqSelectDesk());
+        return net;
+    }
+
+    class AlwaysZero : System.Random
+    {
+        public override int Next(int maxValue) { return 0; }
+    }
+
+    static SceneFishManager Fish { get { return SceneFishManager.Current; } }
+
+    static bool OnScreen(Fish f)
+    {
+        return f.ScreenPos.x > 100 && f.ScreenPos.x < Screen.width - 100 && f.ScreenPos.y > 0 && f.ScreenPos.y < Screen.height;
+    }
+
+    static CustomOperation Opt(int seat, CustomOperationType type)
+    {
+        return new CustomOperation { seatIndex = seat, optType = type };
+    }
+
+    static int Count(string name)
+    {
+        return GameObject.Find("UI Root/Camera/FTurretPanel(Clone)/Parent").transform.Cast<Transform>().Count(t => t.name == name);
+    }
+
+    static TurretView Turrets { get { return ((TurretMediator)Facade.Instance.RetrieveMediator(TurretMediator.NAME)).GetViewComponent(); } }
+    static Transform WaitSeat(int seat) { return GameObject.Find("UI Root/Camera/FTurretPanel(Clone)/Parent/WaitForEnter").transform.GetChild(seat); }
+
+    [Fact]
+    public void StartJoinSitDownStandUpAndPayInMatch()
+    {
+        StartGame(3);
+        NetServices net = Join(Game, "u1");
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
+        Assert.Equal(0, Turrets.SelfSeatID);
+        Assert.Equal(3, Turrets.RoomType);
+        Assert.False(WaitSeat(0).gameObject.activeSelf);
+
+        // A second player sits down and stands up again.
+        NetServices other = Join("Other", "u2");
+        Assert.True(TestWorld.TickUntil(() => Turrets.GetTurret(1) != null));
+        Assert.False(WaitSeat(1).gameObject.activeSelf);
+        other.DisconnectServer();
+        Assert.True(TestWorld.TickUntil(() => Turrets.GetTurret(1) == null));
+        Assert.True(WaitSeat(1).gameObject.activeSelf);
+
+        // Pay in match: bullets and match state reach the own turret.
+        Send(net, NetMsgType.CReqPayInMatch, new CReqPayInMatch());
+        Assert.True(TestWorld.TickUntil(() => Turrets.CurSelfTurret.MatchState == 1));
+        Assert.Equal(100, Turrets.CurSelfTurret.BulletNumber);
+        m_Server.Stop();
+    
+        m_Server.Stop();
+    }
+
+    [Fact]
+    public void OtherSeatOperationsReachTheirTurret()
+    {
+        StartGame(3);
+        Join(Game, "u1");
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
+        NetServices other = Join("Other", "u2");
+        Assert.True(TestWorld.TickUntil(() => Turrets.GetTurret(1) != null));
+        CustomOperation bet = Opt(1, CustomOperationType.SwitchBetStep);
+        bet.switchBetStep = new COptSwitchBetStep { betStep = 5 };
+        CustomOperation score = Opt(1, CustomOperationType.SyncClientMatchSocre);
+        score.matchScore = new COptSyncClientMatchScore { score = 777 };
+        CustomOperation skill = Opt(1, CustomOperationType.SyncSkillState);
+        skill.syncSkillState = new COptSyncSkillState { skillState = (int)SkillType.Lock };
+        CustomOperation bullets = Opt(1, CustomOperationType.SyncBulletNum);
+        bullets.syncBulletNum = new COptSyncBulletNum { bulletNum = 42 };
+        CustomOperation fire = Opt(1, CustomOperationType.TurretFire);
+        fire.turretFire = new COptPTurretFire { x = 0.5f, y = 0.5f, betStep = 5, fishId = -1 };
+        foreach (CustomOperation o in new[] { bet, score, skill, bullets, fire }) Send(other, NetMsgType.CustomOperation, o);
+        Turret turret = Turrets.GetTurret(1);
+        Assert.True(TestWorld.TickUntil(() => Count("Bullet(Clone)") == 1));
+        Assert.Equal(777, turret.CurrentCoin());
+        Assert.Equal(42, turret.BulletNumber);
+        Assert.True(turret.HasSkillBuffer(SkillType.Lock));
+
+        // A stand-up broadcast for a seat without a turret leaves the desk as it is.
+        SRspBroadInOrOutDesk empty = new SRspBroadInOrOutDesk { inorout = 0, seatplayer = new SeatPlayer { seatindex = 3 } };
+        Facade.Instance.SendNotification("Fishing3D.ServerMessage", new NetCmdPack { msgID = (ushort)NetMsgType.SRspBroadInOrOutDesk, msgPack = empty });
+        Assert.True(WaitSeat(3).gameObject.activeSelf);
+        m_Server.Stop();
+    }
+
+    [Fact]
+    public void SponsorFlagSceneFitAndTouchCamera()
+    {
+        StartGame(2);
+        Join(Game, "u1");
+        GameObject flag = GameObject.Find("LogoFlag");
+        Assert.True(TestWorld.TickUntil(() => !flag.activeSelf));
+        Assert.Contains(GameObject.Find("UI Root/Camera").GetComponent<Camera>(), GameObject.Find("Easytouch").GetComponent<EasyTouch>().nGUICameras);
+        Screen.width = 1560;
+        Facade.Instance.SendNotification("SwitchScreen", true);
+        Screen.width = 1280;
+        Assert.Equal(1.22f, GameObject.Find("SceneBackground").transform.localScale.x, 2);
+        m_Server.Stop();
+
+        // The match room shows the flag with the shop's head picture, and moves it.
+        StartGame(3, s => { s.ShopHeadUrl = m_Url + "/head.png"; File.WriteAllBytes(TestWorld.Root + "/server/head.png", Png); });
+        Join(Game, "u1");
+        WavySprite sprite = GameObject.Find("LogoFlag").GetComponent<WavySprite>();
+        Assert.True(TestWorld.TickUntil(() => sprite.texture != null));
+        float x = sprite.transform.localPosition.x;
+        TestWorld.TickUntil(() => false, 250);
+        Assert.NotEqual(x, sprite.transform.localPosition.x);
+        m_Server.Stop();
+    }
+}
