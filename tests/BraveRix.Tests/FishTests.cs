@@ -49,7 +49,8 @@ public class FishTests
     }
 
     // The lobby's part (app, validated game resources, the scene's objects, the facade) with a fish server of a room type.
-    void StartGame(int roomType, Action<FishServer> tune = null)
+    // With lua the lobby loads the game scene and starts the game's Main.lua, which loads, joins the server at port 18081 and sits down.
+    void StartGame(int roomType, Action<FishServer> tune = null, bool lua = false)
     {
         GameFacades.DisposeGameFacade(Game);
         Facade.Instance.RemoveMediator("Spy");
@@ -59,6 +60,7 @@ public class FishTests
         string server = TestWorld.Dir("server");
         Directory.CreateDirectory(AssetBundles.Utility.GetAssetLocation(server, Game) + "/config");
         Packer.Pack(ContentDir(), server);
+        Application.logMessageReceived += (t, st, ty) => File.AppendAllText("/tmp/fishlog.txt", ty + " " + t + "\n");
         new GameObject("AppMain").AddComponent<AppMain>();
         LuaHelper.Managers = new Managers();
         ResourceManager rm = LuaHelper.AddResourceManager(Game);
@@ -68,8 +70,8 @@ public class FishTests
         rm.Validation(m_Url, Game, 1048576L, 8);
         Assert.True(TestWorld.TickUntil(() => ended));
         LuaHelper.AddAudioManager(Game);
-        int left = Prefabs.Length;
-        foreach (string name in Prefabs) rm.LoadAsset("Prefabs", name, false, o => left--);
+        int left = lua ? 0 : Prefabs.Length;
+        if (!lua) foreach (string name in Prefabs) rm.LoadAsset("Prefabs", name, false, o => left--);
         Assert.True(TestWorld.TickUntil(() => left == 0));
 
         new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
@@ -83,10 +85,15 @@ public class FishTests
 
         m_Server = new FishServer { RoomType = roomType, LaunchSeconds = 1000, ClearSceneSeconds = 1000 };
         if (tune != null) tune(m_Server);
-        m_Server.Start();
+        m_Server.Start(lua ? 18081 : 0);
         m_Spy = new Spy("Fishing3D.SceneInitFinished", "Fishing3D.GameInitFinished", "Fishing3D.CatchedFish", "Fishing3D.UseSkill",
             "Fishing3D.DisplayEffect", "Fishing3D.UpdateSelfQuitSceneInfo");
         Facade.Instance.RegisterMediator(m_Spy);
+        if (lua)
+        {
+            Facade.Instance.SendNotification("LoadScene", new LoadingStageProgressVO(new GameInfoVO(1, Game), 2, 0, 0));
+            return;
+        }
         GameFacades.CreateGameFacade(Game);
         Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.SceneInitFinished")));
         Facade.Instance.SendNotification("LoadingFinished", Game);
@@ -150,9 +157,19 @@ public class FishTests
         return new CustomOperation { seatIndex = seat, optType = type };
     }
 
-    static int Count(string name)
+    static int Active(string path, string name)
     {
-        return GameObject.Find("UI Root/Camera/FTurretPanel(Clone)/Parent").transform.Cast<Transform>().Count(t => t.name == name);
+        return GameObject.Find(path).transform.Cast<Transform>().Count(t => t.name == name && t.gameObject.activeSelf);
+    }
+
+    static T Mediator<T>(string name) { return (T)Facade.Instance.RetrieveMediator(name); }
+
+    // Waits for a fish of the group launched now to swim onto the screen.
+    Fish LaunchOnScreen()
+    {
+        m_Server.LaunchFish();
+        Assert.True(TestWorld.TickUntil(() => Fish.GetAllFish().Any(OnScreen)));
+        return Fish.GetAllFish().First(OnScreen);
     }
 
     static TurretView Turrets { get { return ((TurretMediator)Facade.Instance.RetrieveMediator(TurretMediator.NAME)).GetViewComponent(); } }
@@ -205,7 +222,7 @@ public class FishTests
         fire.turretFire = new COptPTurretFire { x = 0.5f, y = 0.5f, betStep = 5, fishId = -1 };
         foreach (CustomOperation o in new[] { bet, score, skill, bullets, fire }) Send(other, NetMsgType.CustomOperation, o);
         Turret turret = Turrets.GetTurret(1);
-        Assert.True(TestWorld.TickUntil(() => Count("Bullet(Clone)") == 1));
+        Assert.True(TestWorld.TickUntil(() => Active("UI Root/Camera/FTurretPanel(Clone)/Parent", "Bullet(Clone)") == 1));
         Assert.Equal(777, turret.CurrentCoin());
         Assert.Equal(42, turret.BulletNumber);
         Assert.True(turret.HasSkillBuffer(SkillType.Lock));
@@ -239,6 +256,32 @@ public class FishTests
         float x = sprite.transform.localPosition.x;
         TestWorld.TickUntil(() => false, 250);
         Assert.NotEqual(x, sprite.transform.localPosition.x);
+        m_Server.Stop();
+    }
+
+    [Fact]
+    public void ShotKillsFishWithEffectGoldCardsAndScore()
+    {
+        StartGame(2, s => s.Rng = new AlwaysZero());
+        Join(Game, "u1");
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
+        Fish fish = LaunchOnScreen();
+        Vector3 at = fish.ScreenPos;
+        EasyTouch.HostGesture("touch", at.x, at.y);
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.CatchedFish")));
+        Assert.True(fish.Catched);
+        Assert.Equal(10001, Turrets.CurSelfTurret.CurrentCoin());
+        Assert.Equal("E_Dead1", ((DisplayEffectVO)m_Spy.Got.Last(n => n.Name == "Fishing3D.DisplayEffect").Body).name);
+        Assert.Equal(1, Active("UI Root/Camera/FDropGoldPanel(Clone)", "DropGoldPrefab(Clone)"));
+        Assert.Equal(1, Active("FDropScoreCardPanel(Clone)/Parent/SmallScoreCardParent", "SmallScoreCardPrefab(Clone)"));
+        GameObject effect = GameObject.Find("EffetPoolRoot/E_Dead1(Clone)");
+        Assert.True(TestWorld.TickUntil(() => fish.gameObject == null && effect.transform.position.x == -3000));
+
+        // A small card name with neither prefix plays no card.
+        SceneRuntime.Instance.FishInfoDict[9] = new FishInfo { ID = 9, DeadSmallCard = "card" };
+        DropScoreCardView cards = new DropScoreCardView();
+        cards.OpenScoreCardView();
+        cards.PlayDropScoreCard(new CatchedFishVO(new Fish { FishType = 9 }, new SRspBulletCollision()), false);
         m_Server.Stop();
     }
 }
