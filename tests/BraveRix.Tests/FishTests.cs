@@ -31,7 +31,8 @@ public class FishTests
         public List<INotification> Got = new List<INotification>();
         public Spy(params string[] names) : base("Spy") { m_Names = names; }
         public override string[] ListNotificationInterests() { return m_Names; }
-        public override void HandleNotification(INotification n) { Got.Add(n); }
+        public Action<INotification> On;
+        public override void HandleNotification(INotification n) { Got.Add(n); if (On != null) On(n); }
         public bool Has(string name) { return Got.Any(n => n.Name == name); }
     }
 
@@ -74,26 +75,24 @@ public class FishTests
         if (!lua) foreach (string name in Prefabs) rm.LoadAsset("Prefabs", name, false, o => left--);
         Assert.True(TestWorld.TickUntil(() => left == 0));
 
-        new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
         GameObject ui = GameObject.Find("UI Root/Camera");
         ui.AddComponent<Camera>();
         ui.AddComponent<UICamera>();
-        new GameObject("Easytouch").AddComponent<EasyTouch>();
-        new GameObject("SceneBackground");
-        new GameObject("BulletCollisionBorder");
-        new GameObject("LogoFlag").AddComponent<WavySprite>();
 
         m_Server = new FishServer { RoomType = roomType, LaunchSeconds = 1000, ClearSceneSeconds = 1000 };
         if (tune != null) tune(m_Server);
         m_Server.Start(lua ? 18081 : 0);
-        m_Spy = new Spy("Fishing3D.SceneInitFinished", "Fishing3D.GameInitFinished", "Fishing3D.CatchedFish", "Fishing3D.UseSkill",
+        m_Spy = new Spy("StartGame", "Fishing3D.SceneInitFinished", "Fishing3D.GameInitFinished", "Fishing3D.CatchedFish", "Fishing3D.UseSkill",
             "Fishing3D.DisplayEffect", "Fishing3D.UpdateSelfQuitSceneInfo");
         Facade.Instance.RegisterMediator(m_Spy);
         if (lua)
         {
+            // The game scene's objects are there once the scene has loaded.
+            m_Spy.On = n => { if (n.Name == "StartGame") SceneObjects(); };
             Facade.Instance.SendNotification("LoadScene", new LoadingStageProgressVO(new GameInfoVO(1, Game), 2, 0, 0));
             return;
         }
+        SceneObjects();
         GameFacades.CreateGameFacade(Game);
         Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.SceneInitFinished")));
         Facade.Instance.SendNotification("LoadingFinished", Game);
@@ -121,6 +120,15 @@ public class FishTests
             }
         });
         return "http://127.0.0.1:" + port;
+    }
+
+    static void SceneObjects()
+    {
+        new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        new GameObject("Easytouch").AddComponent<EasyTouch>();
+        new GameObject("SceneBackground");
+        new GameObject("BulletCollisionBorder");
+        new GameObject("LogoFlag").AddComponent<WavySprite>();
     }
 
     static void Send(NetServices net, NetMsgType id, ProtoBuf.IExtensible msg)
@@ -282,6 +290,72 @@ public class FishTests
         DropScoreCardView cards = new DropScoreCardView();
         cards.OpenScoreCardView();
         cards.PlayDropScoreCard(new CatchedFishVO(new Fish { FishType = 9 }, new SRspBulletCollision()), false);
+        m_Server.Stop();
+    }
+
+    [Fact]
+    public void LockSkillAimsTurretsAtFishInMatchRoom()
+    {
+        StartGame(3, s => s.Rng = new AlwaysZero());
+        NetServices net = Join(Game, "u1");
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
+        Send(net, NetMsgType.CReqPayInMatch, new CReqPayInMatch());
+        NetServices other = Join("Other", "u2");
+        Assert.True(TestWorld.TickUntil(() => Turrets.GetTurret(1) != null && Turrets.CurSelfTurret.BulletNumber == 100));
+        Fish fish = LaunchOnScreen();
+
+        // The skill button turns the lock on: UseSkill and its full-screen effect.
+        EventDelegate.Execute(GameObject.Find("UI Root/Camera/FSkillPanel(Clone)/Skill_1").GetComponent<UIButton>().onClick);
+        Assert.Equal((int)SkillType.Lock, ((UseSkillVO)m_Spy.Got.Single(n => n.Name == "Fishing3D.UseSkill").Body).skillState);
+        Assert.Equal("E_Lock", ((DisplayEffectVO)m_Spy.Got.Last(n => n.Name == "Fishing3D.DisplayEffect").Body).name);
+        Assert.True(Turrets.CurSelfTurret.HasSkillBuffer(SkillType.Lock));
+
+        // A touch near the fish locks it, the turret fires at it by itself, the kill syncs bullets and wins.
+        EasyTouch.HostGesture("touch", fish.ScreenPos.x + 30, fish.ScreenPos.y);
+        Assert.Same(fish, Turrets.CurSelfTurret.LockedFish);
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.CatchedFish")));
+        Assert.True(fish.Catched);
+        Assert.Equal(2, Turrets.CurSelfTurret.CurrentCoin());
+        Assert.True(TestWorld.TickUntil(() => Turrets.CurSelfTurret.BulletNumber < 100));
+
+        // Another seat's locked shot finds its fish by id.
+        Fish target = Fish.GetAllFish().First(f => !f.Catched);
+        CustomOperation fire = Opt(1, CustomOperationType.TurretFire);
+        fire.turretFire = new COptPTurretFire { x = 0.5f, y = 0.5f, betStep = 1, fishId = target.ID, skillState = (int)SkillType.Lock };
+        Send(other, NetMsgType.CustomOperation, fire);
+        Assert.True(TestWorld.TickUntil(() => Turrets.GetTurret(1).LockedFish == target));
+        m_Server.Stop();
+    }
+
+    [Fact]
+    public void FishTideCarriesEveryFishAwayTheWayTheServerSays()
+    {
+        StartGame(2);
+        Join(Game, "u1");
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
+        Fish fish = LaunchOnScreen();
+        m_Server.ClearScene(1);
+        Assert.True(TestWorld.TickUntil(() => GameObject.Find("ClearScene_Wave_0(Clone)") != null));
+        Assert.True(TestWorld.TickUntil(() => Fish.GetAllFish().Length == 0, 300));
+        m_Server.Stop();
+    }
+
+    [Fact]
+    public void GameScriptJoinsThenQuitAndLeave()
+    {
+        StartGame(2, null, true);
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
+        LaunchOnScreen();
+        Facade.Instance.SendNotification("Fishing3D.QuitScene");
+        Assert.Empty(Fish.GetAllFish());
+        Assert.Null(Turrets.GetTurret(0));
+        Assert.Equal(10000L, Convert.ToInt64(((LuaInterface.LuaTable)m_Spy.Got.Single(n => n.Name == "Fishing3D.UpdateSelfQuitSceneInfo").Body)["tatolcoin"]));
+
+        GameFacades.DisposeGameFacade(Game);
+        Assert.Null(Facade.Instance.RetrieveMediator(TurretMediator.NAME));
+        Assert.Null(Facade.Instance.RetrieveMediator(SceneFishMediator.NAME));
+        Assert.Null(Facade.Instance.RetrieveProxy(SelfDeskProxy.NAME));
+        Assert.False(Facade.Instance.HasCommand("Fishing3D.ServerMessage"));
         m_Server.Stop();
     }
 }
