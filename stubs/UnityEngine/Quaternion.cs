@@ -17,6 +17,14 @@ namespace UnityEngine
             return AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
         }
         public static Quaternion Euler(Vector3 euler) { return Euler(euler.x, euler.y, euler.z); }
+        public static Quaternion FromToRotation(Vector3 from, Vector3 to)
+        {
+            Vector3 f = from.normalized, t = to.normalized, c = Vector3.Cross(f, t);
+            float d = Vector3.Dot(f, t);
+            if (d < -0.999999f) return AngleAxis(180f, Mathf.Abs(f.x) < 0.9f ? Vector3.Cross(Vector3.right, f) : Vector3.Cross(Vector3.up, f));
+            float m = Mathf.Sqrt(c.sqrMagnitude + (1f + d) * (1f + d));
+            return new Quaternion(c.x / m, c.y / m, c.z / m, (1f + d) / m);
+        }
         public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
         public Vector3 eulerAngles

@@ -61,7 +61,6 @@ public class FishTests
         string server = TestWorld.Dir("server");
         Directory.CreateDirectory(AssetBundles.Utility.GetAssetLocation(server, Game) + "/config");
         Packer.Pack(ContentDir(), server);
-        Application.logMessageReceived += (t, st, ty) => File.AppendAllText("/tmp/fishlog.txt", ty + " " + t + "\n");
         new GameObject("AppMain").AddComponent<AppMain>();
         LuaHelper.Managers = new Managers();
         ResourceManager rm = LuaHelper.AddResourceManager(Game);
@@ -148,9 +147,12 @@ public class FishTests
         return net;
     }
 
-    class AlwaysZero : System.Random
+    // The server's dice: always the same number (capped below the maximum).
+    class Fixed : System.Random
     {
-        public override int Next(int maxValue) { return 0; }
+        readonly int m_Value;
+        public Fixed(int value) { m_Value = value; }
+        public override int Next(int maxValue) { return Math.Min(m_Value, maxValue - 1); }
     }
 
     static SceneFishManager Fish { get { return SceneFishManager.Current; } }
@@ -270,7 +272,7 @@ public class FishTests
     [Fact]
     public void ShotKillsFishWithEffectGoldCardsAndScore()
     {
-        StartGame(2, s => s.Rng = new AlwaysZero());
+        StartGame(2, s => s.Rng = new Fixed(0));
         Join(Game, "u1");
         Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
         Fish fish = LaunchOnScreen();
@@ -296,7 +298,7 @@ public class FishTests
     [Fact]
     public void LockSkillAimsTurretsAtFishInMatchRoom()
     {
-        StartGame(3, s => s.Rng = new AlwaysZero());
+        StartGame(3, s => s.Rng = new Fixed(0));
         NetServices net = Join(Game, "u1");
         Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
         Send(net, NetMsgType.CReqPayInMatch, new CReqPayInMatch());
@@ -328,12 +330,19 @@ public class FishTests
     }
 
     [Fact]
-    public void FishTideCarriesEveryFishAwayTheWayTheServerSays()
+    public void BubbleFollowsFishThenFishTideCarriesEveryFishAway()
     {
-        StartGame(2);
+        StartGame(2, s => s.Rng = new Fixed(1));
         Join(Game, "u1");
         Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
         Fish fish = LaunchOnScreen();
+        UILabel bubble = null;
+        Assert.True(TestWorld.TickUntil(() => (bubble = GameObject.Find("FBubblePanel(Clone)").GetComponentsInChildren<UILabel>().FirstOrDefault()) != null));
+        Assert.Equal("Catch me!", bubble.text);
+        Vector3 fishAt = UICamera.mainCamera.WorldToScreenPoint(bubble.transform.position);
+        Assert.Equal(fish.ScreenPos.x, fishAt.x, 1);
+
+        // The server's tide step (waveside 1: forward) starts the left-to-right wave.
         m_Server.ClearScene(1);
         Assert.True(TestWorld.TickUntil(() => GameObject.Find("ClearScene_Wave_0(Clone)") != null));
         Assert.True(TestWorld.TickUntil(() => Fish.GetAllFish().Length == 0, 300));
@@ -357,5 +366,60 @@ public class FishTests
         Assert.Null(Facade.Instance.RetrieveProxy(SelfDeskProxy.NAME));
         Assert.False(Facade.Instance.HasCommand("Fishing3D.ServerMessage"));
         m_Server.Stop();
+    }
+
+    [Fact]
+    public void RobotsComeFireAndGo()
+    {
+        StartGame(2);
+        Join(Game, "u1");
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
+        Fish fish = LaunchOnScreen();
+        RobotView robots = new RobotView();
+        robots.Initialize();
+        robots.CreateRobot(new SeatPlayer { seatindex = 2, nick = "robot" });
+        robots.SetFishCache(fish);
+        const string parent = "UI Root/Camera/FTurretPanel(Clone)/Parent";
+        Assert.Equal(2, Active(parent, "FTurret(Clone)"));
+        Assert.True(TestWorld.TickUntil(() => { robots.Update(0.02f); return Active(parent, "Bullet(Clone)") > 0; }));
+        robots.Remove(2);
+        Assert.True(TestWorld.TickUntil(() => Active(parent, "FTurret(Clone)") == 1));
+        m_Server.Stop();
+    }
+
+    [Fact]
+    public void TurretHarnessFiresPairOfBulletsThatBounce()
+    {
+        TestWorld.Reset();
+        GameObject border = new GameObject("BulletCollisionBorder");
+        Collider top = new GameObject("Top").AddComponent<Collider>();
+        top.transform.parent = border.transform;
+        T_Turrets turrets = new GameObject("T_Turrets").AddComponent<T_Turrets>();
+        Transform Part(string name) { Transform t = new GameObject(name).transform; t.parent = turrets.transform; return t; }
+        turrets.bulletCollisionBorder = border.transform;
+        turrets.devTurret = Part("DevTurret");
+        turrets.devTurretGun = Part("DevGun");
+        turrets.fitTurret = Part("FitTurret");
+        turrets.fitTurretGun = Part("FitGun");
+        turrets.devBullet = Part("DevBullet");
+        turrets.fitBullet = Part("FitBullet");
+        turrets.devBullet.gameObject.AddComponent<T_Bullet>();
+        turrets.fitBullet.gameObject.AddComponent<T_Bullet>();
+        turrets.devTurretGun.up = new Vector3(1, 1, 0).normalized;
+        EngineHost.Tick(0.02f);
+        Input.PressKey(KeyCode.Space);
+        EngineHost.Tick(0.02f);
+        Transform dev = turrets.transform.Cast<Transform>().Single(t => t.name == "DevBullet(Clone)" && t.gameObject.activeSelf);
+        Transform fit = turrets.transform.Cast<Transform>().Single(t => t.name == "FitBullet(Clone)" && t.gameObject.activeSelf);
+        Assert.True(dev.position.x > 0 && dev.position.y > 0);
+        Assert.True(fit.up.y > 0);
+
+        // Hitting Top bounces the driving bullet; the mirrored one ignores triggers and follows on the next frame.
+        fit.GetComponent<T_Bullet>().onTriggerEnter(top);
+        Assert.True(fit.up.y > 0);
+        dev.GetComponent<T_Bullet>().onTriggerEnter(top);
+        Assert.True(dev.up.y < 0);
+        EngineHost.Tick(0.02f);
+        Assert.True(fit.up.y < 0);
     }
 }
