@@ -26,7 +26,7 @@ namespace BraveRix.Servers
 
         public class ServerFish
         {
-            public int Id, GroupId, PathId, FishType, Rate;
+            public int Id, GroupId, Index, PathId, FishType, Rate;
             public DateTime Born;
         }
 
@@ -132,7 +132,7 @@ namespace BraveRix.Servers
                     var sync = new SRspSyncFishs();
                     foreach (ServerFish f in m_Fish)
                         sync.fishs.Add(new SRspSyncServerFish { fishid = f.Id, groupid = f.GroupId, pathindex = f.PathId,
-                            fishtime = (long)(DateTime.Now - f.Born).TotalMilliseconds, fishgroup = new SyncFishGroup { groupdataindex = f.GroupId } });
+                            fishtime = (long)(DateTime.Now - f.Born).TotalMilliseconds, fishgroup = new SyncFishGroup { groupdataindex = f.GroupId, poslistindex = f.Index } });
                     Send(c, NetMsgType.ID_GAME_MSG_SyncFishes_Rst, sync);
                     break;
                 case NetMsgType.CReqPayInMatch:
@@ -215,7 +215,7 @@ namespace BraveRix.Servers
                 int group = Rng.Next(Groups.Count), path = Rng.Next(PathCount);
                 var msg = new SRspServerFish { groupid = group, pathid = path, fishstartid = m_NextFishId };
                 for (int i = 0; i < Groups[group][1]; i++)
-                    m_Fish.Add(new ServerFish { Id = m_NextFishId++, GroupId = group, PathId = path, FishType = Groups[group][0], Rate = Rates[Groups[group][0]], Born = DateTime.Now });
+                    m_Fish.Add(new ServerFish { Id = m_NextFishId++, GroupId = group, Index = i, PathId = path, FishType = Groups[group][0], Rate = Rates[Groups[group][0]], Born = DateTime.Now });
                 if (m_NextFishId > 60000) m_NextFishId = 1;
                 foreach (Client c in m_Clients) if (c.InGame) Send(c, NetMsgType.ID_GAME_MSG_LaunchFish_Rst, msg);
             }

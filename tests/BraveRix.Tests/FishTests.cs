@@ -352,9 +352,11 @@ public class FishTests
     [Fact]
     public void GameScriptJoinsThenQuitAndLeave()
     {
-        StartGame(2, null, true);
+        StartGame(2, s => s.Rng = new Fixed(0), true);
+        m_Server.LaunchFish();
         Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
-        LaunchOnScreen();
+        // The fish launched before the client was in game come with the fish sync.
+        Assert.True(TestWorld.TickUntil(() => Fish.GetAllFish().Length == 3));
         Facade.Instance.SendNotification("Fishing3D.QuitScene");
         Assert.Empty(Fish.GetAllFish());
         Assert.Null(Turrets.GetTurret(0));
