@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Animator, RuntimeAnimatorController: the controller's clips and their lengths.
+// Stand-in for UnityEngine.Animator and RuntimeAnimatorController: the controller's clips.
 namespace UnityEngine
 {
     public class Animator : Behaviour

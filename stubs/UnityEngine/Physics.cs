@@ -7,7 +7,7 @@ namespace UnityEngine
     }
 
     // No mesh: the scene sets the collider's world box.
-    public class MeshCollider : Component
+    public class MeshCollider : Collider
     {
         public Bounds bounds { get; set; }
     }
@@ -49,7 +49,7 @@ namespace UnityEngine
     {
         public Vector3 point;
         public float distance;
-        public MeshCollider collider;
+        public Collider collider;
     }
 
     public static class Physics
