@@ -179,7 +179,7 @@ end";
             rm.LoadTextAssetResource("news.txt", t => text = t);
             rm.LoadTextureResource("head.png", (Texture t) => texture = t);
             rm.LoadAudioClipResource("voice.wav", (AudioClip c) => clip = c);
-            Assert.True(TestWorld.TickUntil(() => clip != null && names.All(rm.CheckResourceLocalCache)));
+            Assert.True(TestWorld.TickUntil(() => text != null && texture != null && clip != null && names.All(rm.CheckResourceLocalCache)));
             Assert.Equal("hello", text.text);
             Assert.Equal(4, texture.width);
             Assert.Equal(1f, clip.length);
