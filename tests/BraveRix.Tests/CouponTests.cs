@@ -89,12 +89,15 @@ public class CouponTests : IDisposable
     [Fact]
     public void StartBuildsTheWindowsAndStopsAtTheUndecodedConfigurationRetrying()
     {
+        m_Shop = new ShopServer();
+        m_Shop.Start();
+        Environment.SetEnvironmentVariable("BRAVERIX_HOSTS", "cdn.example=" + m_Shop.Url.Substring("http://".Length));
         new GameObject("MGlobalController").AddComponent<MGlobalController>();
-        TestWorld.TickUntil(() => Logged("webserver.json") >= 2, 2000);
+        TestWorld.TickUntil(() => Logged("not decoded") >= 2, 2000);
 
         Assert.Equal(0, Logged("STATE_CHECKFORUPDATES"));
         Assert.NotNull(GameObject.Find("UIRoot(Clone)/MainWindow"));
-        Assert.True(Logged("webserver.json") >= 2);
+        Assert.True(Logged("not decoded") >= 2);
     }
 
     [Fact]

@@ -16,6 +16,8 @@ public static class TestWorld
         EngineHost.DataPath = Dir("data");
         EngineHost.StreamingAssetsPath = Dir("data/StreamingAssets");
         EngineHost.PersistentDataPath = Dir("persistent");
+        // The host the SDK's code names is pointed at this machine (a closed port).
+        Environment.SetEnvironmentVariable("BRAVERIX_HOSTS", "cdn.example=127.0.0.1:9");
     }
 
     public static string Dir(string relative)
