@@ -5,6 +5,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
+using GameCenterSDK;
 using UnityEngine;
 
 static class Player
@@ -73,20 +74,42 @@ static class Player
                         Console.WriteLine("click: nothing shown at " + arg);
                     else
                         foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
-                            mb.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(mb, null);
+                            if (mb is tk2dUIItem)
+                                ((tk2dUIItem)mb).SimulateClick();
+                            else
+                                mb.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(mb, null);
                     break;
                 case "touch":
                 case "swipe":
-                    // The EasyTouch stand-in takes a gesture through its static HostGesture(string, float, float).
                     string[] xy = arg.Split(' ');
-                    MethodInfo hook = typeof(GameObject).Assembly.GetType("HedgehogTeam.EasyTouch.EasyTouch")?.GetMethod("HostGesture");
-                    if (hook == null)
-                        Console.WriteLine(words[0] + ": no EasyTouch here");
-                    else
-                        hook.Invoke(null, new object[] { words[0], float.Parse(xy[0]), float.Parse(xy[1]) });
+                    HedgehogTeam.EasyTouch.EasyTouch.HostGesture(words[0], float.Parse(xy[0]), float.Parse(xy[1]));
                     break;
                 case "key":
                     Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
+                    break;
+                case "type":
+                    // Text typed into the NGUI input field at the path.
+                    string[] field = arg.Split(' ', 2);
+                    GameObject.Find(field[0]).GetComponent<UIInput>().value = field.Length > 1 ? field[1] : "";
+                    break;
+                case "scan":
+                    // The device's code scanner hands the code (none: cancelled) to the scan screen, as its
+                    // UnitySendMessage("MQrcodeManager", "OnScanResult", code) does.
+                    GameObject scanner = GameObject.Find("MQrcodeManager");
+                    if (scanner == null)
+                        Console.WriteLine("scan: no scan screen open");
+                    else
+                        foreach (MonoBehaviour mb in scanner.GetComponents<MonoBehaviour>())
+                            mb.GetType().GetMethod("OnScanResult", new[] { typeof(string) })?.Invoke(mb, new object[] { arg });
+                    break;
+                case "shop":
+                    // Behind the undecoded configuration: the SDK start reads the shop stand-in's version file.
+                    MGameData data = MGlobalDefine.getInstance().MGameData;
+                    data.Sys_IPAddress = arg;
+                    data.Sys_LineID = "1";
+                    data.Local_VersionCode = 1;
+                    data.Local_VersionName = "1.0.0";
+                    MInterfaceCommon.mInstance.GetNetVersionInfo("1");
                     break;
                 case "wait":
                     s_WaitUntil = Time.time + float.Parse(arg);
@@ -100,7 +123,7 @@ static class Player
         }
         catch (Exception e)
         {
-            Console.WriteLine(e.GetBaseException().Message + " (commands: click <path> | touch x y | swipe x y | key <KeyCode> | wait <seconds> | quit)");
+            Console.WriteLine(e.GetBaseException().Message + " (commands: click <path> | touch x y | swipe x y | key <KeyCode> | type <path> <text> | scan [code] | shop <host:port> | wait <seconds> | quit)");
         }
     }
 }

@@ -26,4 +26,9 @@ namespace UnityEngine
     {
         public float speed = 1f;
     }
+
+    public sealed class AnimationClip : Object
+    {
+        public float length { get; set; }
+    }
 }

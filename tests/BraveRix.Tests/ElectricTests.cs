@@ -225,18 +225,20 @@ public class ElectricTests
     {
         Published(false);
         List<string> logs = new List<string>();
-        Application.LogCallback onLog = (text, stack, type) => logs.Add(text);
+        // Other tests' threads may log too.
+        Application.LogCallback onLog = (text, stack, type) => { lock (logs) logs.Add(text); };
+        Func<string[]> logged = () => { lock (logs) return logs.ToArray(); };
         Application.logMessageReceived += onLog;
         Helper.mapRegenaration = null;
         LuaManager lm = LuaHelper.GetLuaManager();
         lm.AddLuaPath("Electric");
         lm.AddLuaBundle("Electric");
         lm.StartLua(1, "Electric", 0, b => { });
-        Assert.True(TestWorld.TickUntil(() => logs.Contains("[Electric] ready at action 0, tap to run")));
+        Assert.True(TestWorld.TickUntil(() => logged().Contains("[Electric] ready at action 0, tap to run")));
         MapRegenaration map = Helper.mapRegenaration;
         PlayerController player = map.player;
         Assert.Equal(0.15f, player.speed);
-        Func<int> ends = () => logs.Count(l => l.StartsWith("[Electric] died") || l.StartsWith("[Electric] completed"));
+        Func<int> ends = () => logged().Count(l => l.StartsWith("[Electric] died") || l.StartsWith("[Electric] completed"));
 
         // A player who taps at each point while near it; stops tapping after untilProcess.
         Func<float, bool> run = untilProcess =>
@@ -254,10 +256,10 @@ public class ElectricTests
 
         // Stopping after the first checkpoint: death, then respawn at its star.
         Assert.True(run(45f));
-        Assert.Contains(logs, l => l.StartsWith("[Electric] tap 1/") && l.Contains("perfect"));
+        Assert.Contains(logged(), l => l.StartsWith("[Electric] tap 1/") && l.Contains("perfect"));
         Assert.False(player.isCompleted);
         Assert.Equal(1, player.savePointAtStar);
-        Assert.StartsWith("[Electric] died at 4", logs.Last(l => l.Contains(" at ")));
+        Assert.StartsWith("[Electric] died at 4", logged().Last(l => l.Contains(" at ")));
         player.EnableTouch(false, true);
         MapChild star = map.GetMapAtStar(1, out int starIndex);
         Assert.Equal(star.transform.position, player.transform.position);
@@ -280,7 +282,7 @@ public class ElectricTests
         Assert.Equal(Vector3.zero, player.transform.position);
         Assert.True(run(101f));
         Assert.True(player.isCompleted);
-        Assert.Equal("[Electric] completed at 100%", logs.Last(l => l.Contains(" at ")));
+        Assert.Equal("[Electric] completed at 100%", logged().Last(l => l.Contains(" at ")));
         Application.logMessageReceived -= onLog;
     }
 }

@@ -26,6 +26,11 @@ namespace UnityEngine.Networking
             return new UnityWebRequest { url = uri, downloadHandler = new DownloadHandlerBuffer() };
         }
 
+        public static string EscapeURL(string s)
+        {
+            return System.Web.HttpUtility.UrlEncode(s, Encoding.UTF8);
+        }
+
         public static string UnEscapeURL(string s, Encoding e)
         {
             return System.Web.HttpUtility.UrlDecode(s, e);
@@ -34,8 +39,18 @@ namespace UnityEngine.Networking
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             m_SendFrame = Time.frameCount;
-            m_Task = url.StartsWith("file://") ? Task.Run(() => File.ReadAllBytes(new Uri(url).LocalPath)) : s_Http.GetByteArrayAsync(url);
+            m_Task = url.StartsWith("file://") ? Task.Run(() => File.ReadAllBytes(new Uri(url).LocalPath)) : s_Http.GetByteArrayAsync(MapHost(url));
             return new UnityWebRequestAsyncOperation(this);
+        }
+
+        // BRAVERIX_HOSTS="name=127.0.0.1:port,…" points a host that the code names at this machine.
+        static string MapHost(string uri)
+        {
+            Uri u = new Uri(uri);
+            foreach (string pair in (Environment.GetEnvironmentVariable("BRAVERIX_HOSTS") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries))
+                if (pair.Split('=')[0] == u.Host)
+                    return u.Scheme + "://" + pair.Split('=')[1] + u.PathAndQuery;
+            return uri;
         }
 
         // Takes the result in once the transfer has ended and a frame has passed since sending.
@@ -54,6 +69,7 @@ namespace UnityEngine.Networking
 
         public bool isDone { get { return Poll(); } }
         public string error { get { Poll(); return m_Error; } }
+        public bool isNetworkError { get { return error != null; } }
         public float downloadProgress { get { return Poll() ? 1f : 0f; } }
 
         public void Dispose()
