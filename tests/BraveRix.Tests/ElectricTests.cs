@@ -150,6 +150,9 @@ public class ElectricTests
         // Every tile shows its piece; turns out of UP use the corner pieces.
         Assert.All(tiles, t => Assert.Contains(t.allChildren, c => c && c.activeSelf));
         Assert.Contains(tiles, t => t.allChildren.Any(c => (c.name == "upleft" || c.name == "upright") && c.activeSelf));
+        Assert.Contains(tiles, t => t.allChildren.Any(c => c.name == "small" && c.activeSelf) && t.corner != null);
+        Assert.Contains(tiles, t => t.jumpEnd != null);
+        Assert.Contains(tiles, t => t.trash != null);
 
         map.Reborn(0);
         Assert.Equal(3, map.realCheckpointProcess.Count);
