@@ -47,7 +47,7 @@ public class CouponTests : IDisposable
 
     static GameObject Shown(string path)
     {
-        TestWorld.TickUntil(() => GameObject.Find(path) != null, 500);
+        TestWorld.TickUntil(() => GameObject.Find(path) != null);
         return GameObject.Find(path);
     }
 

@@ -56,7 +56,6 @@ public class FishTests
         GameFacades.DisposeGameFacade(Game);
         Facade.Instance.RemoveMediator("Spy");
         TestWorld.Reset();
-        EasyTouch.ForceClearEvents();
         NetworkDataModel.Clear();
         string server = TestWorld.Dir("server");
         Directory.CreateDirectory(AssetBundles.Utility.GetAssetLocation(server, Game) + "/config");

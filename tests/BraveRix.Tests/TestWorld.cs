@@ -12,6 +12,7 @@ public static class TestWorld
     public static void Reset()
     {
         EngineHost.Reset();
+        HedgehogTeam.EasyTouch.EasyTouch.ForceClearEvents();
         Root = Path.Combine(Path.GetTempPath(), "braverix-" + Guid.NewGuid().ToString("N")).Replace('\\', '/');
         EngineHost.DataPath = Dir("data");
         EngineHost.StreamingAssetsPath = Dir("data/StreamingAssets");
