@@ -8,13 +8,16 @@ namespace BraveRix.Servers
     {
         public static int Main(string[] args)
         {
-            int port = 18080;
+            int port = args.Length > 0 && args[0] == "fish" ? 18081 : 18080;
             for (int i = 1; i + 1 < args.Length; i++)
                 if (args[i] == "--port")
                     port = int.Parse(args[i + 1]);
             if (args.Length > 0 && args[0] == "shop")
             {
                 var shop = new ShopServer();
+                for (int i = 1; i + 1 < args.Length; i++)
+                    if (args[i] == "--set")
+                        shop.Version[args[i + 1].Split('=')[0]] = args[i + 1].Substring(args[i + 1].IndexOf('=') + 1);
                 shop.Start(port);
                 Console.WriteLine("shop server at " + shop.Url + " (Ctrl+C stops)");
                 Thread.Sleep(Timeout.Infinite);
@@ -27,7 +30,7 @@ namespace BraveRix.Servers
                 Console.WriteLine("fish server at 127.0.0.1:" + fish.Port + " (Ctrl+C stops)");
                 Thread.Sleep(Timeout.Infinite);
             }
-            Console.Error.WriteLine("usage: Servers shop|fish [--port N] [--match]");
+            Console.Error.WriteLine("usage: Servers shop [--port N] [--set VersionField=value]… | fish [--port N] [--match]");
             return 1;
         }
     }
