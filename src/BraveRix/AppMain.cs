@@ -18,9 +18,12 @@ namespace BraveRix
             Instance = this;
             DontDestroyOnLoad(gameObject);
 
-            // UI Root/Camera：界面的父节点
+            // UI Root/Camera：界面的父节点，也是UI相机
             GameObject uiRoot = new GameObject("UI Root");
-            new GameObject("Camera").transform.parent = uiRoot.transform;
+            GameObject uiCamera = new GameObject("Camera");
+            uiCamera.transform.parent = uiRoot.transform;
+            uiCamera.AddComponent<Camera>();
+            uiCamera.AddComponent<UICamera>();
             DontDestroyOnLoad(uiRoot);
         }
 

@@ -22,7 +22,7 @@ using Facade = PureMVC.Patterns.Facade;
 public class FishTests
 {
     const string Game = "Fishing3D";
-    static readonly string[] Prefabs = { "FTurretPanel", "FTurret", "FDropScoreCardPanel", "FDropGoldPanel", "FBubblePanel", "FSkillPanel",
+    static readonly string[] Prefabs = { Game, "FTurretPanel", "FTurret", "FDropScoreCardPanel", "FDropGoldPanel", "FBubblePanel", "FSkillPanel",
         "ClearScene_Wave_0", "ClearScene_Wave_1", "Fish1", "Fish2", "Fish3" };
 
     class Spy : PureMVC.Patterns.Mediator.Mediator
@@ -31,8 +31,7 @@ public class FishTests
         public List<INotification> Got = new List<INotification>();
         public Spy(params string[] names) : base("Spy") { m_Names = names; }
         public override string[] ListNotificationInterests() { return m_Names; }
-        public Action<INotification> On;
-        public override void HandleNotification(INotification n) { Got.Add(n); if (On != null) On(n); }
+        public override void HandleNotification(INotification n) { Got.Add(n); }
         public bool Has(string name) { return Got.Any(n => n.Name == name); }
     }
 
@@ -50,7 +49,7 @@ public class FishTests
     }
 
     // The lobby's part (app, validated game resources, the scene's objects, the facade) with a fish server of a room type.
-    // With lua the lobby loads the game scene and starts the game's Main.lua, which loads, joins the server at port 18081 and sits down.
+    // With lua the lobby loads the game scene and starts the game's Main.lua, which loads, makes the scene, joins the server at port 18081 and sits down.
     void StartGame(int roomType, Action<FishServer> tune = null, bool lua = false)
     {
         GameFacades.DisposeGameFacade(Game);
@@ -70,12 +69,8 @@ public class FishTests
         Assert.True(TestWorld.TickUntil(() => ended));
         LuaHelper.AddAudioManager(Game);
         int left = lua ? 0 : Prefabs.Length;
-        if (!lua) foreach (string name in Prefabs) rm.LoadAsset("Prefabs", name, false, o => left--);
+        if (!lua) foreach (string name in Prefabs) rm.LoadAsset("Prefabs", name, false, o => { if (name == Game) UnityEngine.Object.Instantiate(o); left--; });
         Assert.True(TestWorld.TickUntil(() => left == 0));
-
-        GameObject ui = GameObject.Find("UI Root/Camera");
-        ui.AddComponent<Camera>();
-        ui.AddComponent<UICamera>();
 
         m_Server = new FishServer { RoomType = roomType, LaunchSeconds = 1000, ClearSceneSeconds = 1000 };
         if (tune != null) tune(m_Server);
@@ -85,12 +80,9 @@ public class FishTests
         Facade.Instance.RegisterMediator(m_Spy);
         if (lua)
         {
-            // The game scene's objects are there once the scene has loaded.
-            m_Spy.On = n => { if (n.Name == "StartGame") SceneObjects(); };
             Facade.Instance.SendNotification("LoadScene", new LoadingStageProgressVO(new GameInfoVO(1, Game), 2, 0, 0));
             return;
         }
-        SceneObjects();
         GameFacades.CreateGameFacade(Game);
         Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.SceneInitFinished")));
         Facade.Instance.SendNotification("LoadingFinished", Game);
@@ -118,15 +110,6 @@ public class FishTests
             }
         });
         return "http://127.0.0.1:" + port;
-    }
-
-    static void SceneObjects()
-    {
-        new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-        new GameObject("Easytouch").AddComponent<EasyTouch>();
-        new GameObject("SceneBackground");
-        new GameObject("BulletCollisionBorder");
-        new GameObject("LogoFlag").AddComponent<WavySprite>();
     }
 
     static void Send(NetServices net, NetMsgType id, ProtoBuf.IExtensible msg)
