@@ -64,7 +64,7 @@ public class FishTests
         ResourceManager rm = LuaHelper.AddResourceManager(Game);
         bool ended = false;
         rm.OnEnd = () => ended = true;
-        m_Url = Serve(server);
+        m_Url = TestWorld.Serve(server);
         rm.Validation(m_Url, Game, 1048576L, 8);
         Assert.True(TestWorld.TickUntil(() => ended));
         LuaHelper.AddAudioManager(Game);
@@ -86,30 +86,6 @@ public class FishTests
         GameFacades.CreateGameFacade(Game);
         Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.SceneInitFinished")));
         Facade.Instance.SendNotification("LoadingFinished", Game);
-    }
-
-    // The resource server: the packed folder over http on 127.0.0.1, query strings ignored.
-    static string Serve(string root)
-    {
-        System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        HttpListener http = new HttpListener();
-        http.Prefixes.Add("http://127.0.0.1:" + port + "/");
-        http.Start();
-        Task.Run(async () =>
-        {
-            while (http.IsListening)
-            {
-                HttpListenerContext c = await http.GetContextAsync();
-                string file = root + Uri.UnescapeDataString(c.Request.Url.AbsolutePath);
-                if (File.Exists(file)) c.Response.OutputStream.Write(File.ReadAllBytes(file));
-                else c.Response.StatusCode = 404;
-                c.Response.Close();
-            }
-        });
-        return "http://127.0.0.1:" + port;
     }
 
     static void Send(NetServices net, NetMsgType id, ProtoBuf.IExtensible msg)

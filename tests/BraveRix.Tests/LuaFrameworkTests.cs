@@ -66,31 +66,6 @@ end";
         return context;
     }
 
-    // Serves the server folder over http on 127.0.0.1, query strings ignored.
-    static string Serve()
-    {
-        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        HttpListener http = new HttpListener();
-        http.Prefixes.Add(url + "/");
-        http.Start();
-        string root = Server;
-        Task.Run(async () =>
-        {
-            while (http.IsListening)
-            {
-                HttpListenerContext c = await http.GetContextAsync();
-                string file = root + Uri.UnescapeDataString(c.Request.Url.AbsolutePath);
-                if (File.Exists(file)) c.Response.OutputStream.Write(File.ReadAllBytes(file));
-                else c.Response.StatusCode = 404;
-                c.Response.Close();
-            }
-        });
-        return url;
-    }
-
     // Publishes game Demo (code bundle, a panel, audio) on a local http server and validates it
     // through the game's ResourceManager, as the lobby does before loading a game.
     static (ResourceManager rm, string url) Published()
@@ -105,7 +80,7 @@ end";
         Utility.WriteBsonDataToFile(Utility.GetAssetContextFileFullPath(Server, Game), Context("ab", ("ab", "ab"), ("Panel", "panel"), ("Audio", "audio")));
         AssetBundleVersion.Write(new AssetBundleVersion { platform = "android" }, Server, Game);
 
-        string url = Serve();
+        string url = TestWorld.Serve(Server);
         LuaHelper.Managers = new Managers();
         ResourceManager rm = LuaHelper.AddResourceManager(Game);
         bool ended = false;

@@ -45,4 +45,28 @@ public static class TestWorld
                 using (Stream s = zip.CreateEntry(asset.name).Open())
                     s.Write(asset.data, 0, asset.data.Length);
     }
+
+    // A folder over http on 127.0.0.1 (query strings ignored): a resource server for the tests.
+    public static string Serve(string root)
+    {
+        System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        probe.Start();
+        string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        System.Net.HttpListener http = new System.Net.HttpListener();
+        http.Prefixes.Add(url + "/");
+        http.Start();
+        System.Threading.Tasks.Task.Run(async () =>
+        {
+            while (http.IsListening)
+            {
+                System.Net.HttpListenerContext c = await http.GetContextAsync();
+                string file = root + Uri.UnescapeDataString(c.Request.Url.AbsolutePath);
+                if (File.Exists(file)) c.Response.OutputStream.Write(File.ReadAllBytes(file));
+                else c.Response.StatusCode = 404;
+                c.Response.Close();
+            }
+        });
+        return url;
+    }
 }
