@@ -7,7 +7,6 @@ namespace UnityEngine.SceneManagement
     {
         internal string m_Name;
         public string name { get { return m_Name; } }
-        public bool IsValid() { return m_Name != null; }
     }
 
     public static class SceneManager
