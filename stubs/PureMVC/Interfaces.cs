@@ -50,6 +50,5 @@ namespace PureMVC.Interfaces
         void RegisterProxy(IProxy proxy);
         IProxy RetrieveProxy(string proxyName);
         IProxy RemoveProxy(string proxyName);
-        bool HasProxy(string proxyName);
     }
 }

@@ -129,8 +129,6 @@ namespace PureMVC.Patterns
             return proxy;
         }
 
-        public bool HasProxy(string proxyName) { return m_proxies.ContainsKey(proxyName); }
-
         public void SendNotification(string notificationName, object body = null, string type = null)
         {
             List<KeyValuePair<object, Action<INotification>>> list;
