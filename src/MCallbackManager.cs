@@ -8,12 +8,7 @@ public class MCallbackManager : MonoBehaviour
 {
 	public static void InitCallback()
 	{
-		if (GameObject.Find("MCallbackManager") == null)
-		{
-			GameObject go = new GameObject("MCallbackManager");
-			DontDestroyOnLoad(go);
-			go.AddComponent<MCallbackManager>();
-		}
+		MSingletonBehaviour<MCallbackManager>.GetInstance();
 	}
 
 	public void OnCallBack(string result)

@@ -6,17 +6,9 @@ using UnityEngine;
 /// </summary>
 public static class MCoroutineUtils
 {
-	private static MonoBehaviour _host;
-
 	public static Coroutine StartCoroutine(IEnumerator routine)
 	{
-		if (_host == null)
-		{
-			GameObject go = new GameObject("MCoroutineUtils");
-			Object.DontDestroyOnLoad(go);
-			_host = go.AddComponent<CoroutineHost>();
-		}
-		return _host.StartCoroutine(routine);
+		return MSingletonBehaviour<CoroutineHost>.GetInstance().StartCoroutine(routine);
 	}
 
 	private class CoroutineHost : MonoBehaviour
