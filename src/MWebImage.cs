@@ -1,4 +1,3 @@
-using System.Collections;
 using UnityEngine;
 using UnityEngine.Networking;
 
@@ -18,22 +17,16 @@ public class MWebImage : MonoBehaviour
     {
         GetComponent<UITexture>().mainTexture = placeholder;
         StopAllCoroutines();
-        StartCoroutine(DownloadImage(url));
-    }
-
-    private IEnumerator DownloadImage(string url)
-    {
-        using (UnityWebRequest w3 = UnityWebRequest.Get(url))
+        StartCoroutine(MWWWUtils.WWWGetRequest(url, (UnityWebRequest w3, string error) =>
         {
-            yield return w3.SendWebRequest();
             Texture2D tex = new Texture2D(2, 2);
-            if (w3.error != null || !tex.LoadImage(w3.downloadHandler.data))
+            if (error != null || !tex.LoadImage(w3.downloadHandler.data))
             {
-                Debug.LogError("[MagicSDK]Image load failed: " + url + " " + w3.error);
-                yield break;
+                Debug.LogError("[MagicSDK]Image load failed: " + url + " " + error);
+                return;
             }
             GetComponent<UITexture>().mainTexture = tex;
             Debug.LogFormat("[MagicSDK]Image {0}: {1}x{2}", url, tex.width, tex.height);
-        }
+        }));
     }
 }
