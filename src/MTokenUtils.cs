@@ -81,10 +81,6 @@ public class MTokenUtils : MonoBehaviour
         T obj = go.GetComponent<T>();
         obj._exists = true;
         obj.ParentObj = parentObj;
-        if (obj.RigidBody != null)
-        {
-            obj.SetVelocity(direction, speed);
-        }
         return obj;
     }
     #endregion
