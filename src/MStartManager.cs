@@ -12,14 +12,6 @@ public class MStartManager : MonoBehaviour
 		mInstance = this;
 	}
 
-	void OnDestroy()
-	{
-		if (mInstance == this)
-		{
-			mInstance = null;
-		}
-	}
-
 	/// <summary>
 	/// 显示或隐藏启动界面, 登录成功后隐藏
 	/// </summary>
