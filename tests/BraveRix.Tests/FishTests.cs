@@ -56,8 +56,7 @@ public class FishTests
         Facade.Instance.RemoveMediator("Spy");
         TestWorld.Reset();
         NetworkDataModel.Clear();
-        string server = TestWorld.Dir("server");
-        Directory.CreateDirectory(AssetBundles.Utility.GetAssetLocation(server, Game) + "/config");
+        string server = TestWorld.Root + "/server";
         Packer.Pack(ContentDir(), server);
         new GameObject("AppMain").AddComponent<AppMain>();
         LuaHelper.Managers = new Managers();
@@ -165,8 +164,6 @@ public class FishTests
         Send(net, NetMsgType.CReqPayInMatch, new CReqPayInMatch());
         Assert.True(TestWorld.TickUntil(() => Turrets.CurSelfTurret.MatchState == 1));
         Assert.Equal(100, Turrets.CurSelfTurret.BulletNumber);
-        m_Server.Stop();
-    
         m_Server.Stop();
     }
 
