@@ -15,10 +15,7 @@ public class CouponTests : IDisposable
     public CouponTests()
     {
         TestWorld.Reset();
-        string dir = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(dir, "BraveRix.sln")))
-            dir = Path.GetDirectoryName(dir);
-        EngineHost.DataPath = Path.Combine(dir, "Assets");
+        EngineHost.DataPath = TestWorld.Repo("Assets");
         MGlobalDefine.getInstance().MGameData = new MGameData();
         typeof(MInterfaceDefault).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Application.logMessageReceived += OnLog;

@@ -16,10 +16,7 @@ public class ElectricTests
 {
     static string Content(string path)
     {
-        string dir = AppContext.BaseDirectory;
-        while (!File.Exists(dir + "/BraveRix.sln"))
-            dir = Path.GetDirectoryName(dir);
-        return dir + "/stubs/content/Electric/" + path;
+        return TestWorld.Repo("stubs/content/Electric/" + path);
     }
 
     static void SetConfig(string abTesting)

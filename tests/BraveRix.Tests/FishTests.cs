@@ -41,13 +41,6 @@ public class FishTests
     static readonly byte[] Png = { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 4, 0, 0, 0, 4 };
     Spy m_Spy;
 
-    static string ContentDir()
-    {
-        string dir = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(dir, "BraveRix.sln"))) dir = Path.GetDirectoryName(dir);
-        return Path.Combine(dir, "stubs", "content", Game);
-    }
-
     // The lobby's part (app, validated game resources, the scene's objects, the facade) with a fish server of a room type.
     // With lua the lobby loads the game scene and starts the game's Main.lua, which loads, makes the scene, joins the server at port 18081 and sits down.
     void StartGame(int roomType, Action<FishServer> tune = null, bool lua = false)
@@ -57,7 +50,7 @@ public class FishTests
         TestWorld.Reset();
         NetworkDataModel.Clear();
         string server = TestWorld.Root + "/server";
-        Packer.Pack(ContentDir(), server);
+        Packer.Pack(TestWorld.Repo("stubs/content/" + Game), server);
         new GameObject("AppMain").AddComponent<AppMain>();
         LuaHelper.Managers = new Managers();
         ResourceManager rm = LuaHelper.AddResourceManager(Game);

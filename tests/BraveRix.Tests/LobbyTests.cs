@@ -22,8 +22,8 @@ public class LobbyTests : IDisposable
     public LobbyTests()
     {
         TestWorld.Reset();
-        EngineHost.DataPath = Repo("Assets");
-        EngineHost.StreamingAssetsPath = Repo("Assets/StreamingAssets");
+        EngineHost.DataPath = TestWorld.Repo("Assets");
+        EngineHost.StreamingAssetsPath = TestWorld.Repo("Assets/StreamingAssets");
         MGlobalDefine.getInstance().MGameData = new MGameData();
         Application.logMessageReceived += OnLog;
         shop.Start();
@@ -42,17 +42,9 @@ public class LobbyTests : IDisposable
 
     bool Logged(string text) { lock (logs) return logs.Exists(l => l.Contains(text)); }
 
-    static string Repo(string path)
-    {
-        string dir = AppContext.BaseDirectory;
-        while (!File.Exists(dir + "/BraveRix.sln"))
-            dir = Path.GetDirectoryName(dir);
-        return (dir + "/" + path).Replace('\\', '/');
-    }
-
     void Start(string netVersionCode)
     {
-        Packer.Pack(Repo("stubs/content/" + Game), TestWorld.Root + "/server");
+        Packer.Pack(TestWorld.Repo("stubs/content/" + Game), TestWorld.Root + "/server");
         shop.Version["VerCode"] = netVersionCode;
         shop.Version["GameName"] = Game;
         shop.Version["GameAssets"] = TestWorld.Root + "/server";

@@ -21,6 +21,15 @@ public static class TestWorld
         Environment.SetEnvironmentVariable("BRAVERIX_HOSTS", "cdn.example=127.0.0.1:9");
     }
 
+    // A path in the repository, found upward from the test's folder.
+    public static string Repo(string path)
+    {
+        string dir = AppContext.BaseDirectory;
+        while (!File.Exists(dir + "/BraveRix.sln"))
+            dir = Path.GetDirectoryName(dir);
+        return (dir + "/" + path).Replace('\\', '/');
+    }
+
     public static string Dir(string relative)
     {
         return Directory.CreateDirectory(Root + "/" + relative).FullName.Replace('\\', '/');
