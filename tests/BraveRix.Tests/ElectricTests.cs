@@ -39,13 +39,8 @@ public class ElectricTests
         string server = TestWorld.Root + "/server";
         Packer.Pack(Path.GetDirectoryName(Content("Data")), server);
         File.Copy(Content("track1.rthm"), TestWorld.Dir("server/electric") + "/track1.rthm");
-        LuaHelper.Managers = new Managers();
-        ResourceManager rm = LuaHelper.AddResourceManager("Electric");
+        ResourceManager rm = TestWorld.Validated("file://" + server, "Electric");
         LuaHelper.AddAudioManager("Electric");
-        bool ended = false;
-        rm.OnEnd = () => ended = true;
-        rm.Validation("file://" + server, "Electric", 2);
-        Assert.True(TestWorld.TickUntil(() => ended));
         if (!makeScene)
             return null;
         GameObject scene = null;

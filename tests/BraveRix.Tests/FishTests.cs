@@ -52,13 +52,8 @@ public class FishTests
         string server = TestWorld.Root + "/server";
         Packer.Pack(TestWorld.Repo("stubs/content/" + Game), server);
         new GameObject("AppMain").AddComponent<AppMain>();
-        LuaHelper.Managers = new Managers();
-        ResourceManager rm = LuaHelper.AddResourceManager(Game);
-        bool ended = false;
-        rm.OnEnd = () => ended = true;
         m_Url = TestWorld.Serve(server);
-        rm.Validation(m_Url, Game, 1048576L, 8);
-        Assert.True(TestWorld.TickUntil(() => ended));
+        ResourceManager rm = TestWorld.Validated(m_Url, Game);
         LuaHelper.AddAudioManager(Game);
         int left = lua ? 0 : Prefabs.Length;
         if (!lua) foreach (string name in Prefabs) rm.LoadAsset("Prefabs", name, false, o => { if (name == Game) UnityEngine.Object.Instantiate(o); left--; });

@@ -81,13 +81,7 @@ end";
         AssetBundleVersion.Write(new AssetBundleVersion { platform = "android" }, Server, Game);
 
         string url = TestWorld.Serve(Server);
-        LuaHelper.Managers = new Managers();
-        ResourceManager rm = LuaHelper.AddResourceManager(Game);
-        bool ended = false;
-        rm.OnEnd = () => ended = true;
-        rm.Validation(url, Game, 1048576L, 8);
-        Assert.True(TestWorld.TickUntil(() => ended));
-        return (rm, url);
+        return (TestWorld.Validated(url, Game), url);
     }
 
     static LuaState NewLua(string script)

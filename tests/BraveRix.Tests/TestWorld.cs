@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Threading;
+using LuaFramework;
 using UnityEngine;
+using Xunit;
 
 // Shared test setup: a fresh engine with temp folders, frame ticking, zip bundles.
 public static class TestWorld
@@ -44,6 +46,18 @@ public static class TestWorld
             Thread.Sleep(1);
         }
         return done();
+    }
+
+    // A game's ResourceManager validated against the server at url, as the lobby does before loading the game.
+    public static ResourceManager Validated(string url, string game)
+    {
+        LuaHelper.Managers = new Managers();
+        ResourceManager rm = LuaHelper.AddResourceManager(game);
+        bool ended = false;
+        rm.OnEnd = () => ended = true;
+        rm.Validation(url, game);
+        Assert.True(TickUntil(() => ended));
+        return rm;
     }
 
     public static void WriteBundle(string path, params (string name, byte[] data)[] assets)
