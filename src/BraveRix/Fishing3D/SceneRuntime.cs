@@ -45,8 +45,7 @@ namespace BraveRix.Fishing3D
         /// </summary>
         public Vector2 GetResolutionRatio(int width)
         {
-            float fitWidth = width * FitRatio;
-            return new Vector2(fitWidth / width, 1f);
+            return new Vector2(FitRatio, 1f);
         }
 
         public Vector3 GetUIFitPosition(Vector3 devPosition)
