@@ -19,7 +19,7 @@ using Xunit;
 using Facade = PureMVC.Patterns.Facade;
 
 // Fishing3D against the fish server stand-in; the test plays the lobby's and the game script's part.
-public class FishTests
+public class FishTests : IDisposable
 {
     const string Game = "Fishing3D";
     static readonly string[] Prefabs = { Game, "FTurretPanel", "FTurret", "FDropScoreCardPanel", "FDropGoldPanel", "FBubblePanel", "FSkillPanel",
@@ -40,6 +40,11 @@ public class FishTests
     // A 4x4 PNG header: the engine reads the size only.
     static readonly byte[] Png = { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 4, 0, 0, 0, 4 };
     Spy m_Spy;
+
+    public void Dispose()
+    {
+        if (m_Server != null) m_Server.Stop();
+    }
 
     // The lobby's part (app, validated game resources, the scene's objects, the facade) with a fish server of a room type.
     // With lua the lobby loads the game scene and starts the game's Main.lua, which loads, makes the scene, joins the server at port 18081 and sits down.
@@ -152,7 +157,6 @@ public class FishTests
         Send(net, NetMsgType.CReqPayInMatch, new CReqPayInMatch());
         Assert.True(TestWorld.TickUntil(() => Turrets.CurSelfTurret.MatchState == 1));
         Assert.Equal(100, Turrets.CurSelfTurret.BulletNumber);
-        m_Server.Stop();
     }
 
     [Fact]
@@ -184,7 +188,6 @@ public class FishTests
         SRspBroadInOrOutDesk empty = new SRspBroadInOrOutDesk { inorout = 0, seatplayer = new SeatPlayer { seatindex = 3 } };
         Facade.Instance.SendNotification("Fishing3D.ServerMessage", new NetCmdPack { msgID = (ushort)NetMsgType.SRspBroadInOrOutDesk, msgPack = empty });
         Assert.True(WaitSeat(3).gameObject.activeSelf);
-        m_Server.Stop();
     }
 
     [Fact]
@@ -209,7 +212,6 @@ public class FishTests
         float x = sprite.transform.localPosition.x;
         TestWorld.TickUntil(() => false, 250);
         Assert.NotEqual(x, sprite.transform.localPosition.x);
-        m_Server.Stop();
     }
 
     [Fact]
@@ -235,7 +237,6 @@ public class FishTests
         DropScoreCardView cards = new DropScoreCardView();
         cards.OpenScoreCardView();
         cards.PlayDropScoreCard(new CatchedFishVO(new Fish { FishType = 9 }, new SRspBulletCollision()), false);
-        m_Server.Stop();
     }
 
     [Fact]
@@ -269,7 +270,6 @@ public class FishTests
         fire.turretFire = new COptPTurretFire { x = 0.5f, y = 0.5f, betStep = 1, fishId = target.ID, skillState = (int)SkillType.Lock };
         Send(other, NetMsgType.CustomOperation, fire);
         Assert.True(TestWorld.TickUntil(() => Turrets.GetTurret(1).LockedFish == target));
-        m_Server.Stop();
     }
 
     [Fact]
@@ -289,7 +289,6 @@ public class FishTests
         m_Server.ClearScene(1);
         Assert.True(TestWorld.TickUntil(() => GameObject.Find("ClearScene_Wave_0(Clone)") != null));
         Assert.True(TestWorld.TickUntil(() => Fish.GetAllFish().Length == 0, 300));
-        m_Server.Stop();
     }
 
     [Fact]
@@ -310,7 +309,6 @@ public class FishTests
         Assert.Null(Facade.Instance.RetrieveMediator(SceneFishMediator.NAME));
         Assert.Null(Facade.Instance.RetrieveProxy(SelfDeskProxy.NAME));
         Assert.False(Facade.Instance.HasCommand("Fishing3D.ServerMessage"));
-        m_Server.Stop();
     }
 
     [Fact]
@@ -329,7 +327,6 @@ public class FishTests
         Assert.True(TestWorld.TickUntil(() => { robots.Update(0.02f); return Active(parent, "Bullet(Clone)") > 0; }));
         robots.Remove(2);
         Assert.True(TestWorld.TickUntil(() => Active(parent, "FTurret(Clone)") == 1));
-        m_Server.Stop();
     }
 
     [Fact]
