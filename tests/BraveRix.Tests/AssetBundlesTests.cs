@@ -15,22 +15,11 @@ public class AssetBundlesTests
 
     static byte[] B(string text) { return Encoding.UTF8.GetBytes(text); }
 
-    static AssetBundleContext Context(string folder, params (string asset, string bundle, bool main)[] entries)
-    {
-        AssetBundleContext context = new AssetBundleContext();
-        foreach (var e in entries)
-        {
-            string file = ServerRoot + "/" + folder + "/" + e.bundle;
-            context.assetBundleInfoList.Add(new AssetBundleInfo(e.asset, e.bundle, e.main, 1, Utility.GetFileMD5(file), e.bundle, Utility.GetFileSize(file)));
-        }
-        return context;
-    }
-
     // Writes the server's contexts from the bundles on disk, then its version file.
     static void Publish(AssetBundleVersion version)
     {
-        Utility.WriteBsonDataToFile(Utility.GetCodeContextFileFullPath(Server, Game), Context("lua", ("LuaOut", "luaout", true)));
-        Utility.WriteBsonDataToFile(Utility.GetAssetContextFileFullPath(Server, Game), Context("ab",
+        Utility.WriteBsonDataToFile(Utility.GetCodeContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/lua", ("LuaOut", "luaout", true)));
+        Utility.WriteBsonDataToFile(Utility.GetAssetContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/ab",
             ("ab", "ab", false), ("Fish", "fish", true), ("Common", "common", false), ("Scenes", "scenes", true), ("Bgm", "bgm", true)));
         AssetBundleVersion.Write(version, Server, Game);
     }

@@ -55,17 +55,6 @@ end";
         return ms.ToArray();
     }
 
-    static AssetBundleContext Context(string folder, params (string asset, string bundle)[] entries)
-    {
-        AssetBundleContext context = new AssetBundleContext();
-        foreach (var e in entries)
-        {
-            string file = ServerRoot + "/" + folder + "/" + e.bundle;
-            context.assetBundleInfoList.Add(new AssetBundleInfo(e.asset, e.bundle, e.bundle != "ab", 1, Utility.GetFileMD5(file), e.bundle, Utility.GetFileSize(file)));
-        }
-        return context;
-    }
-
     // Publishes game Demo (code bundle, a panel, audio) on a local http server and validates it
     // through the game's ResourceManager, as the lobby does before loading a game.
     static (ResourceManager rm, string url) Published()
@@ -76,8 +65,8 @@ end";
         TestWorld.WriteBundle(ServerRoot + "/ab/panel", ("Panel.prefab", B("{\"name\":\"Panel\",\"active\":true}")));
         TestWorld.WriteBundle(ServerRoot + "/ab/audio", ("click.wav", Wav(0.5f)), ("bgm.wav", Wav(5)), ("hit.wav", Wav(0.5f)));
         Directory.CreateDirectory(ServerRoot + "/config");
-        Utility.WriteBsonDataToFile(Utility.GetCodeContextFileFullPath(Server, Game), Context("lua", ("LuaOut", "luaout")));
-        Utility.WriteBsonDataToFile(Utility.GetAssetContextFileFullPath(Server, Game), Context("ab", ("ab", "ab"), ("Panel", "panel"), ("Audio", "audio")));
+        Utility.WriteBsonDataToFile(Utility.GetCodeContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/lua", ("LuaOut", "luaout", true)));
+        Utility.WriteBsonDataToFile(Utility.GetAssetContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/ab", ("ab", "ab", false), ("Panel", "panel", true), ("Audio", "audio", true)));
         AssetBundleVersion.Write(new AssetBundleVersion { platform = "android" }, Server, Game);
 
         string url = TestWorld.Serve(Server);

@@ -60,6 +60,19 @@ public static class TestWorld
         return rm;
     }
 
+    // The context of the bundles in a folder on disk, as the server publishes it.
+    public static AssetBundles.AssetBundleContext Context(string folder, params (string asset, string bundle, bool main)[] entries)
+    {
+        AssetBundles.AssetBundleContext context = new AssetBundles.AssetBundleContext();
+        foreach (var e in entries)
+        {
+            string file = folder + "/" + e.bundle;
+            context.assetBundleInfoList.Add(new AssetBundles.AssetBundleInfo(e.asset, e.bundle, e.main, 1,
+                AssetBundles.Utility.GetFileMD5(file), e.bundle, AssetBundles.Utility.GetFileSize(file)));
+        }
+        return context;
+    }
+
     public static void WriteBundle(string path, params (string name, byte[] data)[] assets)
     {
         Directory.CreateDirectory(Path.GetDirectoryName(path));
