@@ -19,7 +19,7 @@ using Xunit;
 using Facade = PureMVC.Patterns.Facade;
 
 // Fishing3D against the fish server stand-in; the test plays the lobby's and the game script's part.
-public class FishTests
+public class FishTests : IDisposable
 {
     const string Game = "Fishing3D";
     static readonly string[] Prefabs = { Game, "FTurretPanel", "FTurret", "FDropScoreCardPanel", "FDropGoldPanel", "FBubblePanel", "FSkillPanel",
@@ -41,11 +41,9 @@ public class FishTests
     static readonly byte[] Png = { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 4, 0, 0, 0, 4 };
     Spy m_Spy;
 
-    static string ContentDir()
+    public void Dispose()
     {
-        string dir = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(dir, "BraveRix.sln"))) dir = Path.GetDirectoryName(dir);
-        return Path.Combine(dir, "stubs", "content", Game);
+        if (m_Server != null) m_Server.Stop();
     }
 
     // The lobby's part (app, validated game resources, the scene's objects, the facade) with a fish server of a room type.
@@ -56,17 +54,11 @@ public class FishTests
         Facade.Instance.RemoveMediator("Spy");
         TestWorld.Reset();
         NetworkDataModel.Clear();
-        string server = TestWorld.Dir("server");
-        Directory.CreateDirectory(AssetBundles.Utility.GetAssetLocation(server, Game) + "/config");
-        Packer.Pack(ContentDir(), server);
+        string server = TestWorld.Root + "/server";
+        Packer.Pack(TestWorld.Repo("stubs/content/" + Game), server);
         new GameObject("AppMain").AddComponent<AppMain>();
-        LuaHelper.Managers = new Managers();
-        ResourceManager rm = LuaHelper.AddResourceManager(Game);
-        bool ended = false;
-        rm.OnEnd = () => ended = true;
         m_Url = TestWorld.Serve(server);
-        rm.Validation(m_Url, Game, 1048576L, 8);
-        Assert.True(TestWorld.TickUntil(() => ended));
+        ResourceManager rm = TestWorld.Validated(m_Url, Game);
         LuaHelper.AddAudioManager(Game);
         int left = lua ? 0 : Prefabs.Length;
         if (!lua) foreach (string name in Prefabs) rm.LoadAsset("Prefabs", name, false, o => { if (name == Game) UnityEngine.Object.Instantiate(o); left--; });
@@ -165,9 +157,6 @@ public class FishTests
         Send(net, NetMsgType.CReqPayInMatch, new CReqPayInMatch());
         Assert.True(TestWorld.TickUntil(() => Turrets.CurSelfTurret.MatchState == 1));
         Assert.Equal(100, Turrets.CurSelfTurret.BulletNumber);
-        m_Server.Stop();
-    
-        m_Server.Stop();
     }
 
     [Fact]
@@ -199,7 +188,6 @@ public class FishTests
         SRspBroadInOrOutDesk empty = new SRspBroadInOrOutDesk { inorout = 0, seatplayer = new SeatPlayer { seatindex = 3 } };
         Facade.Instance.SendNotification("Fishing3D.ServerMessage", new NetCmdPack { msgID = (ushort)NetMsgType.SRspBroadInOrOutDesk, msgPack = empty });
         Assert.True(WaitSeat(3).gameObject.activeSelf);
-        m_Server.Stop();
     }
 
     [Fact]
@@ -224,7 +212,6 @@ public class FishTests
         float x = sprite.transform.localPosition.x;
         TestWorld.TickUntil(() => false, 250);
         Assert.NotEqual(x, sprite.transform.localPosition.x);
-        m_Server.Stop();
     }
 
     [Fact]
@@ -250,7 +237,6 @@ public class FishTests
         DropScoreCardView cards = new DropScoreCardView();
         cards.OpenScoreCardView();
         cards.PlayDropScoreCard(new CatchedFishVO(new Fish { FishType = 9 }, new SRspBulletCollision()), false);
-        m_Server.Stop();
     }
 
     [Fact]
@@ -284,7 +270,6 @@ public class FishTests
         fire.turretFire = new COptPTurretFire { x = 0.5f, y = 0.5f, betStep = 1, fishId = target.ID, skillState = (int)SkillType.Lock };
         Send(other, NetMsgType.CustomOperation, fire);
         Assert.True(TestWorld.TickUntil(() => Turrets.GetTurret(1).LockedFish == target));
-        m_Server.Stop();
     }
 
     [Fact]
@@ -304,7 +289,6 @@ public class FishTests
         m_Server.ClearScene(1);
         Assert.True(TestWorld.TickUntil(() => GameObject.Find("ClearScene_Wave_0(Clone)") != null));
         Assert.True(TestWorld.TickUntil(() => Fish.GetAllFish().Length == 0, 300));
-        m_Server.Stop();
     }
 
     [Fact]
@@ -325,7 +309,6 @@ public class FishTests
         Assert.Null(Facade.Instance.RetrieveMediator(SceneFishMediator.NAME));
         Assert.Null(Facade.Instance.RetrieveProxy(SelfDeskProxy.NAME));
         Assert.False(Facade.Instance.HasCommand("Fishing3D.ServerMessage"));
-        m_Server.Stop();
     }
 
     [Fact]
@@ -344,7 +327,6 @@ public class FishTests
         Assert.True(TestWorld.TickUntil(() => { robots.Update(0.02f); return Active(parent, "Bullet(Clone)") > 0; }));
         robots.Remove(2);
         Assert.True(TestWorld.TickUntil(() => Active(parent, "FTurret(Clone)") == 1));
-        m_Server.Stop();
     }
 
     [Fact]

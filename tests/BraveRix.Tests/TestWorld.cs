@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Threading;
+using LuaFramework;
 using UnityEngine;
+using Xunit;
 
 // Shared test setup: a fresh engine with temp folders, frame ticking, zip bundles.
 public static class TestWorld
@@ -21,6 +23,15 @@ public static class TestWorld
         Environment.SetEnvironmentVariable("BRAVERIX_HOSTS", "cdn.example=127.0.0.1:9");
     }
 
+    // A path in the repository, found upward from the test's folder.
+    public static string Repo(string path)
+    {
+        string dir = AppContext.BaseDirectory;
+        while (!File.Exists(dir + "/BraveRix.sln"))
+            dir = Path.GetDirectoryName(dir);
+        return (dir + "/" + path).Replace('\\', '/');
+    }
+
     public static string Dir(string relative)
     {
         return Directory.CreateDirectory(Root + "/" + relative).FullName.Replace('\\', '/');
@@ -35,6 +46,31 @@ public static class TestWorld
             Thread.Sleep(1);
         }
         return done();
+    }
+
+    // A game's ResourceManager validated against the server at url, as the lobby does before loading the game.
+    public static ResourceManager Validated(string url, string game)
+    {
+        LuaHelper.Managers = new Managers();
+        ResourceManager rm = LuaHelper.AddResourceManager(game);
+        bool ended = false;
+        rm.OnEnd = () => ended = true;
+        rm.Validation(url, game);
+        Assert.True(TickUntil(() => ended));
+        return rm;
+    }
+
+    // The context of the bundles in a folder on disk, as the server publishes it.
+    public static AssetBundles.AssetBundleContext Context(string folder, params (string asset, string bundle, bool main)[] entries)
+    {
+        AssetBundles.AssetBundleContext context = new AssetBundles.AssetBundleContext();
+        foreach (var e in entries)
+        {
+            string file = folder + "/" + e.bundle;
+            context.assetBundleInfoList.Add(new AssetBundles.AssetBundleInfo(e.asset, e.bundle, e.main, 1,
+                AssetBundles.Utility.GetFileMD5(file), e.bundle, AssetBundles.Utility.GetFileSize(file)));
+        }
+        return context;
     }
 
     public static void WriteBundle(string path, params (string name, byte[] data)[] assets)
