@@ -123,8 +123,9 @@ public class tk2dUIItem : MonoBehaviour
         if (sendMessageTarget == null || string.IsNullOrEmpty(message)) return;
         foreach (MonoBehaviour mb in sendMessageTarget.GetComponents<MonoBehaviour>())
         {
-            MethodInfo m = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (m != null) m.Invoke(mb, m.GetParameters().Length == 1 ? new object[] { this } : null);
+            MethodInfo m = EngineHost.FindMethod(mb.GetType(), message, 1);
+            if (m != null) m.Invoke(mb, new object[] { this });
+            else EngineHost.Send(mb, message);
         }
     }
 }
