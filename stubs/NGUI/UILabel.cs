@@ -1,10 +1,13 @@
-// Stands in for NGUI's UILabel: the text a label shows and its alignment. A new text set while the
-// label is visible is written to the console, the way the player shows it.
+// Stands in for NGUI's UILabel: the text a label shows, its alignment and the delegate type the Lua
+// delegate factory names. A new text set while the label is visible is written to the console, the
+// way the player shows it.
 using System;
 using UnityEngine;
 
-public partial class UILabel : MonoBehaviour
+public class UILabel : MonoBehaviour
 {
+    public delegate string ModifierFunc(string s);
+
     string mText = "";
 
     public NGUIText.Alignment alignment;

@@ -12,9 +12,10 @@ namespace Spine
         public float TrackTime;
     }
 
-    public partial class AnimationState
+    public class AnimationState
     {
         public delegate void TrackEntryDelegate(TrackEntry trackEntry);
+        public delegate void TrackEntryEventDelegate(TrackEntry trackEntry, Event e);
         public event TrackEntryDelegate Complete;
 
         internal float m_Length = 1f;

@@ -6,11 +6,6 @@ namespace Spine
     public class Event
     {
     }
-
-    public partial class AnimationState
-    {
-        public delegate void TrackEntryEventDelegate(TrackEntry trackEntry, Event e);
-    }
 }
 
 namespace Spine.Unity
