@@ -18,7 +18,7 @@ namespace Spine
         public delegate void TrackEntryEventDelegate(TrackEntry trackEntry, Event e);
         public event TrackEntryDelegate Complete;
 
-        internal float m_Length = 1f;
+        const float Length = 1f;
         readonly Dictionary<int, TrackEntry> m_Tracks = new Dictionary<int, TrackEntry>();
 
         public void ClearTrack(int trackIndex) { m_Tracks.Remove(trackIndex); }
@@ -35,7 +35,7 @@ namespace Spine
                 TrackEntry e = t.Value;
                 float before = e.TrackTime;
                 e.TrackTime += delta;
-                if ((int)(e.TrackTime / m_Length) == (int)(before / m_Length)) continue;
+                if ((int)(e.TrackTime / Length) == (int)(before / Length)) continue;
                 if (!e.Loop) m_Tracks.Remove(t.Key);
                 if (Complete != null) Complete(e);
             }
@@ -47,14 +47,12 @@ namespace Spine.Unity
 {
     public class SkeletonAnimation : MonoBehaviour
     {
-        public float animationLength = 1f;
         AnimationState m_State;
 
         public AnimationState state { get { return m_State ?? (m_State = new AnimationState()); } }
 
         void Update()
         {
-            state.m_Length = animationLength;
             state.Update(Time.deltaTime);
         }
     }
