@@ -19,14 +19,14 @@ namespace BraveRix.Servers
         {
             public TcpClient Tcp;
             public string UserCode;
-            public int DeskId = -1, BetStep = 1;
+            public int DeskId = -1;
             public bool InGame;
             public SeatPlayer Player;
         }
 
         public class ServerFish
         {
-            public int Id, GroupId, Index, PathId, FishType, Rate;
+            public int Id, GroupId, Index, PathId, Rate;
             public DateTime Born;
         }
 
@@ -143,9 +143,7 @@ namespace BraveRix.Servers
                     Send(c, NetMsgType.SRspMatchInfo, new SRspMatchInfo { inmatch = 1, remaintime_sec = 300, playernum = Seated(c.DeskId).Count });
                     break;
                 case NetMsgType.CustomOperation:
-                    var opt = Serializer.Deserialize<CustomOperation>(body);
-                    if (opt.optType == CustomOperationType.SwitchBetStep) c.BetStep = opt.switchBetStep.betStep;
-                    Broadcast(c, NetMsgType.CustomOperation, opt);
+                    Broadcast(c, NetMsgType.CustomOperation, Serializer.Deserialize<CustomOperation>(body));
                     break;
                 case NetMsgType.CReqBulletCollision:
                     Hit(c, Serializer.Deserialize<CReqBulletCollision>(body));
@@ -215,7 +213,7 @@ namespace BraveRix.Servers
                 int group = Rng.Next(Groups.Count), path = Rng.Next(PathCount);
                 var msg = new SRspServerFish { groupid = group, pathid = path, fishstartid = m_NextFishId };
                 for (int i = 0; i < Groups[group][1]; i++)
-                    m_Fish.Add(new ServerFish { Id = m_NextFishId++, GroupId = group, Index = i, PathId = path, FishType = Groups[group][0], Rate = Rates[Groups[group][0]], Born = DateTime.Now });
+                    m_Fish.Add(new ServerFish { Id = m_NextFishId++, GroupId = group, Index = i, PathId = path, Rate = Rates[Groups[group][0]], Born = DateTime.Now });
                 if (m_NextFishId > 60000) m_NextFishId = 1;
                 foreach (Client c in m_Clients) if (c.InGame) Send(c, NetMsgType.ID_GAME_MSG_LaunchFish_Rst, msg);
             }
