@@ -1,5 +1,5 @@
 // Stand-in for 2D Toolkit's tk2dUIItem (a pressable UI item: press, release, click and hover events, the
-// messages sent to a target object, the parent item) and tk2dUITouch. SimulateClick is what a host click calls.
+// messages sent to a target object, the parent item) and tk2dUITouch.
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -123,8 +123,9 @@ public class tk2dUIItem : MonoBehaviour
         if (sendMessageTarget == null || string.IsNullOrEmpty(message)) return;
         foreach (MonoBehaviour mb in sendMessageTarget.GetComponents<MonoBehaviour>())
         {
-            MethodInfo m = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (m != null) m.Invoke(mb, m.GetParameters().Length == 1 ? new object[] { this } : null);
+            MethodInfo m = EngineHost.FindMethod(mb.GetType(), message, 1);
+            if (m != null) m.Invoke(mb, new object[] { this });
+            else EngineHost.Send(mb, message);
         }
     }
 }
