@@ -74,7 +74,10 @@ static class Player
                         Console.WriteLine("click: nothing shown at " + arg);
                     else
                         foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
-                            mb.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(mb, null);
+                            if (mb is tk2dUIItem)
+                                ((tk2dUIItem)mb).SimulateClick();
+                            else
+                                mb.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(mb, null);
                     break;
                 case "touch":
                 case "swipe":

@@ -1,5 +1,5 @@
 // Stand-in for 2D Toolkit's tk2dUIItem (a pressable UI item: press, release, click and hover events, the
-// messages sent to a target object, the parent item) and tk2dUITouch.
+// messages sent to a target object, the parent item) and tk2dUITouch. SimulateClick is what a host click calls.
 using System;
 using System.Reflection;
 using UnityEngine;
