@@ -1,5 +1,4 @@
 // Stand-in for the UnityEngine yield instructions: WaitForSeconds, WaitForEndOfFrame, Coroutine, AsyncOperation, CustomYieldInstruction.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -30,34 +29,15 @@ namespace UnityEngine
         internal Coroutine() { }
     }
 
-    // Finished by the engine (scene loads) or by a subclass overriding isDone/progress or calling SetDone.
+    // Finished by the engine (scene loads) or by a subclass overriding isDone or calling SetDone.
     public class AsyncOperation : YieldInstruction
     {
         bool m_IsDone;
-        float m_Progress;
-        Action<AsyncOperation> m_Completed;
 
         public virtual bool isDone { get { return m_IsDone; } }
-        public virtual float progress { get { return m_Progress; } }
-        public bool allowSceneActivation = true;
-        public int priority;
+        public float progress { get { return m_IsDone ? 1f : 0f; } }
 
-        // Like Unity, a handler added after the operation finished is called at once.
-        public event Action<AsyncOperation> completed
-        {
-            add { if (isDone) value(this); else m_Completed += value; }
-            remove { m_Completed -= value; }
-        }
-
-        protected void SetProgress(float value) { m_Progress = value; }
-        protected void SetDone()
-        {
-            m_Progress = 1f;
-            m_IsDone = true;
-            Action<AsyncOperation> c = m_Completed;
-            m_Completed = null;
-            if (c != null) c(this);
-        }
+        protected void SetDone() { m_IsDone = true; }
     }
 
     public abstract class CustomYieldInstruction : IEnumerator

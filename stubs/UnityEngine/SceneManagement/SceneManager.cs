@@ -28,7 +28,7 @@ namespace UnityEngine.SceneManagement
             s_Active = new Scene { m_Name = sceneName };
         }
 
-        // Completes on a later frame; held at progress 0.9 while allowSceneActivation is false.
+        // Completes on a later frame.
         sealed class LoadOperation : AsyncOperation
         {
             readonly string m_SceneName;
@@ -43,7 +43,6 @@ namespace UnityEngine.SceneManagement
 
             void Check()
             {
-                if (!allowSceneActivation) { SetProgress(0.9f); EngineHost.NextFrame(Check); return; }
                 Apply(m_SceneName, m_Mode);
                 SetDone();
             }
