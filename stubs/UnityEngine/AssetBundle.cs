@@ -125,32 +125,20 @@ namespace UnityEngine
 
     public class AssetBundleCreateRequest : AsyncOperation
     {
-        readonly int m_Frame = Time.frameCount;
         readonly AssetBundle m_AssetBundle;
 
-        internal AssetBundleCreateRequest(AssetBundle assetBundle) { m_AssetBundle = assetBundle; }
+        internal AssetBundleCreateRequest(AssetBundle assetBundle) { m_AssetBundle = assetBundle; EngineHost.NextFrame(SetDone); }
 
         public AssetBundle assetBundle { get { return isDone ? m_AssetBundle : null; } }
-
-        public override bool isDone
-        {
-            get { if (!base.isDone && Time.frameCount > m_Frame) SetDone(); return base.isDone; }
-        }
     }
 
     public class AssetBundleRequest : AsyncOperation
     {
-        readonly int m_Frame = Time.frameCount;
         readonly Object[] m_Assets;
 
-        internal AssetBundleRequest(Object[] assets) { m_Assets = assets; }
+        internal AssetBundleRequest(Object[] assets) { m_Assets = assets; EngineHost.NextFrame(SetDone); }
 
         public Object asset { get { return isDone && m_Assets.Length > 0 ? m_Assets[0] : null; } }
         public Object[] allAssets { get { return isDone ? m_Assets : null; } }
-
-        public override bool isDone
-        {
-            get { if (!base.isDone && Time.frameCount > m_Frame) SetDone(); return base.isDone; }
-        }
     }
 }
