@@ -40,7 +40,6 @@ namespace LuaInterface
 
         public R Invoke<R>() { return Result<R>(Call()); }
         public R Invoke<T1, R>(T1 arg1) { return Result<R>(Call(new object[] { arg1 })); }
-        public R Invoke<T1, T2, R>(T1 arg1, T2 arg2) { return Result<R>(Call(new object[] { arg1, arg2 })); }
 
         static R Result<R>(object[] results)
         {
