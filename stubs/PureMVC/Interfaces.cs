@@ -7,7 +7,6 @@ namespace PureMVC.Interfaces
     {
         string Name { get; }
         object Body { get; set; }
-        string Type { get; set; }
     }
 
     public interface INotifier

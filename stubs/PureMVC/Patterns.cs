@@ -7,16 +7,14 @@ namespace PureMVC.Patterns
 {
     public class Notification : INotification
     {
-        public Notification(string name, object body = null, string type = null)
+        public Notification(string name, object body = null)
         {
             Name = name;
             Body = body;
-            Type = type;
         }
 
         public string Name { get; private set; }
         public object Body { get; set; }
-        public string Type { get; set; }
     }
 
     public class Notifier : INotifier
@@ -134,7 +132,7 @@ namespace PureMVC.Patterns
             List<KeyValuePair<object, Action<INotification>>> list;
             if (!m_observers.TryGetValue(notificationName, out list))
                 return;
-            INotification notification = new Notification(notificationName, body, type);
+            INotification notification = new Notification(notificationName, body);
             // A copy, so observers added or removed while notifying do not change this round.
             foreach (var observer in list.ToArray())
                 observer.Value(notification);
