@@ -1,4 +1,4 @@
-// Stand-in for ToLua's Vector2 and LayerMask values: a Vector2 is a Lua table {x, y}, a LayerMask its int value.
+// Stand-in for ToLua's Vector2, Vector3 and LayerMask values: a vector is a Lua table {x, y, z} (or a userdata holding it), a LayerMask its int value.
 using System;
 using UnityEngine;
 
@@ -9,12 +9,22 @@ namespace LuaInterface
         public static Vector2 ToVector2(IntPtr L, int pos)
         {
             object o = ToObject(L, pos);
+            return o is Vector2 v ? v : (Vector2)ToVector3(o);
+        }
+
+        public static Vector3 ToVector3(IntPtr L, int pos)
+        {
+            return ToVector3(ToObject(L, pos));
+        }
+
+        static Vector3 ToVector3(object o)
+        {
             LuaTable t = o as LuaTable;
             if (t == null)
             {
-                return o == null ? Vector2.zero : (Vector2)o;
+                return o == null ? Vector3.zero : (Vector3)o;
             }
-            Vector2 v = new Vector2(Convert.ToSingle(t["x"] ?? 0), Convert.ToSingle(t["y"] ?? 0));
+            Vector3 v = new Vector3(Convert.ToSingle(t["x"] ?? 0), Convert.ToSingle(t["y"] ?? 0), Convert.ToSingle(t["z"] ?? 0));
             t.Dispose();
             return v;
         }
