@@ -30,7 +30,6 @@ namespace UnityEngine
     public sealed class Sprite : Object
     {
         public Texture2D texture { get; internal set; }
-        public Rect rect { get; internal set; }
     }
 
     public sealed class AudioClip : Object
@@ -63,7 +62,7 @@ namespace UnityEngine
                 case "png":
                     // The IHDR chunk holds the size big-endian at bytes 16 to 23.
                     Texture2D tex = new Texture2D(BigEndian(data, 16), BigEndian(data, 20));
-                    asset = wanted == typeof(Sprite) ? new Sprite { texture = tex, rect = new Rect(0, 0, tex.width, tex.height) } : (Object)tex;
+                    asset = wanted == typeof(Sprite) ? new Sprite { texture = tex } : (Object)tex;
                     tex.m_Name = name;
                     break;
                 case "wav":

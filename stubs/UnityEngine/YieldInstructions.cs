@@ -1,4 +1,4 @@
-// Stand-in for the UnityEngine yield instructions: WaitForSeconds, WaitForEndOfFrame, Coroutine, AsyncOperation, CustomYieldInstruction.
+// Stand-in for the UnityEngine yield instructions: WaitForSeconds, WaitForEndOfFrame, Coroutine and AsyncOperation.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -38,13 +38,5 @@ namespace UnityEngine
         public float progress { get { return m_IsDone ? 1f : 0f; } }
 
         protected void SetDone() { m_IsDone = true; }
-    }
-
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-        public object Current { get { return null; } }
-        public bool MoveNext() { return keepWaiting; }
-        public virtual void Reset() { }
     }
 }
