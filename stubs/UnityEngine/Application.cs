@@ -43,7 +43,6 @@ namespace UnityEngine
         public static string streamingAssetsPath { get { return s_StreamingPath; } }
         public static string persistentDataPath { get { return s_PersistentPath; } }
         public static RuntimePlatform platform { get { return s_Platform; } }
-        public static bool isPlaying { get { return true; } }
         public static int targetFrameRate;
 
         // No browser here: the address is logged.
