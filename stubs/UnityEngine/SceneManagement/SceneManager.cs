@@ -15,10 +15,6 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene() { return s_Active; }
 
-        public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-        public static void LoadScene(string sceneName, LoadSceneMode mode) { Apply(sceneName, mode); }
-
-        public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return new LoadOperation(sceneName, mode); }
 
         static void Apply(string sceneName, LoadSceneMode mode)
