@@ -6,7 +6,7 @@ namespace PureMVC.Interfaces
     public interface INotification
     {
         string Name { get; }
-        object Body { get; set; }
+        object Body { get; }
     }
 
     public interface INotifier

@@ -14,7 +14,7 @@ namespace PureMVC.Patterns
         }
 
         public string Name { get; private set; }
-        public object Body { get; set; }
+        public object Body { get; private set; }
     }
 
     public class Notifier : INotifier

@@ -60,7 +60,6 @@ namespace LuaInterface
         public object this[int key]
         {
             get { return luaState.Index(this, key); }
-            set { luaState.NewIndex(this, key, value); }
         }
 
         public LuaFunction GetLuaFunction(string name)
