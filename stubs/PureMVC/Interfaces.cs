@@ -6,8 +6,7 @@ namespace PureMVC.Interfaces
     public interface INotification
     {
         string Name { get; }
-        object Body { get; set; }
-        string Type { get; set; }
+        object Body { get; }
     }
 
     public interface INotifier

@@ -8,8 +8,7 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         readonly byte[] m_Bytes;
-        public TextAsset() : this("") { }
-        public TextAsset(string text) { m_Bytes = Encoding.UTF8.GetBytes(text); }
+        public TextAsset() : this(new byte[0]) { }
         internal TextAsset(byte[] bytes) { m_Bytes = bytes; }
         public byte[] bytes { get { return m_Bytes; } }
         public string text { get { return new StreamReader(new MemoryStream(m_Bytes), Encoding.UTF8, true).ReadToEnd(); } }
@@ -30,7 +29,6 @@ namespace UnityEngine
     public sealed class Sprite : Object
     {
         public Texture2D texture { get; internal set; }
-        public Rect rect { get; internal set; }
     }
 
     public sealed class AudioClip : Object
@@ -63,7 +61,7 @@ namespace UnityEngine
                 case "png":
                     // The IHDR chunk holds the size big-endian at bytes 16 to 23.
                     Texture2D tex = new Texture2D(BigEndian(data, 16), BigEndian(data, 20));
-                    asset = wanted == typeof(Sprite) ? new Sprite { texture = tex, rect = new Rect(0, 0, tex.width, tex.height) } : (Object)tex;
+                    asset = wanted == typeof(Sprite) ? new Sprite { texture = tex } : (Object)tex;
                     tex.m_Name = name;
                     break;
                 case "wav":

@@ -15,10 +15,6 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene() { return s_Active; }
 
-        public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-        public static void LoadScene(string sceneName, LoadSceneMode mode) { Apply(sceneName, mode); }
-
-        public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return new LoadOperation(sceneName, mode); }
 
         static void Apply(string sceneName, LoadSceneMode mode)
@@ -28,7 +24,7 @@ namespace UnityEngine.SceneManagement
             s_Active = new Scene { m_Name = sceneName };
         }
 
-        // Completes on a later frame; held at progress 0.9 while allowSceneActivation is false.
+        // Completes on a later frame.
         sealed class LoadOperation : AsyncOperation
         {
             readonly string m_SceneName;
@@ -43,7 +39,6 @@ namespace UnityEngine.SceneManagement
 
             void Check()
             {
-                if (!allowSceneActivation) { SetProgress(0.9f); EngineHost.NextFrame(Check); return; }
                 Apply(m_SceneName, m_Mode);
                 SetDone();
             }
