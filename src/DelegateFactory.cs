@@ -197,8 +197,7 @@ public partial class DelegateFactory
 
 	static R Result<R>(object[] ret)
 	{
-		object o = ret.Length > 0 ? ret[0] : null;
-		return o == null ? default(R) : o is R ? (R)o : (R)Convert.ChangeType(o, typeof(R));
+		return (R)ToLua.ChangeType(ret.Length > 0 ? ret[0] : null, typeof(R));
 	}
 
 	class UIInput_OnValidate_Event : LuaDelegate

@@ -150,7 +150,7 @@ namespace LuaInterface
             return array;
         }
 
-        internal static object ChangeType(object o, Type t)
+        public static object ChangeType(object o, Type t)
         {
             if (o == null) return t.IsValueType ? Activator.CreateInstance(t) : null;
             if (t.IsInstanceOfType(o)) return o;
