@@ -22,7 +22,7 @@ namespace GameCenterSDK
                 MGameData data = MGlobalDefine.getInstance().MGameData;
                 if (data.Net_VersionCode > data.Local_VersionCode)
                 {
-                    mCallback(string.Format("New version {0}", data.Net_VersionName));
+                    mCallback(string.Format("发现新版本 {0}", data.Net_VersionName));
                 }
                 else
                 {

@@ -1,6 +1,6 @@
 // Stand-in for the merchant shop server: the version file of a line, the merchant API
 // (manage/shop.php: login, checkcoupon, usecoupon) and the pay pages, with its merchant and
-// coupons in memory.
+// coupons in memory; a coupon's icon is a blank picture that the server serves itself.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,7 +26,7 @@ namespace BraveRix.Servers
         public string Token = "token01", UserCode = "10001", ChildCode = "child01", ShopName = "Demo Shop";
         public Dictionary<string, Coupon> Coupons = new Dictionary<string, Coupon>
         {
-            { "CODE123", new Coupon { Id = "1", Name = "10元代金券", Note = "满50元可用" } },
+            { "CODE123", new Coupon { Id = "1", Name = "10元代金券", Note = "满50元可用", Icon = "icons/1.png" } },
             { "CODE456", new Coupon { Id = "2", Name = "免费饮料", Note = "每桌限一张" } },
         };
         /// <summary>
@@ -57,7 +57,7 @@ namespace BraveRix.Servers
                 { "VerCode", "1" }, { "VerName", "1.0.0" }, { "SysMaintenance", "" }, { "DownloadURL", "" },
                 { "DownloadName", "" }, { "SharingLinks", "" }, { "PayValidate", Url + "/pay/validate" }, { "PayURL", Url + "/pay" },
                 { "EnableShop", "0" }, { "EnablePoint", "0" }, { "EnableAds", "0" }, { "EnableShare", "0" },
-                { "ShareType", "0" }, { "EnableNews", "0" }, { "EnableLobby", "0" }, { "EnableAppStore", "1" },
+                { "ShareType", "0" }, { "EnableNews", "0" }, { "EnableLobby", "0" }, { "EnableAppStore", "0" },
                 { "SDKIdentifier", "0" }, { "AdAgency", "0" }, { "AdType", "0" }, { "GameAssets", "" },
                 { "GameID", "1" }, { "GameName", "Fishing3D" }, { "EnableLog", "1" }, { "ShopServerURL", Url } };
             for (int i = 0; i < defaults.GetLength(0); i++)
@@ -83,7 +83,7 @@ namespace BraveRix.Servers
                 string type = "application/json", body;
                 try { body = Answer(context.Request, ref type); }
                 catch (Exception e) { body = Json("state", "0", "msg", e.Message); }
-                byte[] bytes = Encoding.UTF8.GetBytes(body ?? "");
+                byte[] bytes = type == "image/png" ? new UnityEngine.Texture2D(64, 32).EncodeToPNG() : Encoding.UTF8.GetBytes(body ?? "");
                 context.Response.StatusCode = body == null ? 404 : 200;
                 context.Response.ContentType = type + "; charset=utf-8";
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
@@ -104,6 +104,11 @@ namespace BraveRix.Servers
             }
             if (path.EndsWith("/webserver.json"))
                 return "(the encrypted profile is not part of this source)";
+            if (path.StartsWith("/icons/"))
+            {
+                type = "image/png";
+                return "";
+            }
             if (path == "/pay/validate")
                 return Json("state", PayValidateState);
             if (path == "/pay")
@@ -146,7 +151,7 @@ namespace BraveRix.Servers
                 { "receiveinfo", new Dictionary<string, string> { { "couponreceiveid", coupon.Id }, { "couponid", coupon.Id },
                     { "usercode", UserCode }, { "couponcode", code }, { "usestate", "0" }, { "fromshopid", ChildCode } } },
                 { "couponinfo", new Dictionary<string, string> { { "couponid", coupon.Id }, { "words", "" }, { "name", coupon.Name },
-                    { "icon", coupon.Icon }, { "coupontype", "" }, { "start_time", "" }, { "end_time", "" }, { "note", coupon.Note },
+                    { "icon", coupon.Icon == "" ? "" : Url + "/" + coupon.Icon }, { "coupontype", "" }, { "start_time", "" }, { "end_time", "" }, { "note", coupon.Note },
                     { "condition", "" }, { "couponstate", "0" } } } }, s_json);
         }
 

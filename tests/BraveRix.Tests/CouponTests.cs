@@ -118,9 +118,6 @@ public class CouponTests : IDisposable
     public void ScanWriteOffTipHomeThenUsedCodeErrorScanAgainAndCancel()
     {
         StartBehindConfiguration();
-        string icon = TestWorld.Root + "/icon.png";
-        File.WriteAllBytes(icon, new Texture2D(64, 32).EncodeToPNG());
-        m_Shop.Coupons["CODE123"].Icon = "file://" + icon;
         Login("123456");
 
         Click("BtnScanCode");

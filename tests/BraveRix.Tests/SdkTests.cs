@@ -53,7 +53,7 @@ public class SdkTests : IDisposable
         Assert.True(TestWorld.TickUntil(() => Data.Net_VersionName != null));
         Assert.Equal(shop.Url, Data.Net_ShopServerURL);
         Assert.Equal("http://127.0.0.1/assets", Data.Net_GameAssets);
-        Assert.Equal((1, "Fishing3D", 1, 1), (Data.Net_GameID, Data.Net_GameName, Data.Net_EnableLog, Data.Enable_AppStore));
+        Assert.Equal((1, "Fishing3D", 1, 0), (Data.Net_GameID, Data.Net_GameName, Data.Net_EnableLog, Data.Enable_AppStore));
         string error = null;
         Assert.False(sdk.Execute_SDKLoadAds(e => error = e, 0, "", 0));
         Assert.Equal("Disable Ads For Service Profile!", error);
@@ -72,7 +72,7 @@ public class SdkTests : IDisposable
         Data.Net_VersionCode = 3;
         Data.Net_VersionName = "1.0.3";
         MCallSDKFunction.getInstance().Call_CheckUpdate(e => answer = e);
-        Assert.Equal("New version 1.0.3", answer);
+        Assert.Equal("发现新版本 1.0.3", answer);
         MCallSDKFunction.getInstance().Call_ExecuteUpdate();
         Assert.Contains("[MagicSDK]执行下载更新版本！", logs);
     }
