@@ -2,6 +2,7 @@
 // feeds the input lines typed on stdin. The log and the label texts shown go to the console.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
@@ -25,6 +26,13 @@ static class Player
             return 1;
         }
 
+        // The Unity player's own options for the screen size.
+        int width = Array.IndexOf(args, "-screen-width"), height = Array.IndexOf(args, "-screen-height");
+        if (width > 0)
+            Screen.width = int.Parse(args[width + 1]);
+        if (height > 0)
+            Screen.height = int.Parse(args[height + 1]);
+
         BlockingCollection<string> lines = new BlockingCollection<string>();
         new Thread(() =>
         {
@@ -34,7 +42,12 @@ static class Player
             lines.CompleteAdding();
         }) { IsBackground = true }.Start();
 
-        new GameObject(start).AddComponent(type);
+        // Scenes are not written: a prefab named after the start stands in for its scene.
+        GameObject scene = Resources.Load<GameObject>(start);
+        if (scene != null)
+            GameObject.Instantiate(scene).name = start;
+        else
+            new GameObject(start).AddComponent(type);
 
         Stopwatch clock = Stopwatch.StartNew();
         for (long frame = 1; !s_Quit && !EngineHost.QuitRequested; frame++)
@@ -54,6 +67,8 @@ static class Player
             if (ahead > 0)
                 Thread.Sleep((int)ahead);
         }
+        // Unity writes the PlayerPrefs when the player ends.
+        PlayerPrefs.Save();
         return 0;
     }
 
@@ -111,6 +126,23 @@ static class Player
                     data.Local_VersionName = "1.0.0";
                     MInterfaceCommon.mInstance.GetNetVersionInfo("1");
                     break;
+                case "show":
+                    // The stand-in's look at the screen: each object at the path, where it is, turned and scaled, and whether it shows.
+                    // Inactive children are found under their parent; pooled copies share one name.
+                    int slash = arg.LastIndexOf('/');
+                    GameObject found = GameObject.Find(slash > 0 ? arg.Substring(0, slash) : arg);
+                    List<Transform> shown = new List<Transform>();
+                    if (found != null && slash <= 0)
+                        shown.Add(found.transform);
+                    else if (found != null)
+                        foreach (Transform t in found.transform)
+                            if (t.name == arg.Substring(slash + 1))
+                                shown.Add(t);
+                    if (shown.Count == 0)
+                        Console.WriteLine("show: nothing at " + arg);
+                    foreach (Transform t in shown)
+                        Console.WriteLine(arg + ": position " + t.position + " rotation " + t.eulerAngles + " scale " + t.localScale + " active " + t.gameObject.activeInHierarchy);
+                    break;
                 case "wait":
                     s_WaitUntil = Time.time + float.Parse(arg);
                     break;
@@ -123,7 +155,7 @@ static class Player
         }
         catch (Exception e)
         {
-            Console.WriteLine(e.GetBaseException().Message + " (commands: click <path> | touch x y | swipe x y | key <KeyCode> | type <path> <text> | scan [code] | shop <host:port> | wait <seconds> | quit)");
+            Console.WriteLine(e.GetBaseException().Message + " (commands: click <path> | touch x y | swipe x y | key <KeyCode> | type <path> <text> | scan [code] | shop <host:port> | show <path> | wait <seconds> | quit)");
         }
     }
 }

@@ -8,6 +8,9 @@ namespace UnityEngine
         readonly Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
         string m_Playing;
 
+        // The clips a scene or prefab gives it (Unity's m_Animations), by name; a clip is a blank placeholder.
+        string[] m_Animations { set { foreach (string name in value) AddClip(new AnimationClip(), name); } }
+
         public AnimationState this[string name] { get { return m_States.TryGetValue(name, out AnimationState s) ? s : null; } }
 
         public void AddClip(AnimationClip clip, string newName) { m_States[newName] = new AnimationState(); }

@@ -333,26 +333,14 @@ public class FishTests : IDisposable
     public void TurretHarnessFiresPairOfBulletsThatBounce()
     {
         TestWorld.Reset();
-        GameObject border = new GameObject("BulletCollisionBorder");
+        EngineHost.DataPath = TestWorld.Repo("Assets");
+        Transform turrets = ((GameObject)GameObject.Instantiate(Resources.Load("T_Turrets"))).transform;
         Collider top = new GameObject("Top").AddComponent<Collider>();
-        top.transform.parent = border.transform;
-        T_Turrets turrets = new GameObject("T_Turrets").AddComponent<T_Turrets>();
-        Transform Part(string name) { Transform t = new GameObject(name).transform; t.parent = turrets.transform; return t; }
-        turrets.bulletCollisionBorder = border.transform;
-        turrets.devTurret = Part("DevTurret");
-        turrets.devTurretGun = Part("DevGun");
-        turrets.fitTurret = Part("FitTurret");
-        turrets.fitTurretGun = Part("FitGun");
-        turrets.devBullet = Part("DevBullet");
-        turrets.fitBullet = Part("FitBullet");
-        turrets.devBullet.gameObject.AddComponent<T_Bullet>();
-        turrets.fitBullet.gameObject.AddComponent<T_Bullet>();
-        turrets.devTurretGun.up = new Vector3(1, 1, 0).normalized;
         EngineHost.Tick(0.02f);
         Input.PressKey(KeyCode.Space);
         EngineHost.Tick(0.02f);
-        Transform dev = turrets.transform.Cast<Transform>().Single(t => t.name == "DevBullet(Clone)" && t.gameObject.activeSelf);
-        Transform fit = turrets.transform.Cast<Transform>().Single(t => t.name == "FitBullet(Clone)" && t.gameObject.activeSelf);
+        Transform dev = turrets.Cast<Transform>().Single(t => t.name == "DevBullet(Clone)" && t.gameObject.activeSelf);
+        Transform fit = turrets.Cast<Transform>().Single(t => t.name == "FitBullet(Clone)" && t.gameObject.activeSelf);
         Assert.True(dev.position.x > 0 && dev.position.y > 0);
         Assert.True(fit.up.y > 0);
 

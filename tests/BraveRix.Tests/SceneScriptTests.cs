@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// The small scene scripts, each on an object set up the way its fields say, run through their lifecycle.
+// The small scene scripts, each started from the prefab that stands in for its scene (as the Player does), run through their lifecycle.
 public class SceneScriptTests
 {
     static List<string> Logs(Action run)
@@ -21,12 +21,11 @@ public class SceneScriptTests
 
     static void Press(KeyCode key) { Input.PressKey(key); EngineHost.Tick(0.02f); }
 
-    static GameObject Child(string name, Transform parent, Vector3 localPosition)
+    // The object that stands in for the start's scene, as the Player makes it: the prefab named after the start.
+    static Transform Scene(string start)
     {
-        var go = new GameObject(name);
-        go.transform.parent = parent;
-        go.transform.localPosition = localPosition;
-        return go;
+        EngineHost.DataPath = TestWorld.Repo("Assets");
+        return ((GameObject)GameObject.Instantiate(Resources.Load(start))).transform;
     }
 
     [Fact]
@@ -63,21 +62,16 @@ public class SceneScriptTests
     public void CatchTheBlueTorchEnablesFollowPlayerNearTheTorch_AndStopsWithoutOne()
     {
         TestWorld.Reset();
-        var player = new GameObject("Player");
-        var torch = new GameObject("BlueTorch");
-        var go = new GameObject("light");
-        go.transform.position = new Vector3(1, 0, 0);
-        followPlayer follow = go.AddComponent<followPlayer>();
-        follow.enabled = false;
-        follow.player = player.transform;
-        go.AddComponent<CatchTheBlueTorch>().BlueTorch = torch;
+        Transform scene = Scene("CatchTheBlueTorch");
+        followPlayer follow = scene.Find("Light").GetComponent<followPlayer>();
+        Transform torch = scene.Find("BlueTorch");
+        torch.position = new Vector3(1, 0, 0);
         Assert.False(TestWorld.TickUntil(() => follow.enabled, 5));
 
-        torch.transform.position = new Vector3(1.1f, 0, 0);
+        torch.position = new Vector3(0.1f, 0, 0);
         Assert.True(TestWorld.TickUntil(() => follow.enabled, 5));
-        player.transform.position = new Vector3(5, 5, 0);
         EngineHost.Tick(0.02f);
-        Assert.Equal(player.transform.position, go.transform.position);
+        Assert.Equal(new Vector3(2, 1, 0), follow.transform.position);
 
         List<string> logs = Logs(() =>
         {
@@ -91,25 +85,14 @@ public class SceneScriptTests
     public void KeysDriveTargetMoveAndPVPDebug()
     {
         TestWorld.Reset();
-        TargetMove target = new GameObject("target").AddComponent<TargetMove>();
-        target.endPos = new Vector3(6, 0, 0);
-        target.speed = 2;
-        PVPDebug pvp = new GameObject("pvp").AddComponent<PVPDebug>();
-        pvp.armAnim = new GameObject("arm").AddComponent<Animation>();
-        pvp.bowAnim = new GameObject("bow").AddComponent<Animation>();
-        foreach (string clip in new[] { "idle", "pull", "shoot" })
-        {
-            pvp.armAnim.AddClip(new AnimationClip(), clip);
-            pvp.bowAnim.AddClip(new AnimationClip(), clip);
-        }
-        pvp.ringRenderer = new GameObject("ring").AddComponent<Renderer>();
-        pvp.color = new Color(1, 0, 0, 1);
+        Transform target = Scene("TargetMove");
+        PVPDebug pvp = Scene("PVPDebug").GetComponent<PVPDebug>();
 
         Press(KeyCode.Space);
         EngineHost.Tick(1.5f);
-        Assert.Equal(3f, target.transform.localPosition.x, 4);
+        Assert.Equal(3f, target.localPosition.x, 4);
         EngineHost.Tick(0.25f);
-        Assert.Equal(3.5f, target.transform.localPosition.x, 4);
+        Assert.Equal(3.5f, target.localPosition.x, 4);
         // Half way through the colour tween's fourth loop, eased OutQuad.
         Assert.Equal(0.75f, pvp.ringRenderer.material.GetColor("_Color").r, 4);
 
@@ -120,9 +103,9 @@ public class SceneScriptTests
         }
 
         Press(KeyCode.Space);
-        Assert.True(target.transform.localPosition.x < 0.1f);
+        Assert.True(target.localPosition.x < 0.1f);
         EngineHost.Tick(3f);
-        Assert.Equal(new Vector3(6, 0, 0), target.transform.localPosition);
+        Assert.Equal(new Vector3(6, 0, 0), target.localPosition);
     }
 
     class CameraProbe : CameraView
@@ -152,28 +135,20 @@ public class SceneScriptTests
         Screen.height = 1080;
         try
         {
-            var ui = new GameObject("ui");
-            ui.transform.position = new Vector3(100, 50, 0);
-            UIFit fit = cam.AddComponent<UIFit>();
-            fit.go = ui;
-            OldUIFit old = cam.AddComponent<OldUIFit>();
-            var target = new GameObject("target");
-            target.transform.position = new Vector3(100, 50, 0);
-            old.go = target;
-            old.camara = cam.GetComponent<Camera>();
-            var fx = new GameObject("fx", typeof(ScaleParticles));
-            Child("spark", fx.transform, Vector3.zero).AddComponent<ParticleSystem>();
+            Transform ui = Scene("UIFit").Find("Widget");
+            OldUIFit old = Scene("OldUIFit").GetComponent<OldUIFit>();
+            Transform spark = Scene("ScaleParticles").Find("Spark");
             EngineHost.Tick(0.02f);
-            Assert.Equal(1.25f, fx.transform.Find("spark").localScale.x, 4);
+            Assert.Equal(1.25f, spark.localScale.x, 4);
 
             Press(KeyCode.Space);
-            Near(new Vector3(125, 50, 0), ui.transform.position);
+            Near(new Vector3(125, 50, 0), ui.position);
             Assert.Equal(540f, old.camara.orthographicSize);
-            Assert.Equal(new Vector3(187.5f, 75, 0), target.transform.position);
-            Assert.Equal(new Vector3(1.5f, 1.5f, 1.5f), target.transform.localScale);
+            Assert.Equal(new Vector3(187.5f, 75, 0), old.go.transform.position);
+            Assert.Equal(new Vector3(1.5f, 1.5f, 1.5f), old.go.transform.localScale);
             Press(KeyCode.F1);
-            Assert.Equal(new Vector3(100, 50, 0), target.transform.position);
-            Assert.Equal(Vector3.one, target.transform.localScale);
+            Assert.Equal(new Vector3(100, 50, 0), old.go.transform.position);
+            Assert.Equal(Vector3.one, old.go.transform.localScale);
         }
         finally
         {
@@ -186,41 +161,21 @@ public class SceneScriptTests
     public void ScrollRingAndPathScriptsMeasureTheirObjects()
     {
         TestWorld.Reset();
-        var sv = new GameObject("sv");
-        sv.AddComponent<UIScrollView>();
-        sv.transform.localPosition = new Vector3(-50, 0, 0);
-        Transform grid = Child("grid", sv.transform, new Vector3(30, 0, 0)).transform;
-        Transform[] items = new Transform[4];
-        float[] xs = { 0, 50, 300, 100 };
-        for (int i = 0; i < 4; i++) items[i] = Child("item" + i, grid, new Vector3(xs[i], 0, 0)).transform;
-        items[3].gameObject.SetActive(false);
-        grid.gameObject.AddComponent<UIDragCenterContent>().isRotate = true;
-
-        var ring = new GameObject("ring");
-        RingPointScore score = ring.AddComponent<RingPointScore>();
-        score.ringList = new List<MeshCollider>();
-        score.boundsList = new List<Bounds>();
-        score.startTrans = Child("start", null, new Vector3(0, 2, 0)).transform;
-        score.endTtrans = Child("end", null, new Vector3(10, 2, 0)).transform;
-        score.targetCenter = Child("centre", null, new Vector3(10, 0, 0)).transform;
-        string[] names = { "ringX10", "ring10", "ring9", "ring8", "ring7", "ring6", "ring5", "ring4", "ring3", "ring2", "ring1" };
-        for (int i = 0; i < names.Length; i++)
-        {
-            MeshCollider c = Child(names[i], ring.transform, Vector3.zero).AddComponent<MeshCollider>();
-            float r = (i + 1) * 5f / names.Length;
-            c.bounds = new Bounds(new Vector3(10, 0, 0), new Vector3(0, r * 6 / 5, r * 8 / 5));
-            typeof(RingPointScore).GetField(names[i]).SetValue(score, c);
-        }
+        Transform sv = Scene("UIDragCenterContent");
+        GameObject hidden = new GameObject("item3");
+        hidden.transform.parent = sv;
+        hidden.SetActive(false);
+        Scene("RingPointScore");
 
         List<string> logs = Logs(() => EngineHost.Tick(0.02f));
-        Assert.Equal(new[] { 0.95f, 1f, 0.8f, 1f }, Array.ConvertAll(items, t => (float)Math.Round(t.localScale.x, 4)));
-        Assert.Equal(7.5f, items[0].localEulerAngles.y, 3);
+        Assert.Equal(new[] { 0.95f, 1f, 0.8f, 1f }, Array.ConvertAll(new[] { 0, 1, 2, 3 }, i => (float)Math.Round(sv.GetChild(i).localScale.x, 4)));
+        Assert.Equal(7.5f, sv.Find("item0").localEulerAngles.y, 3);
         Assert.Equal(21, GameObject.Find("Center").transform.childCount);
         Assert.Contains("radius: 5, hitRadius: 2, score: 600", logs[0]);
 
-        TargetNodePath node = items[1].gameObject.AddComponent<TargetNodePath>();
+        TargetNodePath node = sv.Find("item1").gameObject.AddComponent<TargetNodePath>();
         logs = Logs(() => typeof(TargetNodePath).GetMethod("GetPath", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(node, null));
-        Assert.Equal(new[] { "Log grid/item1" }, logs);
+        Assert.Equal(new[] { "Log item1" }, logs);
     }
 
     static IEnumerator Yields() { yield return null; yield return "skip"; yield return 42; yield return 7; }
