@@ -234,6 +234,8 @@ public class ElectricTests
         PlayerController player = map.player;
         Assert.Equal(0.15f, player.speed);
         Func<int> ends = () => logged().Count(l => l.StartsWith("[Electric] died") || l.StartsWith("[Electric] completed"));
+        // The Player's `click` on the scene's buttons.
+        Action<string> click = name => GameObject.Find(name).GetComponent<tk2dUIItem>().SimulateClick();
 
         // A player who taps at each point while near it; stops tapping after untilProcess.
         Func<float, bool> run = untilProcess =>
@@ -249,27 +251,27 @@ public class ElectricTests
             });
         };
 
-        // Stopping after the first checkpoint: death, then respawn at its star.
+        // Stopping after the first checkpoint: death, then the retry button respawns at its star.
         Assert.True(run(45f));
         Assert.Contains(logged(), l => l.StartsWith("[Electric] tap 1/") && l.Contains("perfect"));
         Assert.False(player.isCompleted);
         Assert.Equal(1, player.savePointAtStar);
         Assert.StartsWith("[Electric] died at 4", logged().Last(l => l.Contains(" at ")));
-        player.EnableTouch(false, true);
+        click("BtnRetry");
         MapChild star = map.GetMapAtStar(1, out int starIndex);
         Assert.Equal(star.transform.position, player.transform.position);
 
-        // Paused, the player stands and the music holds. The road around the star shows within
-        // the next culling pass (0.7 s); the tap comes after.
+        // Paused by the pause button, the player stands and the music holds. The road around the
+        // star shows within the next culling pass (0.7 s); the tap comes after.
         TestWorld.TickUntil(() => false, 50);
         HedgehogTeam.EasyTouch.EasyTouch.HostGesture("touch", 0, 0);
         Assert.True(TestWorld.TickUntil(() => player.isStart));
-        player.Pause();
+        click("BtnPause");
         Vector3 at = player.transform.position;
         TestWorld.TickUntil(() => false, 10);
         Assert.Equal(at, player.transform.position);
         Assert.False(MusicController.IsRealPlaying);
-        player.Resume();
+        click("BtnPause");
         Assert.True(TestWorld.TickUntil(() => player.transform.position != at));
 
         // A full restart played to the end finishes the level.

@@ -24,6 +24,7 @@ end
 function Electric:OnEndGame(isCompleted)
     table.insert(self.ends, isCompleted)
     log(string.format('[Electric] %s at %d%%', isCompleted and 'completed' or 'died', math.floor(self.player.process)))
+    self.retry:SetActive(not isCompleted)
 end
 
 function Electric:Start(a)
@@ -38,6 +39,24 @@ function Electric:Start(a)
     E.Helper.mapRegenaration = map
     player.speed = E.Config.curTrack.speed
     player:AttachLua(self)
+    -- The retry button, shown after a death, respawns at the last star; the pause button pauses and resumes.
+    local retry, pause = UnityEngine.GameObject.Find('BtnRetry'), UnityEngine.GameObject.Find('BtnPause'):GetComponent(typeof(tk2dUIItem))
+    self.retry = retry
+    retry:SetActive(false)
+    local item = retry:GetComponent(typeof(tk2dUIItem))
+    item.OnClick = item.OnClick + function()
+        retry:SetActive(false)
+        player:EnableTouch(false, true)
+    end
+    pause.OnClick = pause.OnClick + function()
+        if player.isPause then
+            player:Resume()
+            log('[Electric] resumed')
+        elseif player.isStart then
+            player:Pause()
+            log('[Electric] paused at ' .. math.floor(player.process) .. '%')
+        end
+    end
     map:Init(function()
         local notes = E.MidiUtils.MidiToNoteData(E.MidiCS.MidiFileReader.FromBytes(a.midi.bytes).Tracks[1], { 76 })
         map:StartCoroutine(map:Loading(notes, function(ok)
