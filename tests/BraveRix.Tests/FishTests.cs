@@ -299,16 +299,44 @@ public class FishTests : IDisposable
         Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
         // The fish launched before the client was in game come with the fish sync.
         Assert.True(TestWorld.TickUntil(() => Fish.GetAllFish().Length == 3));
-        Facade.Instance.SendNotification("Fishing3D.QuitScene");
-        Assert.Empty(Fish.GetAllFish());
-        Assert.Null(Turrets.GetTurret(0));
-        Assert.Equal(10000L, Convert.ToInt64(((LuaInterface.LuaTable)m_Spy.Got.Single(n => n.Name == "Fishing3D.UpdateSelfQuitSceneInfo").Body)["tatolcoin"]));
+        List<ushort> got = new List<ushort>();
+        Join("Other", "u2").OnReceivePacket = p => got.Add(p.msgID);
+        Assert.True(TestWorld.TickUntil(() => Turrets.GetTurret(1) != null));
 
-        GameFacades.DisposeGameFacade(Game);
+        // The back button quits the scene, leaves the desk (the other player sees it go) and quits the game.
+        TurretView turrets = Turrets;
+        GameObject.Find("Fishing3D(Clone)/BtnBack").GetComponent<tk2dUIItem>().SimulateClick();
+        Assert.Empty(Fish.GetAllFish());
+        Assert.Null(turrets.GetTurret(0));
+        Assert.Equal(10000L, Convert.ToInt64(((LuaInterface.LuaTable)m_Spy.Got.Single(n => n.Name == "Fishing3D.UpdateSelfQuitSceneInfo").Body)["tatolcoin"]));
+        Assert.True(TestWorld.TickUntil(() => got.Contains((ushort)NetMsgType.SRspBroadInOrOutDesk)));
         Assert.Null(Facade.Instance.RetrieveMediator(TurretMediator.NAME));
         Assert.Null(Facade.Instance.RetrieveMediator(SceneFishMediator.NAME));
         Assert.Null(Facade.Instance.RetrieveProxy(SelfDeskProxy.NAME));
         Assert.False(Facade.Instance.HasCommand("Fishing3D.ServerMessage"));
+    }
+
+    [Fact]
+    public void GameScriptPaysInMatchRoomAndAgainWhenReminded()
+    {
+        StartGame(3, s => s.MatchBullets = 1, true);
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished") && Turrets.CurSelfTurret.BulletNumber == 1));
+        // The touch spends the last bullet; the turret's reminder has the script pay in again.
+        EasyTouch.HostGesture("touch", 640, 400);
+        Assert.Equal(0, Turrets.CurSelfTurret.BulletNumber);
+        Assert.True(TestWorld.TickUntil(() => Turrets.CurSelfTurret.BulletNumber == 1));
+    }
+
+    [Fact]
+    public void GameScriptLogsWhyWithoutFishServer()
+    {
+        List<string> logs = new List<string>();
+        Application.LogCallback log = (text, stack, type) => logs.Add(text);
+        Application.logMessageReceived += log;
+        StartGame(2, null, true);
+        m_Server.Stop();
+        Assert.True(TestWorld.TickUntil(() => logs.Any(l => l.StartsWith("[Fishing3D] could not reach the fish server at 127.0.0.1:18081 (code "))));
+        Application.logMessageReceived -= log;
     }
 
     [Fact]
