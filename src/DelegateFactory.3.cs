@@ -666,16 +666,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TouchUpHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TouchUpHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public System.Action System_Action(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -698,16 +688,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_System_Action(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(System.Action), L, pos);
-    }
-
-    private void Push_System_Action(IntPtr L, System.Action o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -732,16 +712,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SimpleTapHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.DoubleTapHandler HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -764,16 +734,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DoubleTapHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DoubleTapHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.LongTapStartHandler HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -798,16 +758,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTapStartHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTapStartHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTapStartHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.LongTapHandler HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -830,16 +780,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTapHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTapHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTapHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.LongTapEndHandler HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -864,16 +804,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTapEndHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTapEndHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTapEndHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.DragStartHandler HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -896,16 +826,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DragStartHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DragStartHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DragStartHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.DragHandler HedgehogTeam_EasyTouch_EasyTouch_DragHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -930,16 +850,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DragHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DragHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DragHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DragHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.DragEndHandler HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -962,16 +872,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DragEndHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DragEndHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DragEndHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.SwipeStartHandler HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -996,16 +896,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SwipeStartHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SwipeStartHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SwipeStartHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.SwipeHandler HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1028,16 +918,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SwipeHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SwipeHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SwipeHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.SwipeEndHandler HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1062,16 +942,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SwipeEndHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SwipeEndHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SwipeEndHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.TouchStart2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1094,16 +964,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchStart2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TouchStart2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.TouchDown2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1128,16 +988,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchDown2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TouchDown2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.TouchUp2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1160,16 +1010,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchUp2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TouchUp2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.SimpleTap2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1194,16 +1034,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SimpleTap2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SimpleTap2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SimpleTap2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.DoubleTap2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1226,16 +1056,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DoubleTap2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DoubleTap2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DoubleTap2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.LongTapStart2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1260,16 +1080,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTapStart2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTapStart2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTapStart2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.LongTap2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1292,16 +1102,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTap2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTap2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTap2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.LongTapEnd2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1326,16 +1126,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.LongTapEnd2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_LongTapEnd2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.LongTapEnd2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.TwistHandler HedgehogTeam_EasyTouch_EasyTouch_TwistHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1358,16 +1148,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TwistHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TwistHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TwistHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TwistHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.TwistEndHandler HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1392,16 +1172,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.TwistEndHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_TwistEndHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.TwistEndHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.PinchHandler HedgehogTeam_EasyTouch_EasyTouch_PinchHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1424,16 +1194,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_PinchHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.PinchHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_PinchHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.PinchHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.PinchInHandler HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1458,16 +1218,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.PinchInHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_PinchInHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.PinchInHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.PinchOutHandler HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1490,16 +1240,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.PinchOutHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.PinchOutHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.PinchEndHandler HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1524,16 +1264,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.PinchEndHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.PinchEndHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.DragStart2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1556,16 +1286,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DragStart2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DragStart2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.Drag2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1590,16 +1310,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.Drag2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_Drag2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.Drag2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.DragEnd2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1622,16 +1332,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.DragEnd2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_DragEnd2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.DragEnd2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.SwipeStart2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1656,16 +1356,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SwipeStart2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SwipeStart2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SwipeStart2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.Swipe2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1688,16 +1378,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.Swipe2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_Swipe2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.Swipe2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.SwipeEnd2FingersHandler HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1722,16 +1402,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.SwipeEnd2FingersHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_SwipeEnd2FingersHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.SwipeEnd2FingersHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.EasyTouchIsReadyHandler HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1754,16 +1424,6 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.EasyTouchIsReadyHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_EasyTouchIsReadyHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.EasyTouchIsReadyHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 
     public HedgehogTeam.EasyTouch.EasyTouch.OverUIElementHandler HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
@@ -1788,16 +1448,6 @@ public partial class DelegateFactory
         }
 	}
 
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.OverUIElementHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_OverUIElementHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.OverUIElementHandler o)
-    {
-        ToLua.Push(L, o);
-    }
-
     public HedgehogTeam.EasyTouch.EasyTouch.UIElementTouchUpHandler HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
 	{
 		if (func == null)
@@ -1820,14 +1470,4 @@ public partial class DelegateFactory
             return result;
         }
 	}
-
-    private bool Check_HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler(IntPtr L, int pos)
-    {
-        return TypeChecker.CheckDelegateType(typeof(HedgehogTeam.EasyTouch.EasyTouch.UIElementTouchUpHandler), L, pos);
-    }
-
-    private void Push_HedgehogTeam_EasyTouch_EasyTouch_UIElementTouchUpHandler(IntPtr L, HedgehogTeam.EasyTouch.EasyTouch.UIElementTouchUpHandler o)
-    {
-        ToLua.Push(L, o);
-    }
 }

@@ -2714,16 +2714,6 @@ public partial class DelegateFactory
 		}
 	}
 
-	bool Check_System_Action_bool(System.IntPtr L, int pos)
-	{
-		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<bool>), L, pos);
-	}
-
-	void Push_System_Action_bool(System.IntPtr L, System.Action<bool> o)
-	{
-		ToLua.Push(L, o);
-	}
-
 	class System_Action_bool_Event : LuaDelegate
 	{
 		public System_Action_bool_Event(LuaFunction func) : base(func) { }
@@ -2768,16 +2758,6 @@ public partial class DelegateFactory
 		}
 	}
 
-	bool Check_System_Action_Beat(System.IntPtr L, int pos)
-	{
-		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<Beat>), L, pos);
-	}
-
-	void Push_System_Action_Beat(System.IntPtr L, System.Action<Beat> o)
-	{
-		ToLua.Push(L, o);
-	}
-
 	class System_Action_Beat_Event : LuaDelegate
 	{
 		public System_Action_Beat_Event(LuaFunction func) : base(func) { }
@@ -2820,16 +2800,6 @@ public partial class DelegateFactory
 				return action;
 			}
 		}
-	}
-
-	bool Check_System_Action_OnsetType_Onset(System.IntPtr L, int pos)
-	{
-		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<OnsetType,Onset>), L, pos);
-	}
-
-	void Push_System_Action_OnsetType_Onset(System.IntPtr L, System.Action<OnsetType,Onset> o)
-	{
-		ToLua.Push(L, o);
 	}
 
 	class System_Action_OnsetType_Onset_Event : LuaDelegate
