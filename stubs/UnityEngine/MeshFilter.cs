@@ -1,7 +1,7 @@
-// Stand-in for UnityEngine.MeshFilter: the type only (a delegate parameter); partial, so other areas add their members.
+// Stand-in for UnityEngine.MeshFilter: the type only (a delegate parameter).
 namespace UnityEngine
 {
-    public partial class MeshFilter : Component
+    public class MeshFilter : Component
     {
     }
 }

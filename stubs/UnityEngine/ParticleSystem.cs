@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.ParticleSystem: play state only, no particles are simulated, so Clear has nothing to remove.
 namespace UnityEngine
 {
-    public partial class ParticleSystem : Component
+    public class ParticleSystem : Component
     {
         bool m_Playing, m_Paused;
 
@@ -13,5 +13,7 @@ namespace UnityEngine
         public void Play() { m_Playing = true; m_Paused = false; }
         public void Pause() { m_Paused = true; }
         public void Stop() { m_Playing = false; m_Paused = false; }
+
+        public void Emit(int count) { }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine 2D physics (Collider2D, BoxCollider2D, Physics2D.Raycast, RaycastHit2D, LayerMask.GetMask): no simulation;
+// Stand-in for UnityEngine 2D physics (Collider2D, BoxCollider2D, Physics2D.Raycast, RaycastHit2D): no simulation;
 // a ray of zero length hits the topmost enabled box around the point, boxes turning with their transform.
 namespace UnityEngine
 {
@@ -14,22 +14,6 @@ namespace UnityEngine
     {
         public Collider2D collider { get; internal set; }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
-    }
-
-    public partial struct LayerMask
-    {
-        static readonly string[] s_BuiltIn = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
-
-        public static int GetMask(params string[] layerNames)
-        {
-            int mask = 0;
-            foreach (string n in layerNames)
-            {
-                int i = System.Array.IndexOf(s_BuiltIn, n);
-                if (i >= 0) mask |= 1 << i;
-            }
-            return mask;
-        }
     }
 
     public static class Physics2D

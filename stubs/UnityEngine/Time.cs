@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Time: follows the frames EngineHost.Tick runs.
 namespace UnityEngine
 {
-    public static partial class Time
+    public static class Time
     {
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
@@ -25,5 +25,7 @@ namespace UnityEngine
             frameCount = 0;
             timeScale = 1f;
         }
+
+        public static float smoothDeltaTime { get { return deltaTime; } }
     }
 }

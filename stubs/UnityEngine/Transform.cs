@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public partial class Transform : Component, IEnumerable
+    public class Transform : Component, IEnumerable
     {
         internal Transform m_Parent;
         internal readonly List<Transform> m_Children = new List<Transform>();
@@ -83,5 +83,7 @@ namespace UnityEngine
                 m_LocalPosition = new Vector3(v.x / s.x, v.y / s.y, v.z / s.z);
             }
         }
+
+        public void Translate(Vector3 translation) { position += rotation * translation; }
     }
 }
