@@ -220,6 +220,11 @@ public class FishTests : IDisposable
         StartGame(2, s => s.Rng = new Fixed(0));
         Join(Game, "u1");
         Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
+        // A small card name with neither prefix plays no card.
+        SceneRuntime.Instance.FishInfoDict[9] = new FishInfo { ID = 9, DeadSmallCard = "card" };
+        Mediator<DropScoreCardMediator>(DropScoreCardMediator.NAME).GetViewComponent().PlayDropScoreCard(new CatchedFishVO(new Fish { FishType = 9 }, new SRspBulletCollision()), false);
+        Assert.Equal(0, Active("FDropScoreCardPanel(Clone)/Parent/SmallScoreCardParent", "SmallScoreCardPrefab(Clone)"));
+
         Fish fish = LaunchOnScreen();
         Vector3 at = fish.ScreenPos;
         EasyTouch.HostGesture("touch", at.x, at.y);
@@ -231,12 +236,6 @@ public class FishTests : IDisposable
         Assert.Equal(1, Active("FDropScoreCardPanel(Clone)/Parent/SmallScoreCardParent", "SmallScoreCardPrefab(Clone)"));
         GameObject effect = GameObject.Find("EffetPoolRoot/E_Dead1(Clone)");
         Assert.True(TestWorld.TickUntil(() => fish.gameObject == null && effect.transform.position.x == -3000));
-
-        // A small card name with neither prefix plays no card.
-        SceneRuntime.Instance.FishInfoDict[9] = new FishInfo { ID = 9, DeadSmallCard = "card" };
-        DropScoreCardView cards = new DropScoreCardView();
-        cards.OpenScoreCardView();
-        cards.PlayDropScoreCard(new CatchedFishVO(new Fish { FishType = 9 }, new SRspBulletCollision()), false);
     }
 
     [Fact]
@@ -335,7 +334,7 @@ public class FishTests : IDisposable
         Application.logMessageReceived += log;
         StartGame(2, null, true);
         m_Server.Stop();
-        Assert.True(TestWorld.TickUntil(() => logs.Any(l => l.StartsWith("[Fishing3D] could not reach the fish server at 127.0.0.1:18081 (code "))));
+        Assert.True(TestWorld.TickUntil(() => logs.Any(l => l == "[Fishing3D] could not reach the fish server at 127.0.0.1:18081 (code 10061)")));
         Application.logMessageReceived -= log;
     }
 

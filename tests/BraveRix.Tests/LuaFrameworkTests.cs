@@ -225,7 +225,7 @@ end";
     }
 
     [Fact]
-    public void NetworkManagerPumpsServicesMadeFromLua()
+    public void NetworkManagerPumpsServicesMadeFromLua_AndReportsDisconnect()
     {
         TestWorld.Reset();
         LuaHelper.Managers = new Managers();
@@ -241,23 +241,32 @@ end
 function Close() nm:RemoveNetServicesInstance('Net') return nm:HasNetServicesInstance('Net') end");
         Assert.Equal(true, lua.GetFunction("Connect").Call(new object[] { ((IPEndPoint)listener.LocalEndpoint).Port })[0]);
         BraveRix.LuaNetServices svc = LuaHelper.GetNetworkManager().GetNetServicesInstance("Net");
-        List<int> connects = new List<int>();
-        List<BraveRix.LuaNetCmdPack> packs = new List<BraveRix.LuaNetCmdPack>();
+        List<int> connects = new List<int>(), disconnects = new List<int>();
+        List<BraveRix.LuaNetCmdPack> packs = new List<BraveRix.LuaNetCmdPack>(), dispatched = new List<BraveRix.LuaNetCmdPack>();
         svc.OnConnect += connects.Add;
+        svc.OnDisconnect += disconnects.Add;
         svc.OnLuaReceivePacket = packs.Add;
+        svc.OnLuaDispatchPacket = dispatched.Add;
         using TcpClient peer = listener.AcceptTcpClient();
         peer.ReceiveTimeout = 5000;
         NetworkStream stream = peer.GetStream();
         Assert.True(TestWorld.TickUntil(() => connects.Count == 1));
+        Assert.Equal(0, connects[0]);
 
-        lua.DoString("svc:SendEmptyPacket(9)");
-        Assert.True(TestWorld.TickUntil(() => peer.Available >= 10));
-        byte[] frame = new byte[10];
+        // Frames: u32 length, u16 msgID, u32 tick, body.
+        lua.DoString("svc:SendLuaPacket(7, 'login') svc:SendEmptyPacket(9)");
+        Assert.True(TestWorld.TickUntil(() => peer.Available >= 25));
+        byte[] frame = new byte[25];
         stream.ReadExactly(frame);
-        Assert.Equal(new byte[] { 0, 0, 0, 6, 0, 9 }, frame.Take(6));
-        stream.Write(new byte[] { 0, 0, 0, 7, 0, 42, 0, 0, 0, 1, 7 });
-        Assert.True(TestWorld.TickUntil(() => packs.Count == 1));
-        Assert.Equal(42, packs[0].msgID);
+        Assert.Equal(new byte[] { 0, 0, 0, 11, 0, 7 }, frame.Take(6));
+        Assert.Equal("login", Encoding.UTF8.GetString(frame, 10, 5));
+        Assert.Equal(new byte[] { 0, 0, 0, 6, 0, 9 }, frame.Skip(15).Take(6));
+        stream.Write(new byte[] { 0, 0, 0, 10, 0, 42, 0, 0, 4, 210, (byte)'d', (byte)'e', (byte)'s', (byte)'k' });
+        peer.Client.Shutdown(SocketShutdown.Send);
+        Assert.True(TestWorld.TickUntil(() => disconnects.Count == 1));
+        Assert.Equal(0, disconnects[0]);
+        Assert.Equal((42, 1234u, "desk"), (packs[0].msgID, packs[0].tick, Encoding.UTF8.GetString(packs[0].msgPack.buffer)));
+        Assert.Same(packs[0], dispatched[0]);
 
         Assert.Equal(false, lua.GetFunction("Close").Call()[0]);
         Assert.Equal(0, stream.Read(frame));

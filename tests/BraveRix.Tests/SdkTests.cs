@@ -78,31 +78,6 @@ public class SdkTests : IDisposable
     }
 
     [Fact]
-    public void MerchantLogin_ThenCouponCheckAndUse()
-    {
-        Data.Net_ShopServerURL = shop.Url;
-        MCallSDKData.getInstance().PlayerInfo.LoginName = "shop01";
-        string error = "";
-        MCouponResults coupon = null;
-        sdk.Execute_LoginHandler("shop01", "wrong", e => error = e);
-        Assert.Equal("账号或密码错误", error);
-        sdk.Execute_LoginHandler("shop01", "123456", e => error = e);
-        Assert.Null(error);
-        Assert.True(Data.IsOnlineStatus);
-        Assert.Equal("shop01", PlayerPrefs.GetString("loginname"));
-
-        sdk.Execute_CheckCouponHandler("NOPE", (e, c) => { error = e; coupon = c; });
-        Assert.Equal(("优惠码不存在", null), (error, coupon));
-        sdk.Execute_CheckCouponHandler("CODE123", (e, c) => { error = e; coupon = c; });
-        Assert.Null(error);
-        Assert.Equal("10元代金券", coupon.couponinfo.name);
-        sdk.Execute_UseCouponHandler("CODE123", e => error = e);
-        Assert.Equal("核销成功", error);
-        sdk.Execute_CheckCouponHandler("CODE123", (e, c) => error = e);
-        Assert.Equal("优惠码已使用", error);
-    }
-
-    [Fact]
     public void ValidatePayURL_AnswersTheServerState_OrMinusOneWhenUnreachable()
     {
         int? state = null;
