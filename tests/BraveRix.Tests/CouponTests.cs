@@ -9,7 +9,7 @@ using Xunit;
 
 public class CouponTests : IDisposable
 {
-    readonly List<string> m_Log = new List<string>();
+    readonly TestWorld.LogCapture m_Log;
     ShopServer m_Shop;
 
     public CouponTests()
@@ -18,23 +18,13 @@ public class CouponTests : IDisposable
         EngineHost.DataPath = TestWorld.Repo("Assets");
         MGlobalDefine.getInstance().MGameData = new MGameData();
         typeof(MInterfaceDefault).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        Application.logMessageReceived += OnLog;
+        m_Log = new TestWorld.LogCapture();
     }
 
     public void Dispose()
     {
-        Application.logMessageReceived -= OnLog;
+        m_Log.Dispose();
         if (m_Shop != null) m_Shop.Stop();
-    }
-
-    void OnLog(string condition, string stackTrace, LogType type)
-    {
-        lock (m_Log) m_Log.Add(condition);
-    }
-
-    int Logged(string text)
-    {
-        lock (m_Log) return m_Log.FindAll(l => l.Contains(text)).Count;
     }
 
     static void Wait(float seconds)
@@ -90,11 +80,11 @@ public class CouponTests : IDisposable
         m_Shop.Start();
         Environment.SetEnvironmentVariable("BRAVERIX_HOSTS", "cdn.example=" + m_Shop.Url.Substring("http://".Length));
         new GameObject("MGlobalController").AddComponent<MGlobalController>();
-        TestWorld.TickUntil(() => Logged("not decoded") >= 2, 2000);
+        TestWorld.TickUntil(() => m_Log.Count("not decoded") >= 2, 2000);
 
-        Assert.Equal(0, Logged("STATE_CHECKFORUPDATES"));
+        Assert.Equal(0, m_Log.Count("STATE_CHECKFORUPDATES"));
         Assert.NotNull(GameObject.Find("UIRoot(Clone)/MainWindow"));
-        Assert.True(Logged("not decoded") >= 2);
+        Assert.True(m_Log.Count("not decoded") >= 2);
     }
 
     [Fact]
@@ -109,7 +99,7 @@ public class CouponTests : IDisposable
 
         Login("123456");
         Assert.NotNull(Shown("BtnScanCode"));
-        Assert.Equal(1, Logged("ExecuteStep: STATE_MAINWINDOW"));
+        Assert.Equal(1, m_Log.Count("ExecuteStep: STATE_MAINWINDOW"));
         Assert.Null(GameObject.Find("StartWindow"));
         Assert.Null(GameObject.Find("InputName"));
     }
@@ -167,9 +157,9 @@ public class CouponTests : IDisposable
         MGameData data = MGlobalDefine.getInstance().MGameData;
         Assert.False(data.IsOnlineStatus);
         Assert.Equal(1, data.LogoutStates);
-        Assert.Equal(2, Logged("ExecuteStep: STATE_INIT"));
+        Assert.Equal(2, m_Log.Count("ExecuteStep: STATE_INIT"));
         Assert.Equal("shop01", Shown("InputName").GetComponent<UIInput>().value);
-        Assert.Equal(2, Logged("ExecuteStep: STATE_LOGINWINDOW"));
+        Assert.Equal(2, m_Log.Count("ExecuteStep: STATE_LOGINWINDOW"));
         Assert.Null(GameObject.Find("BtnScanCode"));
     }
 

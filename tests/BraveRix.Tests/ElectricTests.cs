@@ -219,21 +219,17 @@ public class ElectricTests
     public void Run_StartedFromLua_TapsTurnAndJump_DeathRespawnsAtStar_PauseResume_FinishCallsOnEndGame()
     {
         Published(false);
-        List<string> logs = new List<string>();
-        // Other tests' threads may log too.
-        Application.LogCallback onLog = (text, stack, type) => { lock (logs) logs.Add(text); };
-        Func<string[]> logged = () => { lock (logs) return logs.ToArray(); };
-        Application.logMessageReceived += onLog;
+        using TestWorld.LogCapture log = new TestWorld.LogCapture();
         Helper.mapRegenaration = null;
         LuaManager lm = LuaHelper.GetLuaManager();
         lm.AddLuaPath("Electric");
         lm.AddLuaBundle("Electric");
         lm.StartLua(1, "Electric", 0, b => { });
-        Assert.True(TestWorld.TickUntil(() => logged().Contains("[Electric] ready at action 0, tap to run")));
+        Assert.True(TestWorld.TickUntil(() => log.Lines.Contains("[Electric] ready at action 0, tap to run")));
         MapRegenaration map = Helper.mapRegenaration;
         PlayerController player = map.player;
         Assert.Equal(0.15f, player.speed);
-        Func<int> ends = () => logged().Count(l => l.StartsWith("[Electric] died") || l.StartsWith("[Electric] completed"));
+        Func<int> ends = () => log.Lines.Count(l => l.StartsWith("[Electric] died") || l.StartsWith("[Electric] completed"));
         // The Player's `click` on the scene's buttons.
         Action<string> click = name => GameObject.Find(name).GetComponent<tk2dUIItem>().SimulateClick();
 
@@ -253,10 +249,10 @@ public class ElectricTests
 
         // Stopping after the first checkpoint: death, then the retry button respawns at its star.
         Assert.True(run(45f));
-        Assert.Contains(logged(), l => l.StartsWith("[Electric] tap 1/") && l.Contains("perfect"));
+        Assert.Contains(log.Lines, l => l.StartsWith("[Electric] tap 1/") && l.Contains("perfect"));
         Assert.False(player.isCompleted);
         Assert.Equal(1, player.savePointAtStar);
-        Assert.StartsWith("[Electric] died at 4", logged().Last(l => l.Contains(" at ")));
+        Assert.StartsWith("[Electric] died at 4", log.Lines.Last(l => l.Contains(" at ")));
         click("BtnRetry");
         MapChild star = map.GetMapAtStar(1, out int starIndex);
         Assert.Equal(star.transform.position, player.transform.position);
@@ -279,7 +275,6 @@ public class ElectricTests
         Assert.Equal(Vector3.zero, player.transform.position);
         Assert.True(run(101f));
         Assert.True(player.isCompleted);
-        Assert.Equal("[Electric] completed at 100%", logged().Last(l => l.Contains(" at ")));
-        Application.logMessageReceived -= onLog;
+        Assert.Equal("[Electric] completed at 100%", log.Lines.Last(l => l.Contains(" at ")));
     }
 }

@@ -329,13 +329,10 @@ public class FishTests : IDisposable
     [Fact]
     public void GameScriptLogsWhyWithoutFishServer()
     {
-        List<string> logs = new List<string>();
-        Application.LogCallback log = (text, stack, type) => logs.Add(text);
-        Application.logMessageReceived += log;
+        using TestWorld.LogCapture log = new TestWorld.LogCapture();
         StartGame(2, null, true);
         m_Server.Stop();
-        Assert.True(TestWorld.TickUntil(() => logs.Any(l => l == "[Fishing3D] could not reach the fish server at 127.0.0.1:18081 (code 10061)")));
-        Application.logMessageReceived -= log;
+        Assert.True(TestWorld.TickUntil(() => log.Lines.Contains("[Fishing3D] could not reach the fish server at 127.0.0.1:18081 (code 10061)")));
     }
 
     [Fact]

@@ -17,7 +17,7 @@ public class LobbyTests : IDisposable
 {
     const string Game = "SampleGame";
     readonly ShopServer shop = new ShopServer();
-    readonly List<string> logs = new List<string>();
+    readonly TestWorld.LogCapture log;
 
     public LobbyTests()
     {
@@ -25,22 +25,18 @@ public class LobbyTests : IDisposable
         EngineHost.DataPath = TestWorld.Repo("Assets");
         EngineHost.StreamingAssetsPath = TestWorld.Repo("Assets/StreamingAssets");
         MGlobalDefine.getInstance().MGameData = new MGameData();
-        Application.logMessageReceived += OnLog;
+        log = new TestWorld.LogCapture();
         shop.Start();
     }
 
     public void Dispose()
     {
-        Application.logMessageReceived -= OnLog;
+        log.Dispose();
         Facade.Instance.RemoveMediator(LoadingMediator.NAME);
         Facade.Instance.RemoveMediator(UpdateAppMediator.NAME);
         Facade.Instance.RemoveMediator("Listener");
         shop.Stop();
     }
-
-    void OnLog(string condition, string stackTrace, LogType type) { lock (logs) logs.Add(condition); }
-
-    bool Logged(string text) { lock (logs) return logs.Exists(l => l.Contains(text)); }
 
     void Start(string netVersionCode)
     {
@@ -114,7 +110,7 @@ public class LobbyTests : IDisposable
 
         EventDelegate.Execute(Find<UIButton>("Global/UpdateAppPanel(Clone)/parent/sureButton").onClick);
         Assert.False(title.gameObject.activeInHierarchy);
-        Assert.True(Logged("执行下载更新版本"));
+        Assert.NotEqual(0, log.Count("执行下载更新版本"));
     }
 
     [Fact]
@@ -143,8 +139,8 @@ public class LobbyTests : IDisposable
         Start("2");
         Facade.Instance.SendNotification("CheckResUpdate", 1);
         Facade.Instance.SendNotification("LoadingStageProgress", "x");
-        Assert.True(Logged("CheckResUpdateCommand notification.Body type is error!"));
-        Assert.True(Logged("LoadingStageProgressCommand notification.Body type is error!"));
+        Assert.NotEqual(0, log.Count("CheckResUpdateCommand notification.Body type is error!"));
+        Assert.NotEqual(0, log.Count("LoadingStageProgressCommand notification.Body type is error!"));
     }
 
     [Fact]

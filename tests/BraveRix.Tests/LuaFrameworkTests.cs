@@ -82,13 +82,6 @@ end";
         return lua;
     }
 
-    static List<string> Errors()
-    {
-        List<string> errors = new List<string>();
-        Application.logMessageReceived += (text, stack, type) => { if (type == LogType.Error) errors.Add(text); };
-        return errors;
-    }
-
     [Fact]
     public void MainScriptReachesManagersAndConstantsThroughWraps()
     {
@@ -113,9 +106,11 @@ end";
         Assert.Equal(1.0, r["sound"]);
 
         // A script error is logged with its message and the program goes on.
-        List<string> errors = Errors();
-        lm.StartLua(0, Game, 0, b => isMainGame = true);
-        Assert.Contains(errors, e => e.StartsWith("[LUA ERROR]") && e.Contains("no such game"));
+        using (TestWorld.LogCapture log = new TestWorld.LogCapture())
+        {
+            lm.StartLua(0, Game, 0, b => isMainGame = true);
+            Assert.Contains(log.Lines, e => e.StartsWith("[LUA ERROR]") && e.Contains("no such game"));
+        }
         Assert.False(isMainGame);
         Assert.True(TestWorld.TickUntil(() => !am.GetComponentsInChildren<AudioSource>().Any(s => s.isPlaying)));
     }

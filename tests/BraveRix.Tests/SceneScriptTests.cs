@@ -8,13 +8,9 @@ using Xunit;
 // The small scene scripts, each started from the prefab that stands in for its scene (as the Player does), run through their lifecycle.
 public class SceneScriptTests
 {
-    static List<string> Logs(Action run)
+    static string[] Logs(Action run)
     {
-        var logs = new List<string>();
-        Application.LogCallback log = (text, stack, type) => logs.Add(type + " " + text);
-        Application.logMessageReceived += log;
-        try { run(); } finally { Application.logMessageReceived -= log; }
-        return logs;
+        using (TestWorld.LogCapture log = new TestWorld.LogCapture()) { run(); return log.Lines; }
     }
 
     static void Near(Vector3 expected, Vector3 actual) { Assert.True((expected - actual).magnitude < 1E-3f, actual.ToString()); }
@@ -73,12 +69,12 @@ public class SceneScriptTests
         EngineHost.Tick(0.02f);
         Assert.Equal(new Vector3(2, 1, 0), follow.transform.position);
 
-        List<string> logs = Logs(() =>
+        string[] logs = Logs(() =>
         {
             new GameObject("lone").AddComponent<CatchTheBlueTorch>();
             TestWorld.TickUntil(() => false, 5);
         });
-        Assert.Equal(new[] { "Error Setup Blue torch on Inspector" }, logs);
+        Assert.Equal(new[] { "Setup Blue torch on Inspector" }, logs);
     }
 
     [Fact]
@@ -167,7 +163,7 @@ public class SceneScriptTests
         hidden.SetActive(false);
         Scene("RingPointScore");
 
-        List<string> logs = Logs(() => EngineHost.Tick(0.02f));
+        string[] logs = Logs(() => EngineHost.Tick(0.02f));
         Assert.Equal(new[] { 0.95f, 1f, 0.8f, 1f }, Array.ConvertAll(new[] { 0, 1, 2, 3 }, i => (float)Math.Round(sv.GetChild(i).localScale.x, 4)));
         Assert.Equal(7.5f, sv.Find("item0").localEulerAngles.y, 3);
         Assert.Equal(21, GameObject.Find("Center").transform.childCount);
@@ -175,7 +171,7 @@ public class SceneScriptTests
 
         TargetNodePath node = sv.Find("item1").gameObject.AddComponent<TargetNodePath>();
         logs = Logs(() => typeof(TargetNodePath).GetMethod("GetPath", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(node, null));
-        Assert.Equal(new[] { "Log item1" }, logs);
+        Assert.Equal(new[] { "item1" }, logs);
     }
 
     static IEnumerator Yields() { yield return null; yield return "skip"; yield return 42; yield return 7; }

@@ -10,7 +10,7 @@ using Xunit;
 public class SdkTests : IDisposable
 {
     readonly ShopServer shop = new ShopServer();
-    readonly List<string> logs = new List<string>();
+    readonly TestWorld.LogCapture log;
     readonly MInterfaceCommon sdk = MInterfaceCommon.mInstance;
     MGameData Data { get { return MGlobalDefine.getInstance().MGameData; } }
 
@@ -19,17 +19,15 @@ public class SdkTests : IDisposable
         TestWorld.Reset();
         MGlobalDefine.getInstance().MGameData = new MGameData();
         MCallSDKData.getInstance().PlayerInfo = new MDataPlayerInfo();
-        Application.logMessageReceived += OnLog;
+        log = new TestWorld.LogCapture();
         shop.Start();
     }
 
     public void Dispose()
     {
-        Application.logMessageReceived -= OnLog;
+        log.Dispose();
         shop.Stop();
     }
-
-    void OnLog(string condition, string stackTrace, LogType type) { logs.Add(condition); }
 
     [Fact]
     public void InitInterface_LogsTheUndecodedConfigurationAndKeepsRetrying()
@@ -39,7 +37,7 @@ public class SdkTests : IDisposable
         Data.Sys_IPAddress = shop.Url.Substring(7);
         bool? started = null;
         new MInterfaceWindows().InitInterface(ok => started = ok);
-        Assert.True(TestWorld.TickUntil(() => logs.FindAll(l => l.Contains("Decode Error: The encrypted configuration is not decoded")).Count >= 2));
+        Assert.True(TestWorld.TickUntil(() => log.Count("Decode Error: The encrypted configuration is not decoded") >= 2));
         Assert.Null(started);
         Assert.Null(Data.Sys_LineID);
     }
@@ -74,7 +72,7 @@ public class SdkTests : IDisposable
         MCallSDKFunction.getInstance().Call_CheckUpdate(e => answer = e);
         Assert.Equal("发现新版本 1.0.3", answer);
         MCallSDKFunction.getInstance().Call_ExecuteUpdate();
-        Assert.Contains("[MagicSDK]执行下载更新版本！", logs);
+        Assert.Contains("[MagicSDK]执行下载更新版本！", log.Lines);
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Threading;
@@ -80,6 +81,17 @@ public static class TestWorld
             foreach (var asset in assets)
                 using (Stream s = zip.CreateEntry(asset.name).Open())
                     s.Write(asset.data, 0, asset.data.Length);
+    }
+
+    // The log lines written while it listens (other tests' threads may log too); Dispose stops it.
+    public sealed class LogCapture : IDisposable
+    {
+        readonly List<string> m_Lines = new List<string>();
+        public LogCapture() { Application.logMessageReceived += OnLog; }
+        void OnLog(string text, string stack, LogType type) { lock (m_Lines) m_Lines.Add(text); }
+        public string[] Lines { get { lock (m_Lines) return m_Lines.ToArray(); } }
+        public int Count(string part) { return Array.FindAll(Lines, l => l.Contains(part)).Length; }
+        public void Dispose() { Application.logMessageReceived -= OnLog; }
     }
 
     // A folder over http on 127.0.0.1 (query strings ignored): a resource server for the tests.
