@@ -167,6 +167,9 @@ public class MOpenWebURL : MTokenUtils
 
 	IEnumerator WebViewPlugin()
 	{
+		// A restart after the panel is enabled again replaces the earlier view instead of stacking another.
+		if (webViewObject != null)
+			Destroy(webViewObject);
 		webViewObject = this.gameObject.AddComponent<WebViewObject>();
 		webViewObject.Init((msg) =>
 		{

@@ -66,6 +66,9 @@ public class MPaymentsURL : MSingletonBehaviour<MPaymentsURL>
 
 	IEnumerator WebViewPlugin()
 	{
+		// A restart after the object is enabled again replaces the earlier view instead of stacking another.
+		if (webViewObject != null)
+			Destroy(webViewObject);
 		webViewObject = this.gameObject.AddComponent<WebViewObject>();
 		webViewObject.Init((msg) =>
 		{

@@ -244,6 +244,23 @@ public class CouponTests : IDisposable
     }
 
     [Fact]
+    public void WebPageAndPayPageShownAgainAfterADisableKeepOneWebView()
+    {
+        new GameObject("MGlobalController").AddComponent<MGlobalController>();
+        EngineHost.Tick(0.02f);
+        MonoBehaviour page = MOpenWebURL.Init("page.html");
+        MonoBehaviour pay = MSingletonBehaviour<MPaymentsURL>.GetInstance();
+        EngineHost.Tick(0.02f);
+        foreach (MonoBehaviour view in new[] { page, pay })
+        {
+            view.gameObject.SetActive(false);
+            view.gameObject.SetActive(true);
+            EngineHost.Tick(0.02f);
+            Assert.Single(view.gameObject.GetComponents<WebViewObject>());
+        }
+    }
+
+    [Fact]
     public void ScreenCaptureWritesAPngAndReportsItsName()
     {
         string name = null, error = "none";
