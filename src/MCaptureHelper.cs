@@ -33,6 +33,7 @@ public static class MCaptureHelper {
 		byte[] bytes = screenshot_tex.EncodeToPNG();
 		screenshot_tex.Compress(true);
 		screenshot_tex.Apply();
+		UnityEngine.Object.Destroy(screenshot_tex);
 		yield return new WaitForSeconds(0.1f);
 
 		DateTime dt = new DateTime ();
