@@ -38,9 +38,9 @@ public static class MCaptureHelper {
 
 		DateTime dt = new DateTime ();
 		dt = DateTime.Now;
-		// No month, year or zero padding, so names can repeat: 1 day 12:03:04 and 11 day 2:03:04
-		// both give image112304.png.
-		string name = string.Format("image{0}{1}{2}{3}.png", dt.Day, dt.Hour, dt.Minute, dt.Second);
+		// Two digits each, but no month or year, so the same day and time in another month gives
+		// the same name.
+		string name = string.Format("image{0:D2}{1:D2}{2:D2}{3:D2}.png", dt.Day, dt.Hour, dt.Minute, dt.Second);
 		File.WriteAllBytes(Path.Combine(MCaptureHelper.PICTUREPATH, name), bytes);
 
 		// Format always returns a non-empty name, so this branch always reports success.
