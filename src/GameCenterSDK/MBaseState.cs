@@ -69,7 +69,12 @@ namespace GameCenterSDK
         public void CheckFun(object sender, ElapsedEventArgs e)
         {
             // Clears the busy flag, so a request whose callback never comes blocks new calls for
-            // at most 35 s.
+            // at most 35 s. A timer already stopped by StopAndClearRunState leaves the next
+            // request's state alone.
+            if (sender != timeoutCheck)
+            {
+                return;
+            }
             netState = 0;
             runState = 0;
             Debug.Log("[TelbeRen]runstate:" + runState + " netstate" + netState);
