@@ -66,7 +66,10 @@ public class MErrorCode : MTokenUtils
     /// </summary>
     private void OnDisable()
     {
-        mInstance = null;
+        if (mInstance == this)
+        {
+            mInstance = null;
+        }
         if (BtnBackHome != null)
         {
             UIEventListener.Get(BtnBackHome.gameObject).onClick -= OnClickEvent_BackHome;

@@ -66,7 +66,8 @@ public class MOpenWebURL : MTokenUtils
 	}
 	void OnDestroy()
 	{
-		mInstance = null;
+		if (mInstance == this)
+			mInstance = null;
 	}
 	private bool mStarted = false;
 	/// <summary>

@@ -81,7 +81,10 @@ public class MWriteOffManager : MTokenUtils
     /// </summary>
     private void OnDisable()
     {
-        mInstance = null;
+        if (mInstance == this)
+        {
+            mInstance = null;
+        }
         if (BtnBackHome != null)
         {
             UIEventListener.Get(BtnBackHome.gameObject).onClick -= OnClickEvent_BackHome;
