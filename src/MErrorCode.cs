@@ -32,6 +32,7 @@ public class MErrorCode : MTokenUtils
         {
             return null;
         }
+        mInitObject = mInstance;
         mInitObject.SetParam(message);
         return mInitObject;
     }
@@ -49,8 +50,8 @@ public class MErrorCode : MTokenUtils
     #region 生命周期函数
     private void Awake()
     {
-        // A second copy destroys itself, so a later Init while one is open gets back an object
-        // that is about to go away.
+        // A second copy destroys itself, so a later Init while one is open sets its message on
+        // the open one and returns that.
         if (mInstance != null)
         {
             Destroy(gameObject);

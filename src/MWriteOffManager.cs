@@ -51,6 +51,7 @@ public class MWriteOffManager : MTokenUtils
         {
             return null;
         }
+        mInitObject = mInstance;
         mInitObject.SetParam(couponResults, callback);
         return mInitObject;
     }
