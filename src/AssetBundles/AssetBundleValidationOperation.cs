@@ -76,8 +76,8 @@ namespace AssetBundles
         #region Control flags
         private bool m_IsWaitingDownloadStart = false;
         /// <summary>
-        /// Starts true, so small updates that skip the approval step count as approved. Reset does
-        /// not restore it.
+        /// Starts true, so small updates that skip the approval step count as approved. Reset
+        /// restores it.
         /// </summary>
         private bool m_WaitingDownloadStartFeedbackResult = true;
         private bool m_IsDownloadError = false;
@@ -480,6 +480,13 @@ namespace AssetBundles
 
             string currentAssetContextFilePath = Utility.GetAssetContextFileFullPath(Application.persistentDataPath, gameName, false);
             m_ClientAssetContext = Utility.ReadBsonDataFromFile<AssetBundleContext>(currentAssetContextFilePath);
+            // Without a local asset context there is nothing to set up, and Validation may run.
+            if (m_ClientAssetContext == null)
+            {
+                m_VersionValidation = false;
+                yield break;
+            }
+
             AssetMainAssetDic = m_ClientAssetContext.GetMainAssetDictAsssetNameToBundleName();
             AssetBundleInfoDic = m_ClientAssetContext.GetDictBundleNameToBundleInfo();
 
@@ -568,8 +575,7 @@ namespace AssetBundles
         }
 
         /// <summary>
-        /// Reset does not clear m_WaitingDownloadStartFeedbackResult, m_UpdateCompleteWWWs or
-        /// m_CachedKeys.
+        /// Reset does not clear m_UpdateCompleteWWWs or m_CachedKeys.
         /// </summary>
         private void Reset()
         {
@@ -577,6 +583,7 @@ namespace AssetBundles
             m_IsDone = false;
 
             m_IsDownloadError = false;
+            m_WaitingDownloadStartFeedbackResult = true;
 
             m_UpdateList.Clear();
             m_UpdateSizeDict.Clear();
@@ -924,6 +931,7 @@ namespace AssetBundles
                         Debug.LogErrorFormat("[ERROR] {0} . Will auto try download again ! {1}", updateWWW.error, updateWWW.url);
                         m_UpdateErrors.Add(www.Key);
                         updateWWW.Dispose();
+                        DownloadingToSupend();
                         continue;
                     }
 
@@ -971,7 +979,8 @@ namespace AssetBundles
                     }
 
                     // Writes happen in dictionary order. An exception stops the rest of this
-                    // batch, is logged, and the keys are still marked cached.
+                    // batch, is logged and keeps the version files unsaved; the keys are still
+                    // marked cached.
                     ThreadPool.QueueUserWorkItem(state =>
                     {
                         string cacheFileFullName = null;
@@ -995,6 +1004,7 @@ namespace AssetBundles
                             string assetName = GetAssetName(assetBundleName);
 
                             Debug.LogErrorFormat("[ERROR] Write file to local disk error ! assetName: {0}, assetBundleName: {1} Error message: {2}.", assetName, assetBundleName, e.Message);
+                            DownloadingToSupend();
                         }
 
                         // The keys are published only after the writes are attempted, so a request
@@ -1038,9 +1048,21 @@ namespace AssetBundles
                     }
                 }
 
+                // Failed requests are tried again only if the OnDownloadSupend handler calls
+                // SupendToRecovery; otherwise they are dropped and the version files stay unsaved.
+                if (m_UpdateErrors.Count > 0 && OnDownloadSupend != null)
+                    OnDownloadSupend();
+
                 // start update error asset bundles again 
                 foreach (var error in m_UpdateErrors)
                 {
+                    if (m_IsDownloadError)
+                    {
+                        m_UpdateWWWs.Remove(error);
+                        m_CurUpdateProgressCount--;
+                        continue;
+                    }
+
                     UnityWebRequest www = UnityWebRequest.Get(GetDownloadUrl(Utility.GetAssetLocation(serverBasePath, gameName, true), error));
                     www.downloadHandler = new DownloadHandlerBuffer();
                     www.disposeDownloadHandlerOnDispose = true;

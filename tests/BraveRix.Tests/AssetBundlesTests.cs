@@ -38,6 +38,14 @@ public class AssetBundlesTests
 
     static AssetBundleManager Validated()
     {
+        AssetBundleManager manager = Served();
+        Assert.True(Run(manager) > 0);
+        return manager;
+    }
+
+    // The server's files and a manager that has not validated yet.
+    static AssetBundleManager Served()
+    {
         TestWorld.Reset();
         TestWorld.WriteBundle(ServerRoot + "/lua/luaout", ("main.lua.bytes", B("print(1)")));
         TestWorld.WriteBundle(ServerRoot + "/ab/ab", ("AssetBundleManifest", B("{\"fish\":[\"common\"]}")));
@@ -50,9 +58,7 @@ public class AssetBundlesTests
 
         GameObject go = new GameObject("ResourceManager");
         Object.DontDestroyOnLoad(go);
-        AssetBundleManager manager = go.AddComponent<AssetBundleManager>();
-        Assert.True(Run(manager) > 0);
-        return manager;
+        return go.AddComponent<AssetBundleManager>();
     }
 
     [Fact]
@@ -73,6 +79,48 @@ public class AssetBundlesTests
         Publish(version);
         Assert.Equal(new FileInfo(ServerRoot + "/ab/common").Length, Run(manager));
         Assert.Equal(File.ReadAllBytes(ServerRoot + "/ab/common"), File.ReadAllBytes(LocalAb + "/common"));
+    }
+
+    // A bundle that fails to download or to be written leaves the version files unsaved, so the
+    // next validation fetches it again; a handler that resumes the download gets it retried.
+    [Fact]
+    public void FailedDownloadOrWriteEndsWithoutSavingVersions()
+    {
+        AssetBundleManager manager = Served();
+        Directory.CreateDirectory(LocalAb + "/common");
+        Assert.True(Run(manager) > 0);
+        Assert.False(AssetBundleValidationOperation.CheckFirstPackage(Game));
+        Directory.Delete(LocalAb + "/common");
+
+        byte[] common = File.ReadAllBytes(ServerRoot + "/ab/common");
+        File.Delete(ServerRoot + "/ab/common");
+        Assert.True(Run(manager) > 0);
+        Assert.False(AssetBundleValidationOperation.CheckFirstPackage(Game));
+        Assert.True(File.Exists(LocalAb + "/fish"));
+
+        manager.OnDownloadSupend = () => { File.WriteAllBytes(ServerRoot + "/ab/common", common); manager.SupendToRecovery(); };
+        Assert.True(Run(manager) > 0);
+        Assert.True(AssetBundleValidationOperation.CheckFirstPackage(Game));
+        Assert.Equal(common, File.ReadAllBytes(LocalAb + "/common"));
+    }
+
+    // Validation still runs after a manual setup that found no local files, and after a declined
+    // update the next one below the size that asks is downloaded.
+    [Fact]
+    public void ValidationRunsAfterFailedSetupAndDeclinedUpdate()
+    {
+        AssetBundleManager manager = Served();
+        manager.ManualSetEnvironment(Game);
+        EngineHost.Tick(0.02f);
+        bool ended = false;
+        manager.OnDownloadStart = s => manager.DownloadStartFeedbackResult(false);
+        manager.OnEnd = () => ended = true;
+        manager.Validation(Server, Game, 0);
+        Assert.True(TestWorld.TickUntil(() => ended));
+        Assert.False(AssetBundleValidationOperation.CheckFirstPackage(Game));
+
+        Assert.True(Run(manager) > 0);
+        Assert.True(AssetBundleValidationOperation.CheckFirstPackage(Game));
     }
 
     [Fact]
