@@ -300,7 +300,7 @@ namespace AssetBundles
 					// repair request from the server below.
 					if (bundle == null)
 					{
-						m_DownloadingErrors.Add(key, string.Format("{0} is not a valid asset bundle.", key));
+						m_DownloadingErrors[key] = string.Format("{0} is not a valid asset bundle.", key);
                         keysToError.Add(key);
                         keysToRemove.Add(key);
 
@@ -370,6 +370,7 @@ namespace AssetBundles
                         // that thread are only logged.
                         byte[] cacheFileBytes = www.downloadHandler.data;
                         string cacheFileFullName = GetDownloadCachePath(m_GameName, string.Format("{0}/{1}", "AB".ToLower(), key));
+                        www.Dispose();
                         System.Threading.ThreadPool.QueueUserWorkItem((object state) => 
 						{
 							try {
@@ -398,6 +399,7 @@ namespace AssetBundles
                     m_ErrorRepairWWWs.Add(key, www);
 				}else{
                     UnityWebRequest www = GetErrorAssetBundleRepairWWW(key);
+					m_ErrorRepairWWWs[key].Dispose();
 					m_ErrorRepairWWWs[key] = www;
 				}
 				m_ErrorRepairWWWs[key].SendWebRequest();
@@ -1078,7 +1080,8 @@ namespace AssetBundles
 			string assetBundleName = null;
 			if(AssetMainAssetDic.TryGetValue( assetName, out assetBundleName ))
 			{
-				AssetBundle bundle = UnityEngine.AssetBundle.LoadFromFile(string.Format("{0}/{1}/{2}", m_BaseClientSyncLoadPath, "AB".ToLower(), AssetBundleInfoDic [assetBundleName].path));
+				// A bundle that is already loaded is used as it is; the engine loads no second copy of it.
+				AssetBundle bundle = m_LoadedAssetBundles.ContainsKey(assetBundleName) ? m_LoadedAssetBundles[assetBundleName].m_AssetBundle : UnityEngine.AssetBundle.LoadFromFile(string.Format("{0}/{1}/{2}", m_BaseClientSyncLoadPath, "AB".ToLower(), AssetBundleInfoDic [assetBundleName].path));
 				if (bundle)
 				{
 					// 将此bundle添加到保存加载资源的列表
@@ -1128,9 +1131,9 @@ namespace AssetBundles
 				if (dependencies.Length == 0)
 					return;
 
-				// Dictionary.Add throws if this bundle already has recorded dependencies.
-				// Unloading the main asset removes the entry.
-				m_Dependencies.Add (assetBundleName, dependencies);
+				// An entry left by an earlier load of the bundle is replaced. Unloading the main
+				// asset removes the entry.
+				m_Dependencies[assetBundleName] = dependencies;
 				for (int i = 0; i < dependencies.Length; i++)
 				{
 					LoadedAssetBundle bundle = null;

@@ -177,6 +177,23 @@ public class AssetBundlesTests
         Assert.Equal("1.5KB", Utility.GetFileSizeToString(1536));
     }
 
+    // A synchronous load of an asset whose bundle an async load still holds takes it from that
+    // bundle, so unloading the manager's bundles releases the asset too.
+    [Fact]
+    public void SyncLoadUsesBundleHeldByAsyncLoad()
+    {
+        AssetBundleManager manager = Validated();
+        Object fish = null;
+        manager.LoadObjectAsync("Fish", false, o => fish = o);
+        Assert.True(TestWorld.TickUntil(() => fish != null));
+        TextAsset fins = manager.LoadMainAssetSync<TextAsset>("Fish", "Fins");
+        Assert.Equal("fins", fins.text);
+        string error;
+        Assert.Equal(1, manager.GetLoadedAssetBundle("fish", out error).m_ReferencedCount);
+        Object.Destroy(manager.gameObject);
+        Assert.True(TestWorld.TickUntil(() => fins == null, 3));
+    }
+
     // A local bundle that fails to load is fetched again from the server and replaced.
     [Fact]
     public void BrokenLocalBundleIsRepaired()
@@ -203,5 +220,11 @@ public class AssetBundlesTests
         string error;
         Assert.NotNull(manager.GetLoadedAssetBundle("fish", out error));
         Assert.Equal("common is not a valid asset bundle.", error);
+
+        // Loading it again tries the broken dependency again, and the load still ends.
+        manager.UnloadAssetMainAssetBundle("Fish");
+        fish = null;
+        manager.LoadObjectAsync("Fish", false, o => fish = o);
+        Assert.True(TestWorld.TickUntil(() => fish != null));
     }
 }
