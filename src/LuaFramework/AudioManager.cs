@@ -60,7 +60,7 @@ namespace LuaFramework
 
             /// <summary>
             /// Every entry starts unpaused. A pooled entry keeps its id until it is reused under a
-            /// reserved id.
+            /// new one.
             /// </summary>
             public AudioSourceInfo(int id, string name, GameObject go, AudioSource source)
             {
@@ -588,8 +588,9 @@ namespace LuaFramework
         /// <returns>音频源对象包装.</returns>
         AudioSourceInfo GetAudioSourceInfo(string name, int manualID = Int32.MinValue)
         {
-            // Reuse takes the oldest pooled entry. A reserved manualID replaces its old id, so the
-            // id handed out before the load finished finds this source.
+            // Reuse takes the oldest pooled entry under a new id: a reserved manualID, so the id
+            // handed out before the load finished finds this source, or else a fresh one, so an
+            // id of the sound that played here before no longer reaches it.
             if (unusedAudioSourceList.Count > 0)
             {
                 var info = unusedAudioSourceList[0];
@@ -598,12 +599,13 @@ namespace LuaFramework
 
                 info.name = name;
                 info.isPuased = false;
-                if (manualID != Int32.MinValue)
+                if (manualID == Int32.MinValue)
                 {
-                    audioSourceIdDic.Remove(info.id);
-                    info.id = manualID;
-                    audioSourceIdDic.Add(manualID, info);
+                    manualID = GenerateAudioID();
                 }
+                audioSourceIdDic.Remove(info.id);
+                info.id = manualID;
+                audioSourceIdDic.Add(manualID, info);
 
                 //set active
                 info.gameObject.SetActive(true);
@@ -769,6 +771,11 @@ namespace LuaFramework
 
                         LoadAudioClipAsync(zipName, clipName, (AudioClip audioClip) =>
                         {
+                            // An earlier PlayMusic whose load finished first holds the music by
+                            // now; it stops, so only this music plays.
+                            if (musicID != INVALID_ID)
+                                Stop(musicID);
+
                             var source = GetAudioSourceInfo(clipName, manualID).source;
                             source.clip = audioClip;
                             source.volume = volume;

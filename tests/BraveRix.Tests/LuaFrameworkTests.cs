@@ -196,6 +196,18 @@ end";
         Assert.NotEqual(-1, hit);
     }
 
+    // Two music requests made before either clip has loaded leave one music playing: the second.
+    [Fact]
+    public void SecondMusicRequestStopsTheFirst()
+    {
+        Published();
+        AudioManager am = LuaHelper.AddAudioManager(Game);
+        am.PlayMusic("Audio", "bgm");
+        int music = am.PlayMusic("Audio", "hit");
+        Assert.True(TestWorld.TickUntil(() => am.GetMusicID() == music));
+        Assert.Single(am.GetComponentsInChildren<AudioSource>(), s => s.isPlaying);
+    }
+
     [Fact]
     public void HeadManagerDownloadsAndCachesTexture()
     {
