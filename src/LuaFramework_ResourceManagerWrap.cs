@@ -21,6 +21,7 @@ public class LuaFramework_ResourceManagerWrap
 		L.RegFunction("UnloadAssetBundle", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.UnloadAssetBundle));
 		L.RegFunction("CheckResourceLocalCache", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.CheckResourceLocalCache));
 		L.RegFunction("IsResourceLoading", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.IsResourceLoading));
+		L.RegFunction("LoadTextAssetResource", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.LoadTextAssetResource));
 		L.RegFunction("LoadTextureResource", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.LoadTextureResource));
 		L.RegFunction("LoadAudioClipResource", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.LoadAudioClipResource));
 		L.RegFunction("GetLoadingResourceCount", new LuaInterface.LuaCSFunction(LuaFramework_ResourceManagerWrap.GetLoadingResourceCount));
@@ -619,6 +620,52 @@ public class LuaFramework_ResourceManagerWrap
 			bool b = resourceManager.IsResourceLoading(unzipFullName);
 			LuaInterface.LuaDLL.lua_pushboolean(L, b);
 			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	private static int LoadTextAssetResource(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			if (num == 3)
+			{
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction onFinished = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				resourceManager.LoadTextAssetResource(unzipFullName, onFinished, null, null);
+				result = 0;
+				return result;
+			}
+			if (num == 4)
+			{
+				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName2 = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction onFinished2 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onProgress = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager2.LoadTextAssetResource(unzipFullName2, onFinished2, onProgress, null);
+				result = 0;
+				return result;
+			}
+			if (num == 5)
+			{
+				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string unzipFullName3 = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction onFinished3 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction onProgress2 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaTable profile = LuaInterface.ToLua.CheckLuaTable(L, 5);
+				resourceManager3.LoadTextAssetResource(unzipFullName3, onFinished3, onProgress2, profile);
+				result = 0;
+				return result;
+			}
+			result = LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.LoadTextAssetResource");
 		}
 		catch (Exception e)
 		{

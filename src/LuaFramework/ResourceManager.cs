@@ -494,6 +494,7 @@ namespace LuaFramework
             }
             else
             {
+                www.Dispose();
                 yield break;
             }
 
@@ -521,6 +522,7 @@ namespace LuaFramework
             {
                 loadingResDict.Remove(relativeUrl);
                 Debug.LogError("[ERROR] Download resource from local error! " + url + ". error: " + www.error);
+                www.Dispose();
                 // A failed cache read falls back to a network download that overwrites the cache
                 // file.
                 DownloadResource(relativeUrl, type, finishAction, progressAction);
@@ -537,7 +539,6 @@ namespace LuaFramework
             progressAction);
         }
 
-        [NoToLua]
         public void LoadTextAssetResource(string relativeUrl, LuaFunction finishFunc, LuaFunction progressFunc = null, LuaTable self = null)
         {
             if (self == null)

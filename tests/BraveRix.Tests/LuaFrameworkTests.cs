@@ -146,6 +146,13 @@ end";
             }
         }
 
+        // A script loads text through the wrap too (here from the cache file).
+        LuaState lua = NewLua("function Load(rm) rm:LoadTextAssetResource('news.txt', function(t) news = t end) end");
+        lua.GetFunction("Load").Call(rm);
+        Assert.True(TestWorld.TickUntil(() => lua.GetTable("_G")["news"] != null));
+        Assert.Equal("hello", ((TextAssetBuffer)lua.GetTable("_G")["news"]).text);
+        lua.Dispose();
+
         // A missing file is tried six times, then dropped without a callback.
         bool called = false;
         rm.LoadTextAssetResource("missing.txt", t => called = true);
