@@ -36,6 +36,7 @@ namespace LuaFramework
                         subCommandTableList = funcInit.Invoke<LuaTable, LuaTable>(commandTable);                    
                     else
                         subCommandTableList = funcInit.Invoke<LuaTable>();
+                    funcInit.Dispose();
                     funcInit = null;
                 }
                 else
@@ -47,6 +48,7 @@ namespace LuaFramework
                 }
 
                 object[] subCommandTableArray = subCommandTableList.ToArray();
+                subCommandTableList.Dispose();
                 // Sub-commands are added in the order of the returned list, and that is the order
                 // they execute.
                 for (int i = 0; i < subCommandTableArray.Length; ++i)
@@ -55,8 +57,10 @@ namespace LuaFramework
                     LuaTable subCommandTable = subCommandTableArray[i] as LuaTable;
                     // A table that defines its own InitializeMacroCommand becomes a nested macro,
                     // and any other becomes a simple command. isSelf carries down to every level.
-                    if (subCommandTable.GetLuaFunction("InitializeMacroCommand") != null)
+                    LuaFunction subInit = subCommandTable.GetLuaFunction("InitializeMacroCommand");
+                    if (subInit != null)
                     {
+                        subInit.Dispose();
                         // Factories are stored rather than commands, so a fresh instance is built
                         // each time the macro runs.
                         AddSubCommand(()=> { return new LuaMacroCommand(subCommandTable, isSelf); });

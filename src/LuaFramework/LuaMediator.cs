@@ -96,8 +96,7 @@ namespace LuaFramework
             {
                 if (isSelf) luaFunc.Call<LuaTable>(mediatorTable);
                 else luaFunc.Call();
-                // Unlike the constructor and interest list, these hook references are only
-                // dropped, not disposed.
+                luaFunc.Dispose();
                 luaFunc = null;
             }
         }
@@ -109,6 +108,7 @@ namespace LuaFramework
             {
                 if (isSelf) luaFunc.Call<LuaTable>(mediatorTable);
                 else luaFunc.Call();
+                luaFunc.Dispose();
                 luaFunc = null;
             }
             // References are cleared so the mediator no longer holds the Lua table; any later
@@ -116,6 +116,7 @@ namespace LuaFramework
             // table.
             if(handleNotificationFunc!=null)
             {
+                handleNotificationFunc.Dispose();
                 handleNotificationFunc = null;
             }
             if (mediatorTable != null)

@@ -34,6 +34,12 @@ namespace LuaFramework
             {
                 selfBehaviour = go.AddComponent<LuaMonoBehaviour>();
             }
+            // A table bound by an earlier Add is released with its handlers before the new one
+            // takes its place.
+            if (selfBehaviour.luaTable != null)
+            {
+                selfBehaviour.OnDestroy();
+            }
             selfBehaviour.luaTable = tableObject;
             // Each handler is looked up once here. A name the table lacks leaves its field null,
             // and that event is then skipped. Functions added to the table later are never seen.

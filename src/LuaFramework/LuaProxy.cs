@@ -69,6 +69,7 @@ namespace LuaFramework
                 {
                     func.Call();
                 }
+                func.Dispose();
                 func = null;
             }
         }
@@ -86,6 +87,7 @@ namespace LuaFramework
                 {
                     func.Call();
                 }
+                func.Dispose();
                 func = null;
             }
 

@@ -42,6 +42,7 @@ namespace LuaFramework
                 {
                     executeFunc.Call(notification.Name, notification.Body);
                 }
+                executeFunc.Dispose();
                 executeFunc = null;                
             }
         }
