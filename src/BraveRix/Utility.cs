@@ -84,7 +84,8 @@ namespace BraveRix
         public static Camera uiCamera;
         public static Camera GetUICamera()
         {
-            if (uiCamera == null)
+            // Without the UI parent node there is no camera yet, and null is returned.
+            if (uiCamera == null && GetUIParent() != null)
             {
                 uiCamera = GetUIParent().GetComponent<Camera>();
             }

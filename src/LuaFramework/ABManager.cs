@@ -333,8 +333,9 @@ namespace LuaFramework
             else
             {
 
-                // LoadCodeText can return null, and UTF8.GetBytes throws on a null string.
-                return System.Text.Encoding.UTF8.GetBytes(LoadCodeText(path));
+                // LoadCodeText returns null for a missing bundle or asset, and so does this.
+                string code = LoadCodeText(path);
+                return code == null ? null : System.Text.Encoding.UTF8.GetBytes(code);
 
             }
 
