@@ -38,6 +38,14 @@ public class AssetBundlesTests
 
     static AssetBundleManager Validated()
     {
+        AssetBundleManager manager = Served();
+        Assert.True(Run(manager) > 0);
+        return manager;
+    }
+
+    // The server's files and a manager that has not validated yet.
+    static AssetBundleManager Served()
+    {
         TestWorld.Reset();
         TestWorld.WriteBundle(ServerRoot + "/lua/luaout", ("main.lua.bytes", B("print(1)")));
         TestWorld.WriteBundle(ServerRoot + "/ab/ab", ("AssetBundleManifest", B("{\"fish\":[\"common\"]}")));
@@ -50,9 +58,7 @@ public class AssetBundlesTests
 
         GameObject go = new GameObject("ResourceManager");
         Object.DontDestroyOnLoad(go);
-        AssetBundleManager manager = go.AddComponent<AssetBundleManager>();
-        Assert.True(Run(manager) > 0);
-        return manager;
+        return go.AddComponent<AssetBundleManager>();
     }
 
     [Fact]
@@ -73,6 +79,48 @@ public class AssetBundlesTests
         Publish(version);
         Assert.Equal(new FileInfo(ServerRoot + "/ab/common").Length, Run(manager));
         Assert.Equal(File.ReadAllBytes(ServerRoot + "/ab/common"), File.ReadAllBytes(LocalAb + "/common"));
+    }
+
+    // A bundle that fails to download or to be written leaves the version files unsaved, so the
+    // next validation fetches it again; a handler that resumes the download gets it retried.
+    [Fact]
+    public void FailedDownloadOrWriteEndsWithoutSavingVersions()
+    {
+        AssetBundleManager manager = Served();
+        Directory.CreateDirectory(LocalAb + "/common");
+        Assert.True(Run(manager) > 0);
+        Assert.False(AssetBundleValidationOperation.CheckFirstPackage(Game));
+        Directory.Delete(LocalAb + "/common");
+
+        byte[] common = File.ReadAllBytes(ServerRoot + "/ab/common");
+        File.Delete(ServerRoot + "/ab/common");
+        Assert.True(Run(manager) > 0);
+        Assert.False(AssetBundleValidationOperation.CheckFirstPackage(Game));
+        Assert.True(File.Exists(LocalAb + "/fish"));
+
+        manager.OnDownloadSupend = () => { File.WriteAllBytes(ServerRoot + "/ab/common", common); manager.SupendToRecovery(); };
+        Assert.True(Run(manager) > 0);
+        Assert.True(AssetBundleValidationOperation.CheckFirstPackage(Game));
+        Assert.Equal(common, File.ReadAllBytes(LocalAb + "/common"));
+    }
+
+    // Validation still runs after a manual setup that found no local files, and after a declined
+    // update the next one below the size that asks is downloaded.
+    [Fact]
+    public void ValidationRunsAfterFailedSetupAndDeclinedUpdate()
+    {
+        AssetBundleManager manager = Served();
+        manager.ManualSetEnvironment(Game);
+        EngineHost.Tick(0.02f);
+        bool ended = false;
+        manager.OnDownloadStart = s => manager.DownloadStartFeedbackResult(false);
+        manager.OnEnd = () => ended = true;
+        manager.Validation(Server, Game, 0);
+        Assert.True(TestWorld.TickUntil(() => ended));
+        Assert.False(AssetBundleValidationOperation.CheckFirstPackage(Game));
+
+        Assert.True(Run(manager) > 0);
+        Assert.True(AssetBundleValidationOperation.CheckFirstPackage(Game));
     }
 
     [Fact]
@@ -129,6 +177,23 @@ public class AssetBundlesTests
         Assert.Equal("1.5KB", Utility.GetFileSizeToString(1536));
     }
 
+    // A synchronous load of an asset whose bundle an async load still holds takes it from that
+    // bundle, so unloading the manager's bundles releases the asset too.
+    [Fact]
+    public void SyncLoadUsesBundleHeldByAsyncLoad()
+    {
+        AssetBundleManager manager = Validated();
+        Object fish = null;
+        manager.LoadObjectAsync("Fish", false, o => fish = o);
+        Assert.True(TestWorld.TickUntil(() => fish != null));
+        TextAsset fins = manager.LoadMainAssetSync<TextAsset>("Fish", "Fins");
+        Assert.Equal("fins", fins.text);
+        string error;
+        Assert.Equal(1, manager.GetLoadedAssetBundle("fish", out error).m_ReferencedCount);
+        Object.Destroy(manager.gameObject);
+        Assert.True(TestWorld.TickUntil(() => fins == null, 3));
+    }
+
     // A local bundle that fails to load is fetched again from the server and replaced.
     [Fact]
     public void BrokenLocalBundleIsRepaired()
@@ -155,5 +220,11 @@ public class AssetBundlesTests
         string error;
         Assert.NotNull(manager.GetLoadedAssetBundle("fish", out error));
         Assert.Equal("common is not a valid asset bundle.", error);
+
+        // Loading it again tries the broken dependency again, and the load still ends.
+        manager.UnloadAssetMainAssetBundle("Fish");
+        fish = null;
+        manager.LoadObjectAsync("Fish", false, o => fish = o);
+        Assert.True(TestWorld.TickUntil(() => fish != null));
     }
 }

@@ -146,6 +146,13 @@ end";
             }
         }
 
+        // A script loads text through the wrap too (here from the cache file).
+        LuaState lua = NewLua("function Load(rm) rm:LoadTextAssetResource('news.txt', function(t) news = t end) end");
+        lua.GetFunction("Load").Call(rm);
+        Assert.True(TestWorld.TickUntil(() => lua.GetTable("_G")["news"] != null));
+        Assert.Equal("hello", ((TextAssetBuffer)lua.GetTable("_G")["news"]).text);
+        lua.Dispose();
+
         // A missing file is tried six times, then dropped without a callback.
         bool called = false;
         rm.LoadTextAssetResource("missing.txt", t => called = true);
@@ -194,6 +201,18 @@ end";
         int hit = am.PlaySound("Audio", "hit");
         Assert.True(am.GetComponentsInChildren<AudioSource>().Single(s => s.clip != null && s.clip.name == Utility.MD5Encrypt("Audio.hit")).isPlaying);
         Assert.NotEqual(-1, hit);
+    }
+
+    // Two music requests made before either clip has loaded leave one music playing: the second.
+    [Fact]
+    public void SecondMusicRequestStopsTheFirst()
+    {
+        Published();
+        AudioManager am = LuaHelper.AddAudioManager(Game);
+        am.PlayMusic("Audio", "bgm");
+        int music = am.PlayMusic("Audio", "hit");
+        Assert.True(TestWorld.TickUntil(() => am.GetMusicID() == music));
+        Assert.Single(am.GetComponentsInChildren<AudioSource>(), s => s.isPlaying);
     }
 
     [Fact]
