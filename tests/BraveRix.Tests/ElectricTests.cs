@@ -168,6 +168,14 @@ public class ElectricTests
 
         // No note survives the spacing filter: the load reports false once and ends.
         Level(scene, new List<NoteData> { new NoteData() }, false);
+
+        // Without star points and with one jump rate, the road takes the default phases and the
+        // rate in each.
+        SetConfig("A");
+        Config.gameConfig.pointStar = null;
+        Config.gameConfig.jumpRatePerStar = new[] { 1 };
+        List<PlayerState> codes = MidiToGame.MidiToStepsCode(notes, Config.curTrack.speed, Config.gameConfig.minPlayerSpeed);
+        Assert.Contains(codes, c => c.isJump && c.atTime > 0.7f * notes.Last().atTime);
     }
 
     static void Music(Action<AudioClip> onReady)

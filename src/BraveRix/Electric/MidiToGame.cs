@@ -262,7 +262,7 @@ namespace BraveRix.Electric
                     // A jump resets the change counter. The next jump then needs as many changes
                     // as the rate set for the current phase.
                     curStep = 0;
-                    bridge = noteChain[i] < pointStarToWeek * lastNote ? Config.gameConfig.jumpRatePerStar[0] : noteChain[i] < pointStarToMid * lastNote ? Config.gameConfig.jumpRatePerStar[1] : Config.gameConfig.jumpRatePerStar[2];
+                    bridge = noteChain[i] < pointStarToWeek * lastNote ? Config.gameConfig.jumpRatePerStar[0] : noteChain[i] < pointStarToMid * lastNote ? Config.gameConfig.jumpRatePerStar[Mathf.Min(1, Config.gameConfig.jumpRatePerStar.Length - 1)] : Config.gameConfig.jumpRatePerStar[Mathf.Min(2, Config.gameConfig.jumpRatePerStar.Length - 1)];
                 }
                 else
                 {
@@ -311,7 +311,7 @@ namespace BraveRix.Electric
         /// Returns the difficulty percentage for a song progress given in 0 to 100. It picks the
         /// first pointStar boundary above the progress. With pointStar {40, 70} and the default
         /// levels, progress 30 gives 50, 60 gives 85, and 90 gives 100. minTimePerNoteLevel needs
-        /// at least as many entries as pointStar.
+        /// at least as many entries as pointStar. Without pointStar the defaults {40, 70} are used.
         /// </summary>
         public static float GetTimeLevelPerStarPoint(double progress)
         {
@@ -320,9 +320,10 @@ namespace BraveRix.Electric
                 Config.gameConfig.minTimePerNoteLevel = new int[] { 50, 85, 100 };
             }
             
-            for (int i = 0; i < Config.gameConfig.pointStar.Length; i++)
+            int[] pointStar = Config.gameConfig.pointStar ?? new int[] { 40, 70 };
+            for (int i = 0; i < pointStar.Length; i++)
             {
-                if (progress < Config.gameConfig.pointStar[i])
+                if (progress < pointStar[i])
                     return Config.gameConfig.minTimePerNoteLevel[i];
             }
 
