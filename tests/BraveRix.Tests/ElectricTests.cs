@@ -115,6 +115,13 @@ public class ElectricTests
         Assert.Equal(76, notes[0].noteKey);
         Assert.Equal(2, notes[0].numOfNotesAppear);
         GameObject scene = Published();
+        // From a start with no theme, a second call for the theme while it loads gets the sprites too.
+        MapChild.currentSpriteName = null;
+        List<int> sprites = new List<int>();
+        for (int i = 0; i < 2; i++)
+            MapChild.LoadSprites("Neon", () => sprites.Add(MapChild.normalSprites?.Length ?? 0));
+        Assert.True(TestWorld.TickUntil(() => sprites.Count == 2));
+        Assert.Equal(new[] { 2, 2 }, sprites);
         SetConfig("A");
         MapRegenaration map = Level(scene, notes);
 

@@ -24,6 +24,7 @@ namespace BraveRix.Electric
         private static Sprite[] allSprites = null;
 
         public static string currentSpriteName = null;
+        private static Action onSpritesLoaded = null;
         public static int normalRoadCount = 0;
 
         /// <summary>
@@ -55,6 +56,13 @@ namespace BraveRix.Electric
         {
             if (currentSpriteName == name)
             {
+                // While the theme's sprites still load, the callback waits for them.
+                if (allSprites == null)
+                {
+                    onSpritesLoaded += onLoadDone;
+                    return;
+                }
+
                 if (onLoadDone != null)
                 {
                     onLoadDone.Invoke();
@@ -65,8 +73,8 @@ namespace BraveRix.Electric
 
             Unload();
             // The name is set before the load finishes so that FillMapSprites can build the theme
-            // prefixes. A second call with the same name during an async load therefore calls back
-            // before any sprites are filled.
+            // prefixes. A second call with the same name during an async load is called back after
+            // this one.
             currentSpriteName = name;
 
             if (resourceManager != null)
@@ -84,6 +92,13 @@ namespace BraveRix.Electric
                     if (onLoadDone != null)
                     {
                         onLoadDone.Invoke();
+                    }
+
+                    Action waiting = onSpritesLoaded;
+                    onSpritesLoaded = null;
+                    if (waiting != null)
+                    {
+                        waiting.Invoke();
                     }
                 };
 
