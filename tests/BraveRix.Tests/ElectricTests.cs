@@ -285,6 +285,14 @@ public class ElectricTests
         click("BtnPause");
         Assert.True(TestWorld.TickUntil(() => player.transform.position != at));
 
+        // Scaled above 1, the player outlives leaving the road and the frames go on; back at 1, it dies.
+        int ended = ends();
+        player.transform.localScale = new Vector3(1.5f, 1.5f, 1f);
+        TestWorld.TickUntil(() => false, 100);
+        Assert.True(player.isStart);
+        player.transform.localScale = Vector3.one;
+        Assert.True(TestWorld.TickUntil(() => ends() > ended));
+
         // A full restart played to the end finishes the level.
         player.EnableTouch(true, false);
         Assert.Equal(Vector3.zero, player.transform.position);

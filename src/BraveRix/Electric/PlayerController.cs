@@ -928,10 +928,15 @@ namespace BraveRix.Electric
                     }
                 }
 
-                // While the x scale is above 1 the player survives even off the road. Otherwise,
-                // leaving every tagged collider ends the loop and kills the player.
+                // While the x scale is above 1 the player survives even off the road, checked
+                // again 0.05 s later. Otherwise, leaving every tagged collider ends the loop and
+                // kills the player.
                 if (transform.GetScaleX() > 1f || onRoad)
                 {
+                    if (!onRoad)
+                    {
+                        yield return wait0dot05s;
+                    }
                     continue;
                 }
                 else
