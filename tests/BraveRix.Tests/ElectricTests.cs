@@ -248,22 +248,22 @@ public class ElectricTests
         // The Player's `click` on the scene's buttons.
         Action<string> click = name => GameObject.Find(name).GetComponent<tk2dUIItem>().SimulateClick();
 
-        // A player who taps at each point while near it; stops tapping after untilProcess.
-        Func<float, bool> run = untilProcess =>
+        // A player who taps at each point while near it; stops tapping after untilProcess (or at a star).
+        Func<float, bool, bool> run = (untilProcess, skipStar) =>
         {
             int before = ends();
             HedgehogTeam.EasyTouch.EasyTouch.HostGesture("touch", 0, 0);
             return TestWorld.TickUntil(() =>
             {
                 PlayerState next = player.nextAction;
-                if (player.isStart && next != null && player.process < untilProcess && (next.point - player.transform.position).magnitude < 0.3f)
+                if (player.isStart && next != null && player.process < untilProcess && !(skipStar && next.isStar) && (next.point - player.transform.position).magnitude < 0.3f)
                     HedgehogTeam.EasyTouch.EasyTouch.HostGesture("touch", 0, 0);
                 return ends() > before;
             });
         };
 
         // Stopping after the first checkpoint: death, then the retry button respawns at its star.
-        Assert.True(run(45f));
+        Assert.True(run(45f, false));
         Assert.Contains(log.Lines, l => l.StartsWith("[Electric] tap 1/") && l.Contains("perfect"));
         Assert.False(player.isCompleted);
         Assert.Equal(1, player.savePointAtStar);
@@ -296,8 +296,14 @@ public class ElectricTests
         // A full restart played to the end finishes the level.
         player.EnableTouch(true, false);
         Assert.Equal(Vector3.zero, player.transform.position);
-        Assert.True(run(101f));
+        Assert.True(run(101f, false));
         Assert.True(player.isCompleted);
         Assert.Equal("[Electric] completed at 100%", log.Lines.Last(l => l.Contains(" at ")));
+
+        // Passing the first star without its tap: the death is told below that checkpoint.
+        player.EnableTouch(true, false);
+        Assert.True(run(101f, true));
+        Assert.Equal(0, player.savePointAtStar);
+        Assert.InRange(player.process, 0f, map.realCheckpointProcess[0]);
     }
 }

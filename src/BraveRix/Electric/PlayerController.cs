@@ -482,6 +482,8 @@ namespace BraveRix.Electric
                 autoLatencyForUser = tapOffsetList.Average();
             }
 
+            CheckPerfect();
+
             // calculate process
             process = Mathf.Clamp((elapsedTime * 100) / totalTime, 0f, 100f);
             // Only a completed run may report 100%.
@@ -529,8 +531,6 @@ namespace BraveRix.Electric
                 this.star = 0;
                 Debug.Log("ProcessTemp" + processTemp + " PlayerController Die throw ex 2: " + ex.Message + " " + ex.StackTrace);
             }
-
-            CheckPerfect();
 
             character.Die(isCompleted, timeDelayDie, () => {
                 CameraFollow.instance.transform.DOShakePosition(1, 1, 10, 90, false, true);
