@@ -91,6 +91,9 @@ public class ElectricTests
             Assert.Equal(fs.Length, fs.Position);
         }
         Assert.Equal(MidiFormat.MultiTrack, file.Format);
+        string fresh = TestWorld.Dir("midi") + "/fresh.mid";
+        MidiUtils.NoteDataToFileMidi(b => { }, fresh, lanes);
+        Assert.Equal(File.ReadAllBytes(fresh), File.ReadAllBytes(path));
         Assert.Equal("BraveRix", file.Tracks[1].Name);
         List<NoteData> back = MidiUtils.MidiToNoteData(file.Tracks[1]);
         Assert.Equal(lanes.Select(n => n.atTime), back.Select(n => n.atTime));
@@ -172,6 +175,7 @@ public class ElectricTests
         Assert.Contains(map.mapCode, c => c.isCamera);
         Assert.Contains(map.mapCode, c => c.isJump);
         Assert.All(Tiles(map), t => Assert.Contains(t.allChildren, c => c && c.activeSelf));
+        Assert.All(scene.GetComponentsInChildren<TrashChild>(true), t => Assert.All(t.trashes, r => Assert.True(r)));
 
         // No note survives the spacing filter: the load reports false once and ends.
         Level(scene, new List<NoteData> { new NoteData() }, false);
