@@ -37,10 +37,10 @@ namespace BraveRix.Electric
 
                 tracks.Add(trackMusic);
 
-                FileStream fs = File.Open(pathFile, FileMode.Create);
-                MidiFileWriter.WriteSMF(new MidiFile(MidiFormat.MultiTrack, tracks, _ticksPerQn), fs, isDone);
-                fs.Close();
-                fs.Dispose();
+                using (FileStream fs = File.Open(pathFile, FileMode.Create))
+                {
+                    MidiFileWriter.WriteSMF(new MidiFile(MidiFormat.MultiTrack, tracks, _ticksPerQn), fs, isDone);
+                }
             }
             catch (Exception ex)
             {
@@ -233,9 +233,9 @@ namespace BraveRix.Electric
 
             for (int i = 0; i < 20; i++)
             {
-                // Twenty 5% slices of totalTime with strict bounds, so notes exactly on a slice
-                // edge, including the last note, are in no slice.
-                List<double> notes = allStepNotes.Where(x => x > (i * 0.05f * totalTime) && x < ((i + 1) * 0.05f * totalTime)).ToList();
+                // Twenty 5% slices of totalTime; a note exactly on a slice edge, including the
+                // last note, counts in the slice that ends there.
+                List<double> notes = allStepNotes.Where(x => x > (i * 0.05f * totalTime) && x <= ((i + 1) * 0.05f * totalTime)).ToList();
                 notesByPercentage[i] = notes;
             }
 
