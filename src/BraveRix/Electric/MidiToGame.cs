@@ -174,7 +174,7 @@ namespace BraveRix.Electric
                 }
                 else
                 {
-                    if (countLevel == 1)
+                    if (countLevel < 2)
                     {
                         curMaxCountSmall = 0;
                         countLevel = 2;
@@ -706,11 +706,11 @@ namespace BraveRix.Electric
 
             //步骤1:
             List<List<double>> indexSegement = new List<List<double>>();
-            // Twenty buckets of 5% of the song each. The bounds are strict, so a note lying
-            // exactly on a bucket edge, including time 0, is counted in none.
+            // Twenty buckets of 5% of the song each. A note lying exactly on a bucket edge,
+            // including the last one, counts in the bucket that ends there.
             for (int i = 0; i < 20; i++)
             {
-                List<double> temp = noteChains.Where<double>(x => x > i * 0.05f * totalTime && x < (i + 1) * 0.05f * totalTime).ToList<double>();
+                List<double> temp = noteChains.Where<double>(x => x > i * 0.05f * totalTime && x <= (i + 1) * 0.05f * totalTime).ToList<double>();
                 indexSegement.Add(temp);
             }
 
