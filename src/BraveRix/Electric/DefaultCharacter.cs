@@ -66,17 +66,17 @@ namespace BraveRix.Electric
 
         private void OnDestroy()
         {
-            // Drops the handler references before killing tweens, so a tween finishing during
-            // teardown calls no script.
-            DeattachLua();
-
-            transform.DOKill();
-
             if (luaSelf != null)
             {
                 luaSelf.Dispose();
                 luaSelf = null;
             }
+
+            // Drops the handler references before killing tweens, so a tween finishing during
+            // teardown calls no script.
+            DeattachLua();
+
+            transform.DOKill();
         }
 
         public void AttachLua(LuaTable luaObject)
@@ -118,8 +118,9 @@ namespace BraveRix.Electric
                 if (onIdle != null)
                     onIdle.Call(luaSelf);
             }
-            catch
+            catch (Exception e)
             {
+                Debug.LogException(e);
             }
         }
 
@@ -130,8 +131,9 @@ namespace BraveRix.Electric
                 if (onMove != null)
                     onMove.Call(luaSelf);
             }
-            catch
+            catch (Exception e)
             {
+                Debug.LogException(e);
             }
         }
 
@@ -161,8 +163,9 @@ namespace BraveRix.Electric
                 if (onJump != null)
                     onJump.Call(luaSelf);
             }
-            catch
+            catch (Exception e)
             {
+                Debug.LogException(e);
             }
         }
 
@@ -191,8 +194,9 @@ namespace BraveRix.Electric
                 if (onDie != null)
                     onDie.Call(luaSelf, isCompleted);
             }
-            catch
+            catch (Exception e)
             {
+                Debug.LogException(e);
             }
         }
 
