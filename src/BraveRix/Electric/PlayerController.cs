@@ -745,6 +745,7 @@ namespace BraveRix.Electric
                 {
                     perfectCountSaving = 0;
                     actionCountSaving  = 0;
+                    scoreSaving         = 0;
                     elapsedTime         = 0f;
                     star                = 0;
                 }
@@ -1100,10 +1101,10 @@ namespace BraveRix.Electric
         {
             if (dynLight)
             {
-                // The stored value becomes an offset added to the player position in later frames,
-                // but here it is applied as an absolute position.
+                // The stored value is an offset added to the player position, here and in later
+                // frames.
                 this.dynLightPoint = pos;
-                this.dynLight.transform.position = this.dynLightPoint;
+                this.dynLight.transform.position = this.transform.position + this.dynLightPoint;
             }
             
         }
