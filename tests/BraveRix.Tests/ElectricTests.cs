@@ -91,6 +91,9 @@ public class ElectricTests
             Assert.Equal(fs.Length, fs.Position);
         }
         Assert.Equal(MidiFormat.MultiTrack, file.Format);
+        string fresh = TestWorld.Dir("midi") + "/fresh.mid";
+        MidiUtils.NoteDataToFileMidi(b => { }, fresh, lanes);
+        Assert.Equal(File.ReadAllBytes(fresh), File.ReadAllBytes(path));
         Assert.Equal("BraveRix", file.Tracks[1].Name);
         List<NoteData> back = MidiUtils.MidiToNoteData(file.Tracks[1]);
         Assert.Equal(lanes.Select(n => n.atTime), back.Select(n => n.atTime));
@@ -115,6 +118,13 @@ public class ElectricTests
         Assert.Equal(76, notes[0].noteKey);
         Assert.Equal(2, notes[0].numOfNotesAppear);
         GameObject scene = Published();
+        // From a start with no theme, a second call for the theme while it loads gets the sprites too.
+        MapChild.currentSpriteName = null;
+        List<int> sprites = new List<int>();
+        for (int i = 0; i < 2; i++)
+            MapChild.LoadSprites("Neon", () => sprites.Add(MapChild.normalSprites?.Length ?? 0));
+        Assert.True(TestWorld.TickUntil(() => sprites.Count == 2));
+        Assert.Equal(new[] { 2, 2 }, sprites);
         SetConfig("A");
         MapRegenaration map = Level(scene, notes);
 
@@ -165,9 +175,18 @@ public class ElectricTests
         Assert.Contains(map.mapCode, c => c.isCamera);
         Assert.Contains(map.mapCode, c => c.isJump);
         Assert.All(Tiles(map), t => Assert.Contains(t.allChildren, c => c && c.activeSelf));
+        Assert.All(scene.GetComponentsInChildren<TrashChild>(true), t => Assert.All(t.trashes, r => Assert.True(r)));
 
         // No note survives the spacing filter: the load reports false once and ends.
         Level(scene, new List<NoteData> { new NoteData() }, false);
+
+        // Without star points and with one jump rate, the road takes the default phases and the
+        // rate in each.
+        SetConfig("A");
+        Config.gameConfig.pointStar = null;
+        Config.gameConfig.jumpRatePerStar = new[] { 1 };
+        List<PlayerState> codes = MidiToGame.MidiToStepsCode(notes, Config.curTrack.speed, Config.gameConfig.minPlayerSpeed);
+        Assert.Contains(codes, c => c.isJump && c.atTime > 0.7f * notes.Last().atTime);
     }
 
     static void Music(Action<AudioClip> onReady)
@@ -233,22 +252,22 @@ public class ElectricTests
         // The Player's `click` on the scene's buttons.
         Action<string> click = name => GameObject.Find(name).GetComponent<tk2dUIItem>().SimulateClick();
 
-        // A player who taps at each point while near it; stops tapping after untilProcess.
-        Func<float, bool> run = untilProcess =>
+        // A player who taps at each point while near it; stops tapping after untilProcess (or at a star).
+        Func<float, bool, bool> run = (untilProcess, skipStar) =>
         {
             int before = ends();
             HedgehogTeam.EasyTouch.EasyTouch.HostGesture("touch", 0, 0);
             return TestWorld.TickUntil(() =>
             {
                 PlayerState next = player.nextAction;
-                if (player.isStart && next != null && player.process < untilProcess && (next.point - player.transform.position).magnitude < 0.3f)
+                if (player.isStart && next != null && player.process < untilProcess && !(skipStar && next.isStar) && (next.point - player.transform.position).magnitude < 0.3f)
                     HedgehogTeam.EasyTouch.EasyTouch.HostGesture("touch", 0, 0);
                 return ends() > before;
             });
         };
 
         // Stopping after the first checkpoint: death, then the retry button respawns at its star.
-        Assert.True(run(45f));
+        Assert.True(run(45f, false));
         Assert.Contains(log.Lines, l => l.StartsWith("[Electric] tap 1/") && l.Contains("perfect"));
         Assert.False(player.isCompleted);
         Assert.Equal(1, player.savePointAtStar);
@@ -270,11 +289,25 @@ public class ElectricTests
         click("BtnPause");
         Assert.True(TestWorld.TickUntil(() => player.transform.position != at));
 
+        // Scaled above 1, the player outlives leaving the road and the frames go on; back at 1, it dies.
+        int ended = ends();
+        player.transform.localScale = new Vector3(1.5f, 1.5f, 1f);
+        TestWorld.TickUntil(() => false, 100);
+        Assert.True(player.isStart);
+        player.transform.localScale = Vector3.one;
+        Assert.True(TestWorld.TickUntil(() => ends() > ended));
+
         // A full restart played to the end finishes the level.
         player.EnableTouch(true, false);
         Assert.Equal(Vector3.zero, player.transform.position);
-        Assert.True(run(101f));
+        Assert.True(run(101f, false));
         Assert.True(player.isCompleted);
         Assert.Equal("[Electric] completed at 100%", log.Lines.Last(l => l.Contains(" at ")));
+
+        // Passing the first star without its tap: the death is told below that checkpoint.
+        player.EnableTouch(true, false);
+        Assert.True(run(101f, true));
+        Assert.Equal(0, player.savePointAtStar);
+        Assert.InRange(player.process, 0f, map.realCheckpointProcess[0]);
     }
 }

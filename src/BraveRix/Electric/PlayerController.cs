@@ -482,6 +482,8 @@ namespace BraveRix.Electric
                 autoLatencyForUser = tapOffsetList.Average();
             }
 
+            CheckPerfect();
+
             // calculate process
             process = Mathf.Clamp((elapsedTime * 100) / totalTime, 0f, 100f);
             // Only a completed run may report 100%.
@@ -529,8 +531,6 @@ namespace BraveRix.Electric
                 this.star = 0;
                 Debug.Log("ProcessTemp" + processTemp + " PlayerController Die throw ex 2: " + ex.Message + " " + ex.StackTrace);
             }
-
-            CheckPerfect();
 
             character.Die(isCompleted, timeDelayDie, () => {
                 CameraFollow.instance.transform.DOShakePosition(1, 1, 10, 90, false, true);
@@ -745,6 +745,7 @@ namespace BraveRix.Electric
                 {
                     perfectCountSaving = 0;
                     actionCountSaving  = 0;
+                    scoreSaving         = 0;
                     elapsedTime         = 0f;
                     star                = 0;
                 }
@@ -928,10 +929,15 @@ namespace BraveRix.Electric
                     }
                 }
 
-                // While the x scale is above 1 the player survives even off the road. Otherwise,
-                // leaving every tagged collider ends the loop and kills the player.
+                // While the x scale is above 1 the player survives even off the road, checked
+                // again 0.05 s later. Otherwise, leaving every tagged collider ends the loop and
+                // kills the player.
                 if (transform.GetScaleX() > 1f || onRoad)
                 {
+                    if (!onRoad)
+                    {
+                        yield return wait0dot05s;
+                    }
                     continue;
                 }
                 else
@@ -1095,10 +1101,10 @@ namespace BraveRix.Electric
         {
             if (dynLight)
             {
-                // The stored value becomes an offset added to the player position in later frames,
-                // but here it is applied as an absolute position.
+                // The stored value is an offset added to the player position, here and in later
+                // frames.
                 this.dynLightPoint = pos;
-                this.dynLight.transform.position = this.dynLightPoint;
+                this.dynLight.transform.position = this.transform.position + this.dynLightPoint;
             }
             
         }
