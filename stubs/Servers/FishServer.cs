@@ -170,7 +170,7 @@ namespace BraveRix.Servers
             Broadcast(c, NetMsgType.SRspBroadInOrOutDesk, new SRspBroadInOrOutDesk { inorout = 1, deskid = c.DeskId, seatplayer = c.Player });
         }
 
-        // A fish dies with chance 1/rate; the reply names the shooter's seat in seatindex and bulletid, and goes to the whole desk.
+        // A fish dies with chance 1/rate; the reply names the shooter's seat in seatindex, carries the request's bullet, and goes to the whole desk.
         void Hit(Client c, CReqBulletCollision req)
         {
             ServerFish fish = m_Fish.Find(f => f.Id == req.fishid);
@@ -182,7 +182,7 @@ namespace BraveRix.Servers
                 m_Fish.Remove(fish);
             }
             SeatPlayer p = c.Player;
-            var rsp = new SRspBulletCollision { seatindex = p.seatindex, bulletid = p.seatindex, bullettype = req.bullettype, fishid = req.fishid,
+            var rsp = new SRspBulletCollision { seatindex = p.seatindex, bulletid = req.bulletid, bullettype = req.bullettype, fishid = req.fishid,
                 betstep = bet, fishrate = fish.Rate, thisWinScore = win };
             if (RoomType == (int)GameCitySceneType.GameCitySceneType_GroundFish)
             {

@@ -239,6 +239,23 @@ public class FishTests : IDisposable
     }
 
     [Fact]
+    public void OtherSeatsCatchGoesToItsSeat()
+    {
+        StartGame(2, s => s.Rng = new Fixed(0));
+        Join(Game, "u1");
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
+        NetServices other = Join("Other", "u2");
+        Assert.True(TestWorld.TickUntil(() => Turrets.GetTurret(1) != null));
+        // Seat 1's bullet 0 kills a fish: its coins and the others' death effect, not the own seat's.
+        Fish fish = LaunchOnScreen();
+        Send(other, NetMsgType.CReqBulletCollision, new CReqBulletCollision { bulletid = 0, fishid = fish.ID, betstep = 1 });
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.CatchedFish")));
+        Assert.Equal(10001, Turrets.GetTurret(1).CurrentCoin());
+        Assert.Equal(10000, Turrets.CurSelfTurret.CurrentCoin());
+        Assert.Equal("E_Dead0", ((DisplayEffectVO)m_Spy.Got.Last(n => n.Name == "Fishing3D.DisplayEffect").Body).name);
+    }
+
+    [Fact]
     public void LockSkillAimsTurretsAtFishInMatchRoom()
     {
         StartGame(3, s => s.Rng = new Fixed(0));

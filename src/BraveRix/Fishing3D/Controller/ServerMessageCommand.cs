@@ -80,9 +80,8 @@ namespace BraveRix.Fishing3D.Controller
                 case (ushort)NetMsgType.SRspBulletCollision://击中鱼--比赛,积分场
                     var rspFishHit = (SRspBulletCollision)sendBody.msgPack;
                     var proxyFishHit = (SelfDeskProxy)Facade.RetrieveProxy(SelfDeskProxy.NAME);
-                    // bulletid is looked up as a seat index here and passed on as the seat in the
-                    // VOs below.
-                    var seatPlayerMatch = proxyFishHit.FindPlayer(rspFishHit.bulletid);
+                    // The shooter's seat is looked up and passed on as the seat in the VOs below.
+                    var seatPlayerMatch = proxyFishHit.FindPlayer(rspFishHit.seatindex);
                     if (seatPlayerMatch == null) break;
                     // Room type 3 updates bullets, wins and rank; type 2 updates only the coin
                     // total; other types change nothing.
@@ -90,13 +89,13 @@ namespace BraveRix.Fishing3D.Controller
                     {
                         seatPlayerMatch.playermatchinfo.bulletnum = rspFishHit.remainBulletNum;
                         seatPlayerMatch.playermatchinfo.countwin = rspFishHit.winCountThisMatch;
-                        proxyFishHit.OnSycnMatchScore(new SyncMatchScoreVO(rspFishHit.bulletid, rspFishHit.remainBulletNum, rspFishHit.winCountThisMatch, rspFishHit.thisWinScore));
-                        proxyFishHit.OnSycnMatchRank(new SyncMatchRankVO(rspFishHit.bulletid, rspFishHit.rank));
+                        proxyFishHit.OnSycnMatchScore(new SyncMatchScoreVO(rspFishHit.seatindex, rspFishHit.remainBulletNum, rspFishHit.winCountThisMatch, rspFishHit.thisWinScore));
+                        proxyFishHit.OnSycnMatchRank(new SyncMatchRankVO(rspFishHit.seatindex, rspFishHit.rank));
                     }
                     else if(Utility.GetRoomType() == 2)
                     {
                         seatPlayerMatch.tatolcoin = rspFishHit.centerscore;
-                        proxyFishHit.OnSycnRateScore(new SyncRateScoreVO(rspFishHit.bulletid, rspFishHit.centerscore, rspFishHit.thisWinScore));
+                        proxyFishHit.OnSycnRateScore(new SyncRateScoreVO(rspFishHit.seatindex, rspFishHit.centerscore, rspFishHit.thisWinScore));
                     }
                     break;
 

@@ -283,11 +283,11 @@ namespace BraveRix.Fishing3D.View
             try
             {
                 byte fishType = catchedFishVO.fish.FishType;
-                int bulletID = catchedFishVO.bulletCollisionResult.bulletid;
+                int seatIndex = catchedFishVO.bulletCollisionResult.seatindex;
                 string deadName;
-                // The bullet id is compared with the own seat, so the own catches use DeadEffect1
-                // and others' catches DeadEffect0.
-                if (GetViewComponent().SelfSeatID == bulletID)
+                // The shooter's seat is compared with the own seat, so the own catches use
+                // DeadEffect1 and others' catches DeadEffect0.
+                if (GetViewComponent().SelfSeatID == seatIndex)
                 {
                     deadName = SceneRuntime.Instance.FishInfoDict[fishType].DeadEffect1;
                 }
