@@ -52,6 +52,8 @@ public class FishTests : IDisposable
     {
         GameFacades.DisposeGameFacade(Game);
         Facade.Instance.RemoveMediator("Spy");
+        // The game script's pay-in command from an earlier game.
+        Facade.Instance.RemoveCommand("Fishing3D.RemindRestartMatch");
         TestWorld.Reset();
         NetworkDataModel.Clear();
         string server = TestWorld.Root + "/server";
@@ -68,7 +70,7 @@ public class FishTests : IDisposable
         if (tune != null) tune(m_Server);
         m_Server.Start(lua ? 18081 : 0);
         m_Spy = new Spy("StartGame", "Fishing3D.SceneInitFinished", "Fishing3D.GameInitFinished", "Fishing3D.CatchedFish", "Fishing3D.UseSkill",
-            "Fishing3D.DisplayEffect", "Fishing3D.UpdateSelfQuitSceneInfo");
+            "Fishing3D.DisplayEffect", "Fishing3D.UpdateSelfQuitSceneInfo", "Fishing3D.RemindRestartMatch");
         Facade.Instance.RegisterMediator(m_Spy);
         if (lua)
         {
@@ -253,6 +255,25 @@ public class FishTests : IDisposable
         Assert.Equal(10001, Turrets.GetTurret(1).CurrentCoin());
         Assert.Equal(10000, Turrets.CurSelfTurret.CurrentCoin());
         Assert.Equal("E_Dead0", ((DisplayEffectVO)m_Spy.Got.Last(n => n.Name == "Fishing3D.DisplayEffect").Body).name);
+    }
+
+    [Fact]
+    public void RejoinedTurretTakesEachTouchOnce()
+    {
+        StartGame(3);
+        NetServices net = Join(Game, "u1");
+        Assert.True(TestWorld.TickUntil(() => m_Spy.Has("Fishing3D.GameInitFinished")));
+        // Each rejoin (the second after the scene was quit) makes the own turret again; a touch without bullets reminds once.
+        for (int i = 1; i <= 2; i++)
+        {
+            if (i == 2) Facade.Instance.SendNotification("Fishing3D.QuitScene");
+            Turret old = Turrets.CurSelfTurret;
+            net.DisconnectServer();
+            net = Join(Game, "u1");
+            Assert.True(TestWorld.TickUntil(() => Turrets.CurSelfTurret != old));
+            EasyTouch.HostGesture("touch", 640, 400);
+            Assert.Equal(i, m_Spy.Got.Count(n => n.Name == "Fishing3D.RemindRestartMatch"));
+        }
     }
 
     [Fact]

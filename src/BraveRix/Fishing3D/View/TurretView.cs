@@ -79,8 +79,9 @@ namespace BraveRix.Fishing3D.View
             {
                 CurSelfTurret = TurretGroup[playerInfo.seatindex];
                 SelfSeatID = playerInfo.seatindex;
-                // Subscribing on every self turret creation would attach the handlers again, so
-                // each touch would fire more than once.
+                // The handlers of an earlier self turret are taken off first, so that each touch
+                // is handled once after a rejoin or resync.
+                Unsubscribe();
                 Subscribe();
             }
             // Hides this seat's waiting-to-join sprite once a turret takes the seat.
