@@ -154,6 +154,8 @@ public class FishTests : IDisposable
         other.DisconnectServer();
         Assert.True(TestWorld.TickUntil(() => Turrets.GetTurret(1) == null));
         Assert.True(WaitSeat(1).gameObject.activeSelf);
+        // A late score sync for the seat that was left changes nothing.
+        Facade.Instance.SendNotification("SelfDeskProxy.SyncMatchScore", new SyncMatchScoreVO(1, 5, 5, 5));
 
         // Pay in match: bullets and match state reach the own turret.
         Send(net, NetMsgType.CReqPayInMatch, new CReqPayInMatch());

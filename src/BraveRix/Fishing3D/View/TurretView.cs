@@ -181,16 +181,22 @@ namespace BraveRix.Fishing3D.View
         public void SyncServerScore(object pack)
         {
             // Room type 3 carries a match score payload and 2 a rate score payload; the pack must
-            // match, or the cast throws.
+            // match, or the cast throws. A seat with no turret in it is skipped.
             if (Utility.GetRoomType() == 3)
             {
                 SyncMatchScoreVO syncMatchScoreVO = (SyncMatchScoreVO)pack;
-                TurretGroup[syncMatchScoreVO.seatIndex].SyncMatchRoomScore(syncMatchScoreVO.winScore, syncMatchScoreVO.thisWinScore, syncMatchScoreVO.bulletNum);
+                if (TurretGroup[syncMatchScoreVO.seatIndex] != null)
+                {
+                    TurretGroup[syncMatchScoreVO.seatIndex].SyncMatchRoomScore(syncMatchScoreVO.winScore, syncMatchScoreVO.thisWinScore, syncMatchScoreVO.bulletNum);
+                }
             }
             else if (Utility.GetRoomType() == 2)
             {
                 SyncRateScoreVO syncRateScoreVO = (SyncRateScoreVO)pack;
-                TurretGroup[syncRateScoreVO.seatIndex].SyncRateRoomScore((int)syncRateScoreVO.totalScore, syncRateScoreVO.thisWinScore);
+                if (TurretGroup[syncRateScoreVO.seatIndex] != null)
+                {
+                    TurretGroup[syncRateScoreVO.seatIndex].SyncRateRoomScore((int)syncRateScoreVO.totalScore, syncRateScoreVO.thisWinScore);
+                }
             }
         }
 
