@@ -86,7 +86,7 @@ namespace BraveRix.Fishing3D
             rateLabel.text = betStep.ToString();
         }
 
-        public void SetMoneyCount(int count)
+        public void SetMoneyCount(long count)
         {
             coin = count;
             coinLabel.text = count.ToString();
@@ -98,7 +98,7 @@ namespace BraveRix.Fishing3D
             SetBulletNumber(bulletNum);
         }
 
-        public void SyncRateRoomScore(int totalScore, int thisWinScore)
+        public void SyncRateRoomScore(long totalScore, int thisWinScore)
         {
             SetMoneyCount(totalScore);
         }

@@ -172,8 +172,7 @@ namespace BraveRix.Fishing3D.View
         {
             if (TurretGroup[seatIndex] != null)
             {
-                // The long score is cut to int, so values beyond int range wrap.
-                TurretGroup[seatIndex].SetMoneyCount((int)score);
+                TurretGroup[seatIndex].SetMoneyCount(score);
             }
         }
 
@@ -195,7 +194,7 @@ namespace BraveRix.Fishing3D.View
                 SyncRateScoreVO syncRateScoreVO = (SyncRateScoreVO)pack;
                 if (TurretGroup[syncRateScoreVO.seatIndex] != null)
                 {
-                    TurretGroup[syncRateScoreVO.seatIndex].SyncRateRoomScore((int)syncRateScoreVO.totalScore, syncRateScoreVO.thisWinScore);
+                    TurretGroup[syncRateScoreVO.seatIndex].SyncRateRoomScore(syncRateScoreVO.totalScore, syncRateScoreVO.thisWinScore);
                 }
             }
         }
