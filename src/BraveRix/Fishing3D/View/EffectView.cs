@@ -118,9 +118,9 @@ namespace BraveRix.Fishing3D.View
         
         public void Update(float delta)
         {
-            // Count is read on every pass because an effect's Update may despawn it, and that
-            // removes it from this list.
-            for (int i = 0; i < this.effectList.Count; i++)
+            // Walks backwards because an effect's Update may despawn it, and that removes it from
+            // this list without shifting the effects still to be updated.
+            for (int i = this.effectList.Count - 1; i >= 0; i--)
             {
                 this.effectList[i].Update(delta);
             }
