@@ -9,6 +9,7 @@ public class PVPDebug : MonoBehaviour
     private string idle = "idle", pull = "pull", shoot = "shoot";
     public Color color;
     public Renderer ringRenderer;
+    private Tweener hitTween;
 
     private void Start()
     {
@@ -52,8 +53,12 @@ public class PVPDebug : MonoBehaviour
     private void HitTargetColor()
     {
         // Tweens the ring's _Color to the inspector colour over half a second, and SetLoops(-1)
-        // restarts it from the start colour indefinitely.
-        DOTween.To(new DG.Tweening.Core.DOGetter<Color>(() => ringRenderer.material.GetColor("_Color")),
+        // restarts it from the start colour indefinitely; the tween of an earlier press is killed.
+        if (hitTween != null)
+        {
+            hitTween.Kill();
+        }
+        hitTween = DOTween.To(new DG.Tweening.Core.DOGetter<Color>(() => ringRenderer.material.GetColor("_Color")),
             value => ringRenderer.material.SetColor("_Color", value),
             color,
             0.5f)
