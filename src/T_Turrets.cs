@@ -94,9 +94,9 @@ public class T_Turrets : MonoBehaviour {
             yDir = Quaternion.AngleAxis(angle, Vector3.forward) * xDir;
             zDir = Quaternion.AngleAxis(-angle, Vector3.forward) * xDir;
            
-            Gizmos.DrawLine(devTurretGun.position, xDir * 10f);
-            Gizmos.DrawLine(devTurretGun.position, yDir * 10f);
-            Gizmos.DrawLine(devTurretGun.position, zDir * 10f);
+            Gizmos.DrawLine(devTurretGun.position, devTurretGun.position + xDir * 10f);
+            Gizmos.DrawLine(devTurretGun.position, devTurretGun.position + yDir * 10f);
+            Gizmos.DrawLine(devTurretGun.position, devTurretGun.position + zDir * 10f);
 
             Gizmos.color = Color.cyan;
 
@@ -104,9 +104,9 @@ public class T_Turrets : MonoBehaviour {
             yDir = GetDev2FitDirection(yDir);
             zDir = GetDev2FitDirection(zDir);
 
-            Gizmos.DrawLine(fitTurretGun.position, xDir * 10f);
-            Gizmos.DrawLine(fitTurretGun.position, yDir * 10f);
-            Gizmos.DrawLine(fitTurretGun.position, zDir * 10f);
+            Gizmos.DrawLine(fitTurretGun.position, fitTurretGun.position + xDir * 10f);
+            Gizmos.DrawLine(fitTurretGun.position, fitTurretGun.position + yDir * 10f);
+            Gizmos.DrawLine(fitTurretGun.position, fitTurretGun.position + zDir * 10f);
 
         }
         else
@@ -118,9 +118,9 @@ public class T_Turrets : MonoBehaviour {
             yDir = Quaternion.AngleAxis(angle, Vector3.forward) * xDir;
             zDir = Quaternion.AngleAxis(-angle, Vector3.forward) * xDir;
 
-            Gizmos.DrawLine(fitTurretGun.position, xDir * 10f);
-            Gizmos.DrawLine(fitTurretGun.position, yDir * 10f);
-            Gizmos.DrawLine(fitTurretGun.position, zDir * 10f);
+            Gizmos.DrawLine(fitTurretGun.position, fitTurretGun.position + xDir * 10f);
+            Gizmos.DrawLine(fitTurretGun.position, fitTurretGun.position + yDir * 10f);
+            Gizmos.DrawLine(fitTurretGun.position, fitTurretGun.position + zDir * 10f);
 
             Gizmos.color = Color.red;
 
@@ -128,9 +128,9 @@ public class T_Turrets : MonoBehaviour {
             yDir = GetFit2DevDirection(yDir);
             zDir = GetFit2DevDirection(zDir);
 
-            Gizmos.DrawLine(devTurretGun.position, xDir * 10f);
-            Gizmos.DrawLine(devTurretGun.position, yDir * 10f);
-            Gizmos.DrawLine(devTurretGun.position, zDir * 10f);
+            Gizmos.DrawLine(devTurretGun.position, devTurretGun.position + xDir * 10f);
+            Gizmos.DrawLine(devTurretGun.position, devTurretGun.position + yDir * 10f);
+            Gizmos.DrawLine(devTurretGun.position, devTurretGun.position + zDir * 10f);
         }
     }
 
@@ -296,9 +296,9 @@ public class BulletObj : BraveRix.IPoolObject
 
     public void Move(float speed)
     {
-        // Heads toward the point 1000 along the current up, measured from the world origin, moving
-        // at most speed per call.
-        currentPositon = Vector3.MoveTowards(currentPositon, PoolObject.transform.up * 1000, speed);
+        // Heads toward the point 1000 along the current up from the bullet, moving at most speed
+        // per call.
+        currentPositon = Vector3.MoveTowards(currentPositon, currentPositon + PoolObject.transform.up * 1000, speed);
         PoolObject.transform.position = currentPositon;
 
     }
