@@ -79,8 +79,9 @@ namespace BraveRix.Fishing3D.View
             {
                 CurSelfTurret = TurretGroup[playerInfo.seatindex];
                 SelfSeatID = playerInfo.seatindex;
-                // Subscribing on every self turret creation would attach the handlers again, so
-                // each touch would fire more than once.
+                // The handlers of an earlier self turret are taken off first, so that each touch
+                // is handled once after a rejoin or resync.
+                Unsubscribe();
                 Subscribe();
             }
             // Hides this seat's waiting-to-join sprite once a turret takes the seat.
@@ -171,8 +172,7 @@ namespace BraveRix.Fishing3D.View
         {
             if (TurretGroup[seatIndex] != null)
             {
-                // The long score is cut to int, so values beyond int range wrap.
-                TurretGroup[seatIndex].SetMoneyCount((int)score);
+                TurretGroup[seatIndex].SetMoneyCount(score);
             }
         }
 
@@ -180,16 +180,22 @@ namespace BraveRix.Fishing3D.View
         public void SyncServerScore(object pack)
         {
             // Room type 3 carries a match score payload and 2 a rate score payload; the pack must
-            // match, or the cast throws.
+            // match, or the cast throws. A seat with no turret in it is skipped.
             if (Utility.GetRoomType() == 3)
             {
                 SyncMatchScoreVO syncMatchScoreVO = (SyncMatchScoreVO)pack;
-                TurretGroup[syncMatchScoreVO.seatIndex].SyncMatchRoomScore(syncMatchScoreVO.winScore, syncMatchScoreVO.thisWinScore, syncMatchScoreVO.bulletNum);
+                if (TurretGroup[syncMatchScoreVO.seatIndex] != null)
+                {
+                    TurretGroup[syncMatchScoreVO.seatIndex].SyncMatchRoomScore(syncMatchScoreVO.winScore, syncMatchScoreVO.thisWinScore, syncMatchScoreVO.bulletNum);
+                }
             }
             else if (Utility.GetRoomType() == 2)
             {
                 SyncRateScoreVO syncRateScoreVO = (SyncRateScoreVO)pack;
-                TurretGroup[syncRateScoreVO.seatIndex].SyncRateRoomScore((int)syncRateScoreVO.totalScore, syncRateScoreVO.thisWinScore);
+                if (TurretGroup[syncRateScoreVO.seatIndex] != null)
+                {
+                    TurretGroup[syncRateScoreVO.seatIndex].SyncRateRoomScore(syncRateScoreVO.totalScore, syncRateScoreVO.thisWinScore);
+                }
             }
         }
 
