@@ -289,10 +289,10 @@ public class ElectricTests
         click("BtnPause");
         Assert.True(TestWorld.TickUntil(() => player.transform.position != at));
 
-        // Scaled above 1, the player outlives leaving the road and the frames go on; back at 1, it dies.
+        // Scaled above 1, the player outlives leaving the road and the frames go on (a spin fails after 30 s); back at 1, it dies.
         int ended = ends();
         player.transform.localScale = new Vector3(1.5f, 1.5f, 1f);
-        TestWorld.TickUntil(() => false, 100);
+        Assert.True(System.Threading.Tasks.Task.Run(() => TestWorld.TickUntil(() => false, 100)).Wait(30000));
         Assert.True(player.isStart);
         player.transform.localScale = Vector3.one;
         Assert.True(TestWorld.TickUntil(() => ends() > ended));
