@@ -299,7 +299,7 @@ namespace AssetBundles
             }
 
             // Read client version code
-            m_ClientVersion = Utility.ReadBsonDataFromFile<AssetBundleVersion>(Utility.GetVersionCodeFileFullPath(Application.persistentDataPath, gameName, ClientAssetBundlePathSameAsServer));
+            m_ClientVersion = Utility.ReadBase64JsonDataFromFile<AssetBundleVersion>(Utility.GetVersionCodeFileFullPath(Application.persistentDataPath, gameName, ClientAssetBundlePathSameAsServer));
 
             bool codeUpdate = false;
             bool assetUpdate = false;
@@ -340,14 +340,14 @@ namespace AssetBundles
                 m_ClientVersion.UpdateCheck(m_ServerVersion, out codeUpdate, out assetUpdate);
 
                 string codeContextClientFilePath = Utility.GetCodeContextFileFullPath(Application.persistentDataPath, gameName, ClientAssetBundlePathSameAsServer);
-                m_ClientCodeContext = Utility.ReadBsonDataFromFile<AssetBundleContext>(codeContextClientFilePath);
+                m_ClientCodeContext = Utility.ReadBase64JsonDataFromFile<AssetBundleContext>(codeContextClientFilePath);
 
                 // A missing or unreadable local context forces a download of that context, even
                 // when the version numbers match.
                 if (m_ClientCodeContext == null) codeUpdate = true;
 
                 string assetContextClientFilePath = Utility.GetAssetContextFileFullPath(Application.persistentDataPath, gameName, ClientAssetBundlePathSameAsServer);
-                m_ClientAssetContext = Utility.ReadBsonDataFromFile<AssetBundleContext>(assetContextClientFilePath);
+                m_ClientAssetContext = Utility.ReadBase64JsonDataFromFile<AssetBundleContext>(assetContextClientFilePath);
 
                 if (m_ClientAssetContext == null) assetUpdate = true;
 
@@ -437,13 +437,13 @@ namespace AssetBundles
 
                 // The version file is always written. A context file is written only when that
                 // context was fetched from the server.
-                Utility.WriteBsonDataToFile(Utility.GetVersionCodeFileFullPath(Application.persistentDataPath, gameName, false), m_ServerVersion);
+                Utility.WriteBase64JsonDataToFile(Utility.GetVersionCodeFileFullPath(Application.persistentDataPath, gameName, false), m_ServerVersion);
 
                 if (codeUpdate)
-                    Utility.WriteBsonDataToFile(Utility.GetCodeContextFileFullPath(Application.persistentDataPath, gameName, false), m_ServerCodeContext);
+                    Utility.WriteBase64JsonDataToFile(Utility.GetCodeContextFileFullPath(Application.persistentDataPath, gameName, false), m_ServerCodeContext);
 
                 if (assetUpdate)
-                    Utility.WriteBsonDataToFile(Utility.GetAssetContextFileFullPath(Application.persistentDataPath, gameName, false), m_ServerAssetContext);
+                    Utility.WriteBase64JsonDataToFile(Utility.GetAssetContextFileFullPath(Application.persistentDataPath, gameName, false), m_ServerAssetContext);
 
                 if (OnDownloadFinish != null)
                     OnDownloadFinish();
@@ -479,7 +479,7 @@ namespace AssetBundles
             Reset();
 
             string currentAssetContextFilePath = Utility.GetAssetContextFileFullPath(Application.persistentDataPath, gameName, false);
-            m_ClientAssetContext = Utility.ReadBsonDataFromFile<AssetBundleContext>(currentAssetContextFilePath);
+            m_ClientAssetContext = Utility.ReadBase64JsonDataFromFile<AssetBundleContext>(currentAssetContextFilePath);
             // Without a local asset context there is nothing to set up, and Validation may run.
             if (m_ClientAssetContext == null)
             {
@@ -758,9 +758,9 @@ namespace AssetBundles
 
             if (string.IsNullOrEmpty(www.error))
             {
-                // Parse results depend on ReadBsonDataFromBsonByteText and are not checked here,
+                // Parse results depend on ReadBase64JsonDataFromBase64Text and are not checked here,
                 // so a null result reaches the callback unchanged.
-                T t = Utility.ReadBsonDataFromBsonByteText<T>(www.downloadHandler.text);
+                T t = Utility.ReadBase64JsonDataFromBase64Text<T>(www.downloadHandler.text);
                 if (action != null)
                     action(t);
             }

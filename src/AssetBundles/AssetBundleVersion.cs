@@ -64,7 +64,7 @@ namespace AssetBundles
         {
             // Returns null when the file is missing or cannot be decoded, so callers must check
             // the result.
-            return Utility.ReadBsonDataFromFile<AssetBundleVersion>(Utility.GetVersionCodeFileFullPath(basePath, gameName, isServer));
+            return Utility.ReadBase64JsonDataFromFile<AssetBundleVersion>(Utility.GetVersionCodeFileFullPath(basePath, gameName, isServer));
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace AssetBundles
             string fileFullPath = Utility.GetVersionCodeFileFullPath(basePath, gameName, isServer);
             // Read loads only the encoded file. The ".json" copy beside it is written but not read
             // by Read.
-            Utility.WriteBsonDataToFile(fileFullPath, version);
+            Utility.WriteBase64JsonDataToFile(fileFullPath, version);
             Utility.WriteJsonDataToFile(fileFullPath + ".json", version);
             Debug.LogFormat("[INFO] Export Version, Platform: {0},  GameCodeVersion: {1}, GameAssetVersion: {2}, Export path: {3}", 
                             version.platform,

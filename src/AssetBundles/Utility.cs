@@ -237,7 +237,7 @@ namespace AssetBundles
         {
             try
             {
-                // Same contract as ReadBsonDataFromFile: missing or unparsable files give
+                // Same contract as ReadBase64JsonDataFromFile: missing or unparsable files give
                 // default(T).
                 if (File.Exists(fileName))
                 {
@@ -259,15 +259,15 @@ namespace AssetBundles
 
 
         /// <summary>
-        /// Returns UTF-8 JSON bytes without Base64. The byte[] overload of WriteBsonDataToFile adds
+        /// Returns UTF-8 JSON bytes without Base64. The byte[] overload of WriteBase64JsonDataToFile adds
         /// the Base64, so both write paths produce identical files.
         /// </summary>
-        public static byte[] SerializedDataToBson(object originalData)
+        public static byte[] SerializedDataToJsonBytes(object originalData)
         {
             string json = UnityEngine.JsonUtility.ToJson(originalData);
             return System.Text.Encoding.UTF8.GetBytes(json);
         }
-        public static void WriteBsonDataToFile(string fileName, byte[] serializedData)
+        public static void WriteBase64JsonDataToFile(string fileName, byte[] serializedData)
         {
             string _base64 = System.Convert.ToBase64String(serializedData);
             File.WriteAllText(fileName, _base64);
@@ -275,20 +275,20 @@ namespace AssetBundles
 
 
         /// <summary>
-        /// 写Bson
+        /// 写Base64 Json
         /// </summary>
-        public static void WriteBsonDataToFile(string fileName, object originalData)
+        public static void WriteBase64JsonDataToFile(string fileName, object originalData)
         {
-            // The file holds Base64 of UTF-8 JSON. ReadBsonDataFromFile and
-            // ReadBsonDataFromBsonByteText reverse exactly these steps.
+            // The file holds Base64 of UTF-8 JSON. ReadBase64JsonDataFromFile and
+            // ReadBase64JsonDataFromBase64Text reverse exactly these steps.
             string json = UnityEngine.JsonUtility.ToJson(originalData);
             string _base64 = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(json));
             File.WriteAllText(fileName, _base64);
         }
         /// <summary>
-        /// 读Bson
+        /// 读Base64 Json
         /// </summary>
-        public static T ReadBsonDataFromFile<T>(string fileName)
+        public static T ReadBase64JsonDataFromFile<T>(string fileName)
         {
             try
             {
@@ -312,7 +312,7 @@ namespace AssetBundles
             }
         }
 
-        public static T ReadBsonDataFromBsonByteText<T>(string byteText)
+        public static T ReadBase64JsonDataFromBase64Text<T>(string byteText)
         {
             try
             {

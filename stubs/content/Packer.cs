@@ -55,8 +55,8 @@ public static class Packer
         version.codeVersion.UpgradeVersionCode();
         version.assetVersion.UpgradeVersionCode();
         AssetBundleVersion.Write(version, outFolder, game);
-        Utility.WriteBsonDataToFile(Utility.GetCodeContextFileFullPath(outFolder, game), codeContext);
-        Utility.WriteBsonDataToFile(Utility.GetAssetContextFileFullPath(outFolder, game), assetContext);
+        Utility.WriteBase64JsonDataToFile(Utility.GetCodeContextFileFullPath(outFolder, game), codeContext);
+        Utility.WriteBase64JsonDataToFile(Utility.GetAssetContextFileFullPath(outFolder, game), assetContext);
     }
 
     static void WriteBundle(string bundle, string folder, Func<string, string> entryName)

@@ -18,8 +18,8 @@ public class AssetBundlesTests
     // Writes the server's contexts from the bundles on disk, then its version file.
     static void Publish(AssetBundleVersion version)
     {
-        Utility.WriteBsonDataToFile(Utility.GetCodeContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/lua", ("LuaOut", "luaout", true)));
-        Utility.WriteBsonDataToFile(Utility.GetAssetContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/ab",
+        Utility.WriteBase64JsonDataToFile(Utility.GetCodeContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/lua", ("LuaOut", "luaout", true)));
+        Utility.WriteBase64JsonDataToFile(Utility.GetAssetContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/ab",
             ("ab", "ab", false), ("Fish", "fish", true), ("Common", "common", false), ("Scenes", "scenes", true), ("Bgm", "bgm", true)));
         AssetBundleVersion.Write(version, Server, Game);
     }

@@ -65,8 +65,8 @@ end";
         TestWorld.WriteBundle(ServerRoot + "/ab/panel", ("Panel.prefab", B("{\"name\":\"Panel\",\"active\":true}")));
         TestWorld.WriteBundle(ServerRoot + "/ab/audio", ("click.wav", Wav(0.5f)), ("bgm.wav", Wav(5)), ("hit.wav", Wav(0.5f)));
         Directory.CreateDirectory(ServerRoot + "/config");
-        Utility.WriteBsonDataToFile(Utility.GetCodeContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/lua", ("LuaOut", "luaout", true)));
-        Utility.WriteBsonDataToFile(Utility.GetAssetContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/ab", ("ab", "ab", false), ("Panel", "panel", true), ("Audio", "audio", true)));
+        Utility.WriteBase64JsonDataToFile(Utility.GetCodeContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/lua", ("LuaOut", "luaout", true)));
+        Utility.WriteBase64JsonDataToFile(Utility.GetAssetContextFileFullPath(Server, Game), TestWorld.Context(ServerRoot + "/ab", ("ab", "ab", false), ("Panel", "panel", true), ("Audio", "audio", true)));
         AssetBundleVersion.Write(new AssetBundleVersion { platform = "android" }, Server, Game);
 
         string url = TestWorld.Serve(Server);
