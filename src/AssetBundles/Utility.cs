@@ -269,8 +269,7 @@ namespace AssetBundles
         }
         public static void WriteBase64JsonDataToFile(string fileName, byte[] serializedData)
         {
-            string _base64 = System.Convert.ToBase64String(serializedData);
-            File.WriteAllText(fileName, _base64);
+            File.WriteAllText(fileName, System.Convert.ToBase64String(serializedData));
         }
 
 
@@ -282,8 +281,7 @@ namespace AssetBundles
             // The file holds Base64 of UTF-8 JSON. ReadBase64JsonDataFromFile and
             // ReadBase64JsonDataFromBase64Text reverse exactly these steps.
             string json = UnityEngine.JsonUtility.ToJson(originalData);
-            string _base64 = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(json));
-            File.WriteAllText(fileName, _base64);
+            File.WriteAllText(fileName, System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(json)));
         }
         /// <summary>
         /// 读Base64 Json
