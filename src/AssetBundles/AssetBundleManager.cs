@@ -123,7 +123,7 @@ namespace AssetBundles
 
 			// The path is base path + "ab" + the bundle's relative path from AssetBundleInfoDic. A
 			// name missing from that dictionary throws KeyNotFoundException here.
-			string url = string.Format ("{0}/{1}/{2}", m_BaseClientSyncLoadPath, "AB".ToLower (), AssetBundleInfoDic [assetBundleName].path);
+			string url = string.Format ("{0}/{1}/{2}", m_BaseClientSyncLoadPath, AssetBundleConstant.AssetLocation.ToLower (), AssetBundleInfoDic [assetBundleName].path);
             if (m_DownloadingWWWs.Count < m_MaxDownloadingWWWCount) // 如果同时下载少于最大数量
             {
                 AssetBundleCreateRequest www = AssetBundle.LoadFromFileAsync(url);
@@ -369,7 +369,7 @@ namespace AssetBundles
                         // starts, so the thread does not touch the request object. Failures on
                         // that thread are only logged.
                         byte[] cacheFileBytes = www.downloadHandler.data;
-                        string cacheFileFullName = GetDownloadCachePath(m_GameName, string.Format("{0}/{1}", "AB".ToLower(), key));
+                        string cacheFileFullName = GetDownloadCachePath(m_GameName, string.Format("{0}/{1}", AssetBundleConstant.AssetLocation.ToLower(), key));
                         www.Dispose();
                         System.Threading.ThreadPool.QueueUserWorkItem((object state) => 
 						{
@@ -1081,7 +1081,7 @@ namespace AssetBundles
 			if(AssetMainAssetDic.TryGetValue( assetName, out assetBundleName ))
 			{
 				// A bundle that is already loaded is used as it is; the engine loads no second copy of it.
-				AssetBundle bundle = m_LoadedAssetBundles.ContainsKey(assetBundleName) ? m_LoadedAssetBundles[assetBundleName].m_AssetBundle : UnityEngine.AssetBundle.LoadFromFile(string.Format("{0}/{1}/{2}", m_BaseClientSyncLoadPath, "AB".ToLower(), AssetBundleInfoDic [assetBundleName].path));
+				AssetBundle bundle = m_LoadedAssetBundles.ContainsKey(assetBundleName) ? m_LoadedAssetBundles[assetBundleName].m_AssetBundle : UnityEngine.AssetBundle.LoadFromFile(string.Format("{0}/{1}/{2}", m_BaseClientSyncLoadPath, AssetBundleConstant.AssetLocation.ToLower(), AssetBundleInfoDic [assetBundleName].path));
 				if (bundle)
 				{
 					// 将此bundle添加到保存加载资源的列表
@@ -1144,7 +1144,7 @@ namespace AssetBundles
 						bundle.m_ReferencedCount ++;
 						continue;
 					}
-					AssetBundle assetBundle = UnityEngine.AssetBundle.LoadFromFile(string.Format("{0}/{1}/{2}", m_BaseClientSyncLoadPath, "AB".ToLower(), AssetBundleInfoDic [dependencies[i]].path));
+					AssetBundle assetBundle = UnityEngine.AssetBundle.LoadFromFile(string.Format("{0}/{1}/{2}", m_BaseClientSyncLoadPath, AssetBundleConstant.AssetLocation.ToLower(), AssetBundleInfoDic [dependencies[i]].path));
 					if (assetBundle) {
 						m_LoadedAssetBundles.Add (dependencies[i], new LoadedAssetBundle (assetBundle));
 					}

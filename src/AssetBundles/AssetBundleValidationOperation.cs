@@ -511,7 +511,7 @@ namespace AssetBundles
             m_BaseClientDownloadingURL = Utility.MakeUrl(m_BaseClientSyncLoadPath);
 
             // Initiation assetBundle manifest
-            m_AssetABManifestAssetBundle = AssetBundle.LoadFromFile(string.Format("{0}/{1}", Utility.GetGameAssetPathLocation(Application.persistentDataPath, m_GameName, false), "AB".ToLower()));
+            m_AssetABManifestAssetBundle = AssetBundle.LoadFromFile(string.Format("{0}/{1}", Utility.GetGameAssetPathLocation(Application.persistentDataPath, m_GameName, false), AssetBundleConstant.AssetLocation.ToLower()));
 
             if (m_AssetABManifestAssetBundle)
             {
@@ -542,7 +542,7 @@ namespace AssetBundles
             // http://forum.unity.com/threads/failed-to-allocate-memory-for-aligned-buffer.277141/
             // The problem will be resolved by the use of LoadFromMemory rather than LoadFromFile. 
             // The race condition is caused by LoadFromFile being asynchronous (http://forum.unity3d.com/threads/assets-send-to-assetbundle-before-loadfile-end.379978/).
-            UnityWebRequest www = UnityWebRequest.Get(Utility.MakeUrl(string.Format("{0}/{1}", Utility.GetGameAssetPathLocation(Application.persistentDataPath, m_GameName, false), "AB".ToLower())));
+            UnityWebRequest www = UnityWebRequest.Get(Utility.MakeUrl(string.Format("{0}/{1}", Utility.GetGameAssetPathLocation(Application.persistentDataPath, m_GameName, false), AssetBundleConstant.AssetLocation.ToLower())));
             www.downloadHandler = new DownloadHandlerBuffer();
             www.disposeDownloadHandlerOnDispose = true;
             yield return www.SendWebRequest();
@@ -680,7 +680,7 @@ namespace AssetBundles
         {
             string codeAssetBundleName;
             // The code bundle is looked up under the fixed asset name "LuaOut".
-            if (CodeMainAssetDic.TryGetValue("LuaOut", out codeAssetBundleName))
+            if (CodeMainAssetDic.TryGetValue(AssetBundleConstant.CodeOutLocation, out codeAssetBundleName))
                 return codeAssetBundleName;
 
             Debug.LogErrorFormat("[ERROR] Don't find {0} code asset bundle name.", m_GameName);
@@ -699,7 +699,7 @@ namespace AssetBundles
             AssetBundleInfo info;
             if (AssetBundleInfoDic.TryGetValue(assetBundleName, out info))
             {
-                UnityWebRequest www = UnityWebRequest.Get(GetDownloadUrl(string.Format("{0}/{1}", Utility.GetAssetLocation(m_BaseServerDownloadingURL, m_GameName, true), "AB".ToLower()), info.path));
+                UnityWebRequest www = UnityWebRequest.Get(GetDownloadUrl(string.Format("{0}/{1}", Utility.GetAssetLocation(m_BaseServerDownloadingURL, m_GameName, true), AssetBundleConstant.AssetLocation.ToLower()), info.path));
                 www.downloadHandler = new DownloadHandlerBuffer();
                 www.disposeDownloadHandlerOnDispose = true;
                 return www;
@@ -710,7 +710,7 @@ namespace AssetBundles
 
         protected void WriteErrorAssetBundleRepairBytes(UnityWebRequest www, string assetBundleName)
         {
-            string cacheFileFullName = GetDownloadCachePath(m_GameName, string.Format("{0}/{1}", "AB".ToLower(), assetBundleName));
+            string cacheFileFullName = GetDownloadCachePath(m_GameName, string.Format("{0}/{1}", AssetBundleConstant.AssetLocation.ToLower(), assetBundleName));
             // Rejects names that would resolve outside the local asset folder, for example ones
             // containing "..". The request is disposed on both paths.
             if (!IsInsideAssetLocation(m_GameName, cacheFileFullName))
@@ -791,10 +791,10 @@ namespace AssetBundles
         private void FillUpdateList(string serverBasePath, bool updateCode, bool updateAsset)
         {
             if (updateCode)
-                FillUpdateList(serverBasePath, "Lua".ToLower(), m_ServerCodeContext, m_ClientCodeContext);
+                FillUpdateList(serverBasePath, AssetBundleConstant.CodeLocation.ToLower(), m_ServerCodeContext, m_ClientCodeContext);
 
             if (updateAsset)
-                FillUpdateList(serverBasePath, "AB".ToLower(), m_ServerAssetContext, m_ClientAssetContext);
+                FillUpdateList(serverBasePath, AssetBundleConstant.AssetLocation.ToLower(), m_ServerAssetContext, m_ClientAssetContext);
         }
 
         /// <summary>

@@ -130,7 +130,7 @@ namespace AssetBundles
         /// </summary>
         public static string GetGameAssetPathLocation(string basePath, string gameName, bool isServer = true)
         {
-            return GetAssetLocation(basePath, gameName, "AB".ToLower(), isServer);
+            return GetAssetLocation(basePath, gameName, AssetBundleConstant.AssetLocation.ToLower(), isServer);
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace AssetBundles
         /// </summary>
         public static string GetGameCodePathLocation(string basePath, string gameName, bool isServer = true)
         {
-            return GetAssetLocation(basePath, gameName, "Lua".ToLower(), isServer);
+            return GetAssetLocation(basePath, gameName, AssetBundleConstant.CodeLocation.ToLower(), isServer);
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace AssetBundles
         /// </summary>
         public static string GetConfigPathLocation(string basePath, string gameName, bool isServer = true)
         {
-            return GetAssetLocation(basePath, gameName, "Config".ToLower(), isServer);
+            return GetAssetLocation(basePath, gameName, AssetBundleConstant.ConfigLocation.ToLower(), isServer);
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace AssetBundles
         {
             // Example: basePath "/data/", gameName "MyGame" and isServer false give
             // "/data/mygame/config/versioncode".
-            return System.String.Format("{0}/{1}", GetConfigPathLocation(basePath, gameName, isServer), "VersionCode".ToLower());
+            return System.String.Format("{0}/{1}", GetConfigPathLocation(basePath, gameName, isServer), AssetBundleConstant.VersionCodeFile.ToLower());
         }
         /// <summary>
         /// 获取资源清单文件的完整路径
@@ -169,7 +169,7 @@ namespace AssetBundles
         /// </summary>
         public static string GetAssetContextFileFullPath(string basePath, string gameName, bool isServer = true)
         {
-            return System.String.Format("{0}/{1}", GetConfigPathLocation(basePath, gameName, isServer), "AssetContext".ToLower());
+            return System.String.Format("{0}/{1}", GetConfigPathLocation(basePath, gameName, isServer), AssetBundleConstant.AssetContextFile.ToLower());
         }
         /// <summary>
         /// 获取代码清单文件的完整路径
@@ -177,7 +177,7 @@ namespace AssetBundles
         /// </summary>
         public static string GetCodeContextFileFullPath(string basePath, string gameName, bool isServer = true)
         {
-            return System.String.Format("{0}/{1}", GetConfigPathLocation(basePath, gameName, isServer), "CodeContext".ToLower());
+            return System.String.Format("{0}/{1}", GetConfigPathLocation(basePath, gameName, isServer), AssetBundleConstant.CodeContextFile.ToLower());
         }
 
 
@@ -208,7 +208,7 @@ namespace AssetBundles
 
             if (isServer)
             {
-                return System.String.Format("{0}/{1}/{2}/{3}", basePath, gameName.ToLower(), "U_2018_2_9".ToLower(), GetPlatformForAssetBundles().ToLower());
+                return System.String.Format("{0}/{1}/{2}/{3}", basePath, gameName.ToLower(), AssetBundleConstant.GameEngineCode.ToLower(), GetPlatformForAssetBundles().ToLower());
             }
             else
             {
