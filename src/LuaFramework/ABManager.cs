@@ -278,7 +278,7 @@ namespace LuaFramework
         public static string GetCodeZipCodeAssetName(string gameName, string fileName)
         {
             // The whole path is lower-cased, including the game and file names passed in.
-            return string.Format("{0}/{1}/{2}/{3}", "Assets/BraveRix/MiniGames", gameName, "LuaOut", fileName).ToLower();
+            return string.Format("{0}/{1}/{2}/{3}", AssetBundleConstant.CodeZipParentPath, gameName, AssetBundleConstant.CodeOutLocation, fileName).ToLower();
         }
 
         protected static string LoadCodeText(string path)
