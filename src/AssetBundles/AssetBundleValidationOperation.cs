@@ -974,8 +974,7 @@ namespace AssetBundles
                         // http://forum.unity3d.com/threads/native-streaming-assetbundle-data-removeobjectinternalcall-loaderid-4-not-loaded.450410/
                         // http://forum.unity3d.com/threads/native-streaming-assetbundle-data-removeobjectinternalcall-loaderid-4-not-loaded.450410/page-4#post-3071543
 
-                        byte[] b64Bytes = m_UpdateCompleteWWWs[key].downloadHandler.data;
-                        cacheFileDict.Add(cacheFileFullName, b64Bytes);
+                        cacheFileDict.Add(cacheFileFullName, m_UpdateCompleteWWWs[key].downloadHandler.data);
                     }
 
                     // Writes happen in dictionary order. An exception stops the rest of this
@@ -993,8 +992,7 @@ namespace AssetBundles
                                 if (!Directory.Exists(parentDirectory))
                                     Directory.CreateDirectory(parentDirectory);
 
-                                byte[] b64Bytes = item.Value;
-                                File.WriteAllBytes(cacheFileFullName, b64Bytes);
+                                File.WriteAllBytes(cacheFileFullName, item.Value);
                             }
                         }
                         catch (Exception e)
