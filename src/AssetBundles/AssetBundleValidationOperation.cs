@@ -265,8 +265,7 @@ namespace AssetBundles
         #region Chack is first download by clien data
         private bool CheckIsFirstDownload()
         {
-            bool result = CheckFirstPackage(m_GameName);
-            m_IsFirstDownload = !result;
+            m_IsFirstDownload = !CheckFirstPackage(m_GameName);
             return m_IsFirstDownload;
         }
         #endregion
