@@ -759,9 +759,9 @@ namespace AssetBundles
             {
                 // Parse results depend on ReadBase64JsonDataFromBase64Text and are not checked here,
                 // so a null result reaches the callback unchanged.
-                T t = Utility.ReadBase64JsonDataFromBase64Text<T>(www.downloadHandler.text);
+                T config = Utility.ReadBase64JsonDataFromBase64Text<T>(www.downloadHandler.text);
                 if (action != null)
-                    action(t);
+                    action(config);
             }
             else
             {
