@@ -1007,7 +1007,7 @@ namespace AssetBundles
 			}
 			// The result is the loaded bytes divided by all batch bytes, clamped to the range 0 to
 			// 1.
-			return Mathf.Clamp01( completedLoadingSize / (float)m_BatchLoadingAssetBundleSize );
+			return Mathf.Clamp01( completedLoadingSize / m_BatchLoadingAssetBundleSize );
 		}
 
 		//__________________embeddedAsset
@@ -1032,7 +1032,7 @@ namespace AssetBundles
 				}
 			}
 			// Each embedded asset counts the same, whatever its size.
-			return Mathf.Clamp01( completedLoadingSize / (float)m_BatchLoadingEmbeddedAssetNameList.Count );
+			return Mathf.Clamp01( completedLoadingSize / m_BatchLoadingEmbeddedAssetNameList.Count );
 		}
 
 		// ———————————————————————————————————————————————————————————————————同步AB包进行加载

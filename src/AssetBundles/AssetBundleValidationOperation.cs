@@ -162,7 +162,7 @@ namespace AssetBundles
         /// </summary>
         /// <param name="baseSeverPath">下载地址</param>
         /// <param name="gameName">游戏名字</param>
-        public void Validation(string baseSeverPath, string gameName, long filterWaitingUpdateSize = (long)(1024 * 1024), int progressCount = 8)
+        public void Validation(string baseSeverPath, string gameName, long filterWaitingUpdateSize = 1024 * 1024, int progressCount = 8)
         {
             // Only one validation may run at a time. A second call while one is running is
             // ignored.

@@ -109,7 +109,7 @@ namespace BraveRix
                 return null;
             }
 
-            GameObject panel = UnityEngine.Object.Instantiate(go) as GameObject;
+            GameObject panel = UnityEngine.Object.Instantiate(go);
             // Assigning parent keeps world scale, so local scale is reset to one afterwards.
             panel.transform.parent = uiParent;
             panel.transform.localScale = Vector3.one;

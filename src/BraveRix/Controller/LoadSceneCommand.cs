@@ -16,7 +16,7 @@ namespace BraveRix.Controller
 
             // The VO from OnEnd is reused and mutated. Setting stage 2 and resetting progress to 0
             // stops the download-stage value from carrying over.
-            data.stage = (byte)2;
+            data.stage = 2;
             data.progress = 0;
 
             //加载游戏场景
