@@ -979,8 +979,7 @@ namespace AssetBundles
 		// 获取AB包依赖包名
 		protected string[] GetAssetBundleAllDependencies(string assetBundleName)
 		{
-			string[] depAssetBundleNameList = m_AssetABManifest.GetAllDependencies( assetBundleName );
-			return depAssetBundleNameList;
+			return m_AssetABManifest.GetAllDependencies( assetBundleName );
 		}
 
 		// 获取目前资源加载进度

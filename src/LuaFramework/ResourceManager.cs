@@ -273,8 +273,7 @@ namespace LuaFramework
             // The cache file name is the MD5 of the full remote URL, so a change to the base URL
             // or game name misses every existing cache entry.
             string localCacheName = Utility.MD5Encrypt(remoteUrl);
-            var cacheFile = Application.persistentDataPath + "/" + cachePath + "/" + localCacheName;
-            return cacheFile;
+            return Application.persistentDataPath + "/" + cachePath + "/" + localCacheName;
         }
 
         private string GetResourceLocalCacheName(string relativeUrl)
