@@ -35,8 +35,7 @@ namespace BraveRix.Controller
             long needDownloadSize = 0;
             long downloadingSize = 0;
             // Stage 0 reports 0% before validation starts.
-            LoadingStageProgressVO lspVO = new LoadingStageProgressVO(vo.gameInfo, 0, 0f, 0);
-            SendNotification("LoadingStageProgress", lspVO);
+            SendNotification("LoadingStageProgress", new LoadingStageProgressVO(vo.gameInfo, 0, 0f, 0));
 
             ResourceManager rm = LuaHelper.GetResourceManager(vo.gameInfo.gameName);
             // Handlers are attached only when the manager is first created. Later calls for the

@@ -35,8 +35,7 @@ namespace BraveRix.View
 				case "LoadingProgress":
 					if (body is LoadingProgressVO)
 					{
-						float progress = (body as LoadingProgressVO).progress;
-						View.SetProgress(progress);
+						View.SetProgress((body as LoadingProgressVO).progress);
 					}
 				    break;
 			}
