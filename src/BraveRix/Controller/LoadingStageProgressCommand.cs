@@ -18,13 +18,13 @@ namespace BraveRix.Controller
             }
             else if (notification.Body is LuaTable)
             {
-                LuaTable tmp = notification.Body as LuaTable;
-                int gameID = Convert.ToInt32(tmp["gameID"]);
-                string gameName = tmp["gameName"] as string;
+                LuaTable table = notification.Body as LuaTable;
+                int gameID = Convert.ToInt32(table["gameID"]);
+                string gameName = table["gameName"] as string;
                 // Lua numbers arrive as double, and Convert narrows them to the VO field types.
-                byte stage = System.Convert.ToByte(tmp["stage"]);
-                float progress = System.Convert.ToSingle(tmp["progress"]);
-                long resUpdateBytes = System.Convert.ToInt64(tmp["resUpdateBytes"]);
+                byte stage = System.Convert.ToByte(table["stage"]);
+                float progress = System.Convert.ToSingle(table["progress"]);
+                long resUpdateBytes = System.Convert.ToInt64(table["resUpdateBytes"]);
                 body = new LoadingStageProgressVO(new GameInfoVO(gameID, gameName), stage, progress, resUpdateBytes);
             }
             else
