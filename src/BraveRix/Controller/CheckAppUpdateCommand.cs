@@ -14,7 +14,7 @@ namespace BraveRix.Controller
         {
             //向Platform进行初始化操作
             /************ 初始化平台服务 ************/
-            Action<String> iPlatServThinkCallback = (String mError) =>
+            Action<String> checkUpdateCallback = (String mError) =>
             {
                 // A null error means no app update is needed. The flow then moves on to the
                 // resource check using the game data the platform holds.
@@ -51,7 +51,7 @@ namespace BraveRix.Controller
             };
 
             // Everything above runs in the callback, after the platform answers.
-            GameCenterSDK.MCallSDKFunction.getInstance().Call_CheckUpdate(iPlatServThinkCallback);
+            GameCenterSDK.MCallSDKFunction.getInstance().Call_CheckUpdate(checkUpdateCallback);
             /************ 初始化平台服务 ************/
         }
     }
