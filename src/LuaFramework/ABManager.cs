@@ -230,10 +230,10 @@ namespace LuaFramework
 
                     // Objects are cached by their own name, and the first object with a given name
                     // keeps the slot.
-                    string k = assets[i].name;
-                    if (!loadedObjectDict.ContainsKey(k))
+                    string objectName = assets[i].name;
+                    if (!loadedObjectDict.ContainsKey(objectName))
                     {
-                        loadedObjectDict.Add(k, assets[i]);
+                        loadedObjectDict.Add(objectName, assets[i]);
                     }
 
                 }
