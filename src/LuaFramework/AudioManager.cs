@@ -475,10 +475,10 @@ namespace LuaFramework
         /// <param name="value">音频资源对象.</param>
         void Add(string key, AudioClip value)
         {
-            AudioClip go;
+            AudioClip cachedClip;
             // The first clip stored under a name stays; a later Add with the same name changes
             // nothing.
-            if (!audioClipDic.TryGetValue(key, out go))
+            if (!audioClipDic.TryGetValue(key, out cachedClip))
             {
                 audioClipDic.Add(key, value);
             }
