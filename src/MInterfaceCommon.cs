@@ -57,7 +57,7 @@ public sealed class MInterfaceCommon
 	{
 		MCoroutineUtils.StartCoroutine(GetParameterCoroutine((bool isInitDone) =>
 		{
-			mCallback((bool)isInitDone);
+			mCallback(isInitDone);
 		}));
 	}
 
@@ -84,7 +84,7 @@ public sealed class MInterfaceCommon
 
 		if (mAction != null)
 		{
-			mAction((bool)true);
+			mAction(true);
 		}
 	}
 
@@ -338,7 +338,7 @@ public sealed class MInterfaceCommon
 					{
 						for (int i = 0; i < _Version.AdOptions.Length; i++)
 						{
-							VarAdImageOptions verOption = (VarAdImageOptions)_Version.AdOptions[i];
+							VarAdImageOptions verOption = _Version.AdOptions[i];
 							MGlobalDefine.getInstance().MGameData.AdOptionsItems.Add(verOption);
 						}
 					}
@@ -415,7 +415,7 @@ public sealed class MInterfaceCommon
 			//成功
 			if (mAction != null)
 			{
-				mAction((string)null, (MDataPlayerInfo)MCallSDKData.getInstance().PlayerInfo);
+				mAction(null, MCallSDKData.getInstance().PlayerInfo);
 			}
 			else
 			{
@@ -427,7 +427,7 @@ public sealed class MInterfaceCommon
 			//获取失败
 			if (mAction != null)
 			{
-				mAction((string)"error!", (MDataPlayerInfo)null);
+				mAction("error!", null);
 			}
 		}
 		mGetWXLoginStates.NetState = 0;
@@ -457,7 +457,7 @@ public sealed class MInterfaceCommon
 			//成功
 			if (mAction != null)
 			{
-				mAction((string)null);
+				mAction(null);
 			}
 			else
 			{
@@ -469,7 +469,7 @@ public sealed class MInterfaceCommon
 			//获取失败
 			if (mAction != null)
 			{
-				mAction((string)"error!");
+				mAction("error!");
 			}
 		}
 		mWeChatShareStates.NetState = 0;
@@ -497,7 +497,7 @@ public sealed class MInterfaceCommon
 			//成功
 			if (mAction != null)
 			{
-				mAction((string)null, (MDataMapInfo)MCallSDKData.getInstance().MapInfo);
+				mAction(null, MCallSDKData.getInstance().MapInfo);
 			}
 			else
 			{
@@ -509,7 +509,7 @@ public sealed class MInterfaceCommon
 			//获取失败
 			if (mAction != null)
 			{
-				mAction((string)"error!", (MDataMapInfo)null);
+				mAction("error!", null);
 			}
 		}
 		mStartLocationStates.NetState = 0;
@@ -561,7 +561,7 @@ public sealed class MInterfaceCommon
 			MStartManager.SetLogoDisplay(false);
 			if (mCallback != null)
 			{
-				mCallback((string)null);
+				mCallback(null);
 			}
 		}
 		else
@@ -571,7 +571,7 @@ public sealed class MInterfaceCommon
 			MLoginError loginInfo = MJsonHelper.Deserialize<MLoginError>(deCode);
 			if (mCallback != null)
 			{
-				mCallback((string)loginInfo.msg);
+				mCallback(loginInfo.msg);
 			}
 		}
 	}
@@ -599,7 +599,7 @@ public sealed class MInterfaceCommon
 			MCallSDKData.getInstance().CheckCouponInfo = checkCouponInfo;
 			if (mCallback != null)
 			{
-				mCallback((string)null, (MCouponResults)MCallSDKData.getInstance().CheckCouponInfo);
+				mCallback(null, MCallSDKData.getInstance().CheckCouponInfo);
 			}
 		}
 		else
@@ -607,7 +607,7 @@ public sealed class MInterfaceCommon
 			MCouponError logoutInfo = MJsonHelper.Deserialize<MCouponError>(deCode);
 			if (mCallback != null)
 			{
-				mCallback((string)logoutInfo.msg, (MCouponResults)null);
+				mCallback(logoutInfo.msg, null);
 			}
 		}
 	}
@@ -632,7 +632,7 @@ public sealed class MInterfaceCommon
 		MCouponSucceed logoutInfo = MJsonHelper.Deserialize<MCouponSucceed>(deCode);
 		if (mCallback != null)
 		{
-			mCallback((string)logoutInfo.msg);
+			mCallback(logoutInfo.msg);
 		}
 	}
 
@@ -651,7 +651,7 @@ public sealed class MInterfaceCommon
 			//成功
 			if (mAction != null)
 			{
-				mAction((string)null, (MDataPlayerInfo)MCallSDKData.getInstance().PlayerInfo);
+				mAction(null, MCallSDKData.getInstance().PlayerInfo);
 			}
 			else
 			{
@@ -663,7 +663,7 @@ public sealed class MInterfaceCommon
 			//获取失败
 			if (mAction != null)
 			{
-				mAction((string)"error!", (MDataPlayerInfo)null);
+				mAction("error!", null);
 			}
 		}
 		mSDKLoginStates.NetState = 0;
@@ -752,7 +752,7 @@ public sealed class MInterfaceCommon
 				{
 					Debug.LogWarningFormat("[MagicSDK]Execute_SDKLoadAds Disable Ads For Service Profile! {0}", MGlobalDefine.GetAdsType(mParams));
 				}
-				mCallback((string)"Disable Ads For Service Profile!");
+				mCallback("Disable Ads For Service Profile!");
 			}
 			return false;
 		}
@@ -774,7 +774,7 @@ public sealed class MInterfaceCommon
 				Debug.LogFormat("[MagicSDK]已成功加载{0}激励视频广告，但尚未播放!", MGlobalDefine.getInstance().MGameData.LoadAdsIndex == MGlobalDefine.AGENCY_ADMOB ? "AdMob" : "TouTiao");
 				if (mCallback != null)
 				{
-					mCallback((string)null);
+					mCallback(null);
 				}
 				else
 				{
@@ -849,7 +849,7 @@ public sealed class MInterfaceCommon
 			//成功
 			if (mAction != null)
 			{
-				mAction((string)null, (MDataPlayerInfo)MCallSDKData.getInstance().PlayerInfo);
+				mAction(null, MCallSDKData.getInstance().PlayerInfo);
 			}
 			else
 			{
@@ -861,7 +861,7 @@ public sealed class MInterfaceCommon
 			//获取失败
 			if (mAction != null)
 			{
-				mAction((string)"error!", (MDataPlayerInfo)null);
+				mAction("error!", null);
 			}
 		}
 		mGetQQLoginStates.NetState = 0;
@@ -895,7 +895,7 @@ public sealed class MInterfaceCommon
 		MGlobalDefine.getInstance().MGameData.Net_GameID = 1;
 		if (mCallback != null)
 		{
-			mCallback((string)null);
+			mCallback(null);
 		}
 	}
 
@@ -911,7 +911,7 @@ public sealed class MInterfaceCommon
 			//成功
 			if (mAction != null)
 			{
-				mAction((string)null);
+				mAction(null);
 			}
 			else
 			{
@@ -923,7 +923,7 @@ public sealed class MInterfaceCommon
 			//获取失败
 			if (mAction != null)
 			{
-				mAction((string)"error!");
+				mAction("error!");
 			}
 		}
 		mNativeShareStates.NetState = 0;
@@ -945,7 +945,7 @@ public sealed class MInterfaceCommon
 			{
 				if (mCallback != null)
 				{
-					mCallback((string)"分享失败!");
+					mCallback("分享失败!");
 				}
 			}
 
