@@ -789,7 +789,7 @@ public sealed class MInterfaceCommon
 			//返回API对应广告代理SDK对象
 			//调用API加载广告
 			GoogleAdsController.LoadGoogleAds((string mError) => { 
-				if (_Type == 3 && !string.IsNullOrEmpty(mError))
+				if (_Type == (int)Enum_Ads_Type.RANDOM && !string.IsNullOrEmpty(mError))
 				{
 					MGlobalDefine.getInstance().MGameData.LoadAdsIndex = MGlobalDefine.AGENCY_TOUTIAO;
 					TouTiaoController.LoadTouTiaoAds(mCallback, mParams, mAdUnitID, mAdEvent);
@@ -803,7 +803,7 @@ public sealed class MInterfaceCommon
 		else
 		{
 			TouTiaoController.LoadTouTiaoAds((string mError) => {
-				if (_Type == 3 && !string.IsNullOrEmpty(mError))
+				if (_Type == (int)Enum_Ads_Type.RANDOM && !string.IsNullOrEmpty(mError))
 				{
 					MGlobalDefine.getInstance().MGameData.LoadAdsIndex = MGlobalDefine.AGENCY_ADMOB;
 					GoogleAdsController.LoadGoogleAds(mCallback, mParams);
