@@ -604,10 +604,10 @@ public sealed class MInterfaceCommon
 		}
 		else
 		{
-			MCouponError logoutInfo = MJsonHelper.Deserialize<MCouponError>(deCode);
+			MCouponError couponError = MJsonHelper.Deserialize<MCouponError>(deCode);
 			if (mCallback != null)
 			{
-				mCallback(logoutInfo.msg, null);
+				mCallback(couponError.msg, null);
 			}
 		}
 	}
@@ -629,10 +629,10 @@ public sealed class MInterfaceCommon
 		string result = MUtils.GetPostResult(sqlUrl, dic, signKey);
 		//反转回文字
 		var deCode = UnityWebRequest.UnEscapeURL(result, System.Text.Encoding.GetEncoding("utf-8"));
-		MCouponSucceed logoutInfo = MJsonHelper.Deserialize<MCouponSucceed>(deCode);
+		MCouponSucceed useCouponInfo = MJsonHelper.Deserialize<MCouponSucceed>(deCode);
 		if (mCallback != null)
 		{
-			mCallback(logoutInfo.msg);
+			mCallback(useCouponInfo.msg);
 		}
 	}
 
