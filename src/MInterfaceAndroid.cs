@@ -315,7 +315,7 @@ public class MInterfaceAndroid : MInterfaceDefault
     public override bool ExecuteUpdateApp(string downURL, string downName)
     {
         // The method is forwarded to native code with the fixed mode "Download" and the flag 1.
-        SDKCall("RunCheckUpdate", "Download", downURL, downName, (int)1);
+        SDKCall("RunCheckUpdate", "Download", downURL, downName, 1);
         return true;
     }
 
@@ -459,12 +459,12 @@ public class MInterfaceAndroid : MInterfaceDefault
     public override bool WXSDKLogin()
     {
         // The integer selects the login provider. The WX methods pass 0 and the QQ methods pass 1.
-        SDKCall("CallUserLogin", (int)0);
+        SDKCall("CallUserLogin", 0);
         return true;
     }
     public override bool WXSDKLogout()
     {
-        SDKCall("CallUserLogout", (int)0);
+        SDKCall("CallUserLogout", 0);
         return true;
     }
 
@@ -496,12 +496,12 @@ public class MInterfaceAndroid : MInterfaceDefault
 
     public override bool QQSDKLogin()
     {
-        SDKCall("CallUserLogin", (int)1);
+        SDKCall("CallUserLogin", 1);
         return true;
     }
     public override bool QQSDKLogout()
     {
-        SDKCall("CallUserLogout", (int)1);
+        SDKCall("CallUserLogout", 1);
         return true;
     }
 
