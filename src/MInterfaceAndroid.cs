@@ -579,9 +579,9 @@ public class MInterfaceAndroid : MInterfaceDefault
         return SDKCall<bool>("TrackingSetLogin", accountId);
     }
 
-    public override bool TrackingPayment(string transactionId, string paymentType, string currencyType, float currencyAmountString)
+    public override bool TrackingPayment(string transactionId, string paymentType, string currencyType, float currencyAmount)
     {
-        return SDKCall<bool>("TrackingSetPayment", transactionId, paymentType, currencyType, currencyAmountString);
+        return SDKCall<bool>("TrackingSetPayment", transactionId, paymentType, currencyType, currencyAmount);
     }
 
     public override bool TrackingEvent(string eventName)

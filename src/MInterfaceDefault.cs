@@ -144,7 +144,7 @@ public abstract class MInterfaceDefault
     public abstract bool TrackingLogin(String accountId);
 
     //------------------------------统计用户支付-------------------------------
-    public abstract bool TrackingPayment(String transactionId, String paymentType, String currencyType, Single currencyAmountString);
+    public abstract bool TrackingPayment(String transactionId, String paymentType, String currencyType, Single currencyAmount);
 
     //------------------------------统计用户事件-------------------------------
     public abstract bool TrackingEvent(String eventName);

@@ -406,7 +406,7 @@ public class MInterfaceIOS : MInterfaceDefault
         return false;
     }
 
-    public override bool TrackingPayment(string transactionId, string paymentType, String currencyType, Single currencyAmountString)
+    public override bool TrackingPayment(string transactionId, string paymentType, String currencyType, Single currencyAmount)
     {
         return false;
     }

@@ -310,7 +310,7 @@ public class MInterfaceWindows : MInterfaceDefault
         return false;
     }
 
-    public override bool TrackingPayment(string transactionId, string paymentType, String currencyType, Single currencyAmountString)
+    public override bool TrackingPayment(string transactionId, string paymentType, String currencyType, Single currencyAmount)
     {
         return false;
     }
