@@ -8,7 +8,7 @@ public class MTokenManager<Type> where Type : MTokenUtils
 {
 	public delegate void FuncT(Type t);
 
-	private GameObject _parentname;
+	private GameObject _parentobject;
 	private GameObject _prefabobject;
 	private string _prefabname;
 	private int _prefabcounts;
@@ -16,9 +16,9 @@ public class MTokenManager<Type> where Type : MTokenUtils
 
 	private List<Type> _pool;
 
-	public MTokenManager(GameObject parentName, GameObject prefabObject, string prefabName, int prefabCounts = 0, bool localResource = false)
+	public MTokenManager(GameObject parentObject, GameObject prefabObject, string prefabName, int prefabCounts = 0, bool localResource = false)
 	{
-		_parentname = parentName;
+		_parentobject = parentObject;
 		_prefabname = prefabName;
 		_prefabcounts = prefabCounts;
 		_localresource = localResource;
@@ -26,7 +26,7 @@ public class MTokenManager<Type> where Type : MTokenUtils
 		if (!_localresource)
 		{
 			_prefabobject = prefabObject;
-			if (_parentname != null && _prefabobject != null && _prefabcounts > 0)
+			if (_parentobject != null && _prefabobject != null && _prefabcounts > 0)
 			{
 				for (int i = 0; i < _prefabcounts; ++i)
 				{
@@ -36,8 +36,8 @@ public class MTokenManager<Type> where Type : MTokenUtils
 					if (i == 0)
 						go = _prefabobject;
 					else
-						go = NGUITools.AddChild(_parentname, _prefabobject);
-					go.transform.SetParent(_parentname.transform);
+						go = NGUITools.AddChild(_parentobject, _prefabobject);
+					go.transform.SetParent(_parentobject.transform);
 					go.transform.localScale = Vector3.one;
 					go.transform.localPosition = Vector3.zero;
 					go.name = _prefabname + i;
@@ -60,9 +60,9 @@ public class MTokenManager<Type> where Type : MTokenUtils
 				for (int i = 0; i < _prefabcounts; ++i)
 				{
 					GameObject go = GameObject.Instantiate(_prefabobject, new Vector3(), Quaternion.identity) as GameObject;
-					if (go != null && _parentname != null)
+					if (go != null && _parentobject != null)
 					{
-						go.transform.SetParent(_parentname.transform);
+						go.transform.SetParent(_parentobject.transform);
 						go.transform.localPosition = Vector3.zero;
 						go.transform.localScale = Vector3.one;
 					}
@@ -82,7 +82,7 @@ public class MTokenManager<Type> where Type : MTokenUtils
 		{
 			obj.SetVelocity(direction, speed);
 		}
-		obj.ParentObj = _parentname;
+		obj.ParentObj = _parentobject;
 		obj.Angle = 0.0f;
 		return obj;
 	}
@@ -105,10 +105,10 @@ public class MTokenManager<Type> where Type : MTokenUtils
 			if (!_localresource)
 			{
 			GameObject go = GameObject.Instantiate(_prefabobject) as GameObject;
-			if (go != null && _parentname != null)
+			if (go != null && _parentobject != null)
 			{
 				Transform transform = go.transform;
-				transform.parent = _parentname.transform;
+				transform.parent = _parentobject.transform;
 				transform.localPosition = Vector3.zero;
 				transform.localRotation = Quaternion.identity;
 				transform.localScale = Vector3.one;
@@ -120,7 +120,7 @@ public class MTokenManager<Type> where Type : MTokenUtils
 			else
 			{
 				GameObject go = GameObject.Instantiate(_prefabobject, new Vector3(), Quaternion.identity) as GameObject;
-				go.transform.SetParent(_parentname.transform);
+				go.transform.SetParent(_parentobject.transform);
 				go.transform.localScale = Vector3.one;
 				go.transform.localPosition = Vector3.zero;
 				Type utils = go.GetComponent<Type>();
