@@ -104,7 +104,7 @@ public class MTokenManager<Type> where Type : MTokenUtils
 		{
 			if (!_localresource)
 			{
-			GameObject go = GameObject.Instantiate(_prefabobject) as GameObject;
+			GameObject go = GameObject.Instantiate(_prefabobject);
 			if (go != null && _parentobject != null)
 			{
 				Transform transform = go.transform;
