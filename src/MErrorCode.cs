@@ -104,7 +104,7 @@ public class MErrorCode : MTokenUtils
     #region 按钮点击事件
     public void OnClickEvent_BackHome(GameObject button)
     {
-        MMainManager mInitObject = MMainManager.Init();
+        MMainManager.Init();
         DestroyObj();
     }
 
@@ -114,8 +114,7 @@ public class MErrorCode : MTokenUtils
     /// </summary>
     public void OnClickEvent_Again(GameObject button)
     {
-        MMainManager mInitObject = MMainManager.mInstance;
-        mInitObject.CallScanWindow();
+        MMainManager.mInstance.CallScanWindow();
         DestroyObj();
     }
     #endregion

@@ -173,7 +173,7 @@ public class MMainManager : MTokenUtils
                 CheckScanCodeInfo(MGlobalDefine.getInstance().MGameData.Scan_Code);
             }
         };
-        MQrcodeManager mInitObject = MQrcodeManager.Init(mRunAction);
+        MQrcodeManager.Init(mRunAction);
     }
 
     /// <summary>
@@ -188,11 +188,11 @@ public class MMainManager : MTokenUtils
             // error screen.
             if (mError == null)
             {
-                MWriteOffManager mInitObject = MWriteOffManager.Init(mCouponInfo, OnClickResult);
+                MWriteOffManager.Init(mCouponInfo, OnClickResult);
             }
             else
             {
-                MErrorCode mInitObject = MErrorCode.Init(mError);
+                MErrorCode.Init(mError);
             }
         };
         MInterfaceCommon.mInstance.Execute_CheckCouponHandler(codeInfo, mRunAction);
@@ -225,13 +225,12 @@ public class MMainManager : MTokenUtils
         {
             // Assumes the write-off panel is still open; it is closed before the use request is
             // sent.
-            MWriteOffManager mInitObject = MWriteOffManager.mInstance;
-            mInitObject.DestroyObj();
+            MWriteOffManager.mInstance.DestroyObj();
             Action<string> mRunAction = (mError) =>
             {
                 // The server reply is shown as a 3 second moving tip at screen centre, and the
                 // home screen is rebuilt whatever the result.
-                MessageTips mInitObject1 = MessageTips.Init(mError, Vector3.zero, true, 3f);
+                MessageTips.Init(mError, Vector3.zero, true, 3f);
                 Init();
             };
             MInterfaceCommon.mInstance.Execute_UseCouponHandler(MGlobalDefine.getInstance().MGameData.Scan_Code, mRunAction);

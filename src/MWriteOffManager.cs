@@ -129,7 +129,7 @@ public class MWriteOffManager : MTokenUtils
     //返回主页
     public void OnClickEvent_BackHome(GameObject button)
     {
-        MMainManager mInitObject = MMainManager.Init();
+        MMainManager.Init();
         DestroyObj();
     }
 
