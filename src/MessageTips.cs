@@ -111,8 +111,7 @@ public class MessageTips : MTokenUtils
             CalcInterpolate(IgnoreTimeScale ? RealTime.deltaTime : Time.deltaTime);
             if (!IsCompletes)
             {
-                float nowtime = RealTime.time;
-                CurrentTime = nowtime - MovementTime;
+                CurrentTime = RealTime.time - MovementTime;
                 if (IsEnableMove)
                 {
                     //移动
