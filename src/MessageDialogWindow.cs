@@ -118,7 +118,7 @@ public class MessageDialogWindow : MTokenUtils
     {
         // Clicks within 0.5 seconds of the last one are dropped, guarding against a double fire of
         // the callback.
-        if (!IsRepeatedlyClick())
+        if (!IsClickAllowed())
         {
             return;
         }
@@ -133,7 +133,7 @@ public class MessageDialogWindow : MTokenUtils
 
     private void OnCancelHandler(GameObject o)
     {
-        if (!IsRepeatedlyClick())
+        if (!IsClickAllowed())
         {
             return;
         }
@@ -148,7 +148,7 @@ public class MessageDialogWindow : MTokenUtils
     /// Returns true when the click is allowed; the timestamp updates even on a rejected click, so
     /// rapid tapping keeps being refused.
     /// </summary>
-    protected virtual bool IsRepeatedlyClick()
+    protected virtual bool IsClickAllowed()
     {
         bool returnValue = false;
         float nowTime = Time.realtimeSinceStartup - mClickTime;
