@@ -151,10 +151,10 @@ public class MessageDialogWindow : MTokenUtils
     protected virtual bool IsClickAllowed()
     {
         bool returnValue = false;
-        float nowTime = Time.realtimeSinceStartup - mClickTime;
+        float sinceLastClick = Time.realtimeSinceStartup - mClickTime;
         mClickTime = Time.realtimeSinceStartup;
         // 限制点击速度
-        if (nowTime > 0.5f)
+        if (sinceLastClick > 0.5f)
         {
             returnValue = true;
         }
