@@ -105,16 +105,16 @@ namespace BraveRix.Electric
 
         public static Vector3 GetVelocity(int map)
         {
-            float radian = PlayerState.GetRotate(map);
+            float angle = PlayerState.GetRotate(map);
             float x = 0;
             float y = 0;
 
             // Unknown types give a zero vector. The x term is negated cosine, so UP at 90° gives
             // (0, 1), LEFTUP at 45° up-left and RIGHTUP at 135° up-right.
-            if (radian != -1)
+            if (angle != -1)
             {
-                x = -Mathf.Cos(radian * Mathf.Deg2Rad);
-                y = Mathf.Sin(radian * Mathf.Deg2Rad);
+                x = -Mathf.Cos(angle * Mathf.Deg2Rad);
+                y = Mathf.Sin(angle * Mathf.Deg2Rad);
             }
 
             return new Vector3(x, y);
