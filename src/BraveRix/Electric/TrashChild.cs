@@ -38,14 +38,14 @@ namespace BraveRix.Electric
             if (size == 1)
             {
                 int random = Random.Range(0, 4);
-                SpriteRenderer sr3 = trashes[random];
-                Vector3 pos3 = sr3.transform.localPosition;
-                SpriteRenderer sr1 = trashes[0];
-                Vector3 pos1 = sr1.transform.localPosition;
-                trashes[random] = sr1;
-                trashes[random].transform.localPosition = pos3;
-                trashes[0] = sr3;
-                trashes[0].transform.localPosition = pos1;
+                SpriteRenderer randomTrash = trashes[random];
+                Vector3 randomPos = randomTrash.transform.localPosition;
+                SpriteRenderer firstTrash = trashes[0];
+                Vector3 firstPos = firstTrash.transform.localPosition;
+                trashes[random] = firstTrash;
+                trashes[random].transform.localPosition = randomPos;
+                trashes[0] = randomTrash;
+                trashes[0].transform.localPosition = firstPos;
             }
             currSize = size;
             // An object name containing "01" picks sprite 1, clamped to the sprites that exist.
@@ -55,11 +55,11 @@ namespace BraveRix.Electric
                 if (i < size)
                 {
                     // Saved and put back so the draw size does not change with the new sprite.
-                    Vector3 size1 = trashes[i].size;
+                    Vector3 drawSize = trashes[i].size;
                     trashes[i].enabled = true;
                     trashes[i].gameObject.SetActive(true);
                     trashes[i].sprite = MapChild.trashSprites[Mathf.Min(trashSpriteIndex, MapChild.trashSprites.Length - 1)];
-                    trashes[i].size = size1;
+                    trashes[i].size = drawSize;
                     if (trashes[i].GetComponent<BoxCollider2D>())
                     {
                         trashes[i].GetComponent<BoxCollider2D>().enabled = enabledCollider;
