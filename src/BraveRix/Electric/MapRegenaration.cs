@@ -424,7 +424,7 @@ namespace BraveRix.Electric
         /// <summary>
         /// Polling form of the LateUpdate visibility pass. It uses a wider window: from 2.5 ×
         /// offset behind to offset + 7 ahead. It waits 0.7 s after a change, 0.2 s when idle, and 1
-        /// s while loading. wait0dot02s actually waits 0.2 s.
+        /// s while loading.
         /// </summary>
         private IEnumerator DoUpdateRoad()
         {
@@ -432,7 +432,7 @@ namespace BraveRix.Electric
             mapChildIndex = 0;
             int offset = GetMapOffsetAppear();
             WaitForSeconds wait0dot7s = new WaitForSeconds(0.7f);
-            WaitForSeconds wait0dot02s = new WaitForSeconds(0.2f);
+            WaitForSeconds wait0dot2s = new WaitForSeconds(0.2f);
             WaitForSeconds wait1s = new WaitForSeconds(1);
             while (true)
             {
@@ -454,7 +454,7 @@ namespace BraveRix.Electric
                     }
                     else
                     {
-                        yield return wait0dot02s;
+                        yield return wait0dot2s;
                     }
                 }
                 else
