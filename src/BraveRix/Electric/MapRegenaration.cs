@@ -315,28 +315,28 @@ namespace BraveRix.Electric
         /// </summary>
         public void Reborn(int fromIndex = 0)
         {
-            int indexjum = 0;
-            int star = 0;
+            int mapIndex = 0;
+            int jumpCount = 0;
             int counttime = 2;
             playerActionQueue.Clear();
             foreach (var item in allMaps)
             {
-                item.gameObject.SetActive(indexjum < 10);
+                item.gameObject.SetActive(mapIndex < 10);
                 item.star.SetActive(false);
                 item.playerState.isStar = false;
                 // Tap labels go on the first 10 pieces and on later jumps until 3 are counted.
                 // After that, a percent label marks each first piece past 20%, 30% … 90% of
                 // midiDuration.
-                if (item.playerState.mapType >= MapType.UP && indexjum >= fromIndex && fromIndex <= 0)
+                if (item.playerState.mapType >= MapType.UP && mapIndex >= fromIndex && fromIndex <= 0)
                 {
-                    if (indexjum < 10)
+                    if (mapIndex < 10)
                     {
                         item.ShowText(tapString);
-                        if (item.playerState.isJump) { star++; }
+                        if (item.playerState.isJump) { jumpCount++; }
                     }
-                    else if (star < 3 && item.playerState.isJump)
+                    else if (jumpCount < 3 && item.playerState.isJump)
                     {
-                        star++;
+                        jumpCount++;
                         item.ShowText(tapString);
                     }
                     else if (item.playerState.atTime >= counttime * 0.1f * midiDuration && counttime < 10)
@@ -345,7 +345,7 @@ namespace BraveRix.Electric
                         counttime++;
                     }
                 }
-                indexjum++;
+                mapIndex++;
             }
             // Resetting preCount makes the next visibility pass run even if mapCount is unchanged.
             preCount = 0;
@@ -400,11 +400,11 @@ namespace BraveRix.Electric
             allMaps[allMaps.Count - 1].star.SetActive(true);
 
 
-            indexjum = 0;
-            for (; indexjum < allMaps.Count; indexjum++)
+            mapIndex = 0;
+            for (; mapIndex < allMaps.Count; mapIndex++)
             {
-                MapChild child = allMaps[indexjum];
-                if (child.playerState.mapType >= MapType.UP && indexjum >= fromIndex)
+                MapChild child = allMaps[mapIndex];
+                if (child.playerState.mapType >= MapType.UP && mapIndex >= fromIndex)
                 {
                     playerActionQueue.Enqueue(child.playerState);
                 }
