@@ -366,7 +366,7 @@ namespace BraveRix.Electric
                     int process = Config.gameConfig.pointStar[i];
                     // pointStar values are percents, so 40 becomes 0.4 here. A result of index 0
                     // means no suitable piece was found, and that star is skipped.
-                    GetMapAtProcess((float)process * 0.01f, out sIndex);
+                    GetMapAtProcess(process * 0.01f, out sIndex);
                     if (sIndex == 0)
                     {
                         continue;
@@ -377,8 +377,7 @@ namespace BraveRix.Electric
                         fStar.action.SetActive(false);
                         fStar.star.SetActive(true);
                         fStar.playerState.isStar = true;
-                        float rPro = fStar.playerState.atTime / midiDuration;
-                        realCheckpointProcess.Add(rPro * 100);
+                        realCheckpointProcess.Add(fStar.playerState.atTime / midiDuration * 100);
                     }
                 }
 
