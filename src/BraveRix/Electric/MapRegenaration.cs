@@ -666,13 +666,13 @@ namespace BraveRix.Electric
         /// </summary>
         public MapChild GetMapAtStar(int star, out int index)
         {
-            int tmp = 0;
+            int starCount = 0;
             for (int i = 0; i < allMaps.Count; i++)
             {
                 if (i >= 0 && allMaps[i].playerState.isStar)
                 {
-                    tmp++;
-                    if (tmp == star)
+                    starCount++;
+                    if (starCount == star)
                     {
                         index = i;
                         return allMaps[i];
