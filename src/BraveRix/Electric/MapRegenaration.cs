@@ -488,14 +488,14 @@ namespace BraveRix.Electric
             var nextCode = i >= count - 1 ? new PlayerState() : mapCode[i + 1];
             // Length comes from the time gap times speed × 60. For a gap of 0.5 and a speed of
             // 0.1, that is 0.5 × 6 = 3 units along the direction of the previous code.
-            float pixelIn10ms = (code.atTime - atTime) * (speed * 60);
+            float roadLength = (code.atTime - atTime) * (speed * 60);
             Vector3 vel = PlayerState.GetVelocity((int)type);
 
             // Tap pieces are the only ones that move currPosGen forward and the only ones queued
             // as actions. NORMAL pieces fill the stretch behind them.
             if (code.mapType >= MapType.UP)
             {
-                currPosGen += vel * pixelIn10ms;
+                currPosGen += vel * roadLength;
                 var child = mapPrefab.childPrefab.Spawn();
                 child.SetType(code, type);
                 child.transform.SetParent(transform, false);
@@ -523,12 +523,12 @@ namespace BraveRix.Electric
                 Vector3 jumpedPosGen = currPosGen + vel * 0.5f;
                 if (isLastMapJump)
                 {
-                    pixelIn10ms -= MidiToGame.jumpDistance;
+                    roadLength -= MidiToGame.jumpDistance;
                     jumpedPosGen += vel * MidiToGame.jumpDistance;
                     code.isSmall = false;
                 }
 
-                float realY = pixelIn10ms - 1;
+                float realY = roadLength - 1;
 
                 var child = mapPrefab.childPrefab.Spawn();
                 child.SetType(new PlayerState() { atTime = code.atTime, isSmall = code.isSmall }, type);
