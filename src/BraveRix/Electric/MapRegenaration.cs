@@ -597,11 +597,11 @@ namespace BraveRix.Electric
         }
 
         /// <summary>
-        /// Places one decoration group on piece tf, alternating the flip side each time a prefab-1
+        /// Places one decoration group on piece mapChild, alternating the flip side each time a prefab-1
         /// item is placed. It is skipped when its y is within 6 − 0.4 × graphicQuality of the
         /// previous one. The group size is capped at graphicQuality.
         /// </summary>
-        private void SpawnTrash(MapChild tf, int size, bool isActive)
+        private void SpawnTrash(MapChild mapChild, int size, bool isActive)
         {
             if (!onTrash || size == 0)
             {
@@ -614,12 +614,12 @@ namespace BraveRix.Electric
                 var lastTrash = allTrashes[allTrashes.Count - 1];
                 // Spacing is compared on y only. For graphicQuality 2, the gap must be at least
                 // 5.2.
-                if (tf.transform.position.y - lastTrash.transform.position.y < (6 - (int)Config.gameConfig.graphicQuality * 0.4)) { return; }
+                if (mapChild.transform.position.y - lastTrash.transform.position.y < (6 - (int)Config.gameConfig.graphicQuality * 0.4)) { return; }
             }
 
             int tId = UnityEngine.Random.Range(0, mapPrefab.trashObjPrefabs.Length);
             var trash = mapPrefab.trashObjPrefabs[tId].Spawn();
-            float rotate = tf.GetRotateByType();
+            float rotate = mapChild.GetRotateByType();
             trash.transform.SetParent(transform, false);
             size = Mathf.Min(size, (int)Config.gameConfig.graphicQuality);
             trash.SetSize(size, true);
@@ -628,8 +628,8 @@ namespace BraveRix.Electric
             trash.SetFlip(mul);
             // Moves the sprites up by a quarter of the piece's extra Y scale. TrashChild undoes
             // this offset when it is disabled, so the pooled object comes back clean.
-            trash.SetChildPositionOffset((tf.transform.GetScaleY() - 1) * Vector3.up * 0.25f);
-            Vector3 pos = tf.transform.position;
+            trash.SetChildPositionOffset((mapChild.transform.GetScaleY() - 1) * Vector3.up * 0.25f);
+            Vector3 pos = mapChild.transform.position;
             if (player)
             {
                 // Uses the player's light z so decorations share its depth.
@@ -641,7 +641,7 @@ namespace BraveRix.Electric
             {
                 trashCount++;
             }
-            tf.trash = trash;
+            mapChild.trash = trash;
             allTrashes.Add(trash);
         }
 
