@@ -110,7 +110,7 @@ namespace BraveRix.Electric
             {
                 // The last chain point has no successor. 10000 makes the "too short for a jump"
                 // test below always false there.
-                double nextTime = i + 1 < noteChain.Count ? (double) noteChain[i + 1] : 10000;
+                double nextTime = i + 1 < noteChain.Count ? noteChain[i + 1] : 10000;
                 // Only directional steps count as the previous direction. Entries below LEFT, such
                 // as room entries, are skipped. With none yet, the direction defaults to the enum
                 // value 2.
