@@ -710,8 +710,7 @@ namespace BraveRix.Electric
             // including the last one, counts in the bucket that ends there.
             for (int i = 0; i < 20; i++)
             {
-                List<double> temp = noteChains.Where<double>(x => x > i * 0.05f * totalTime && x <= (i + 1) * 0.05f * totalTime).ToList<double>();
-                indexSegement.Add(temp);
+                indexSegement.Add(noteChains.Where<double>(x => x > i * 0.05f * totalTime && x <= (i + 1) * 0.05f * totalTime).ToList<double>());
             }
 
             //步骤2
