@@ -205,7 +205,7 @@ namespace BraveRix.Electric
             double minStepNote = 100;
             // Minimum spacing between counted notes: 1/(60*speed). Example: speed 1 gives about
             // 0.0167.
-            float msPerNote = 1f / (60f * speed);
+            float minTimePerNote = 1f / (60f * speed);
             foreach (float timeKey in noteDictionary.Keys)
             {
                 if (allStepNotes.Count > 0)
@@ -214,9 +214,9 @@ namespace BraveRix.Electric
                 float time = noteDictionary[timeKey].atTime;
                 double minNoteDelta = (time - lastStepNote) * 1.0f;
 
-                // Notes closer than msPerNote to the last counted note are skipped and do not move
+                // Notes closer than minTimePerNote to the last counted note are skipped and do not move
                 // the reference point.
-                if (minNoteDelta < msPerNote)
+                if (minNoteDelta < minTimePerNote)
                     continue;
 
                 if (minNoteDelta < minStepNote)
@@ -248,7 +248,7 @@ namespace BraveRix.Electric
             allStaticNotes.Add(allStepNotes[0]);
 
             // Lấy ra các node đánh theo phách
-            List<List<double>> noteChains = GetNoteChains(allStepNotes, msPerNote);
+            List<List<double>> noteChains = GetNoteChains(allStepNotes, minTimePerNote);
 
             List<double> availableNotes = new List<double>();
             for (int i = 0; i < noteChains.Count; i++)
@@ -264,9 +264,9 @@ namespace BraveRix.Electric
             {
                 double currentTime = allStepNotes[i];
                 double prevTime = allStepNotes[i - 1];
-                // Counts notes that follow a pause of at least 2.5 * msPerNote after a note
+                // Counts notes that follow a pause of at least 2.5 * minTimePerNote after a note
                 // belonging to a chain of three or more.
-                if (currentTime - prevTime >= msPerNote * dividingNote && availableNotes.Contains(prevTime))
+                if (currentTime - prevTime >= minTimePerNote * dividingNote && availableNotes.Contains(prevTime))
                 {
                     dividingNotes.Add(currentTime);
                 }
@@ -289,10 +289,10 @@ namespace BraveRix.Electric
 
 
         /// <summary>
-        /// Splits sorted times into runs where each gap is at most 2 * msPerNote. Only runs of two
+        /// Splits sorted times into runs where each gap is at most 2 * minTimePerNote. Only runs of two
         /// or more notes are kept. A single-element input returns no chains.
         /// </summary>
-        internal static List<List<double>> GetNoteChains(List<double> stepNotesList, float msPerNote)
+        internal static List<List<double>> GetNoteChains(List<double> stepNotesList, float minTimePerNote)
         {
             List<double> nextChainNotes = new List<double>();
             nextChainNotes.Add(stepNotesList[0]);
@@ -301,7 +301,7 @@ namespace BraveRix.Electric
             for (int i = 1; i < stepNotesList.Count; i++)
             {
                 double deltaNote = stepNotesList[i] - chainNotes.LastOrDefault();
-                if (deltaNote > msPerNote * 2)
+                if (deltaNote > minTimePerNote * 2)
                 {
                     if (chainNotes.Count >= 2)
                     {
