@@ -141,11 +141,11 @@ namespace BraveRix.Electric
                 Dictionary<float, List<NoteOnEvent>> noteDictionary = midi.Messages
                     .Where(x => x is NoteOnEvent)
                     .GroupBy(x => (x as NoteOnEvent).atTime, x => x as NoteOnEvent)
-                    .Select(name => new
+                    .Select(group => new
                     {
-                        name = name.Key,
-                        notes = name.OrderBy(n => specialNotes.Contains(n.Key) ? 0 : 1).ToList()
-                    }).ToDictionary(x => x.name, x => x.notes);
+                        atTime = group.Key,
+                        notes = group.OrderBy(n => specialNotes.Contains(n.Key) ? 0 : 1).ToList()
+                    }).ToDictionary(x => x.atTime, x => x.notes);
 
                 // Duyệt qua từng nhóm note đã tạo
                 foreach (float key in noteDictionary.Keys)
@@ -191,12 +191,12 @@ namespace BraveRix.Electric
             Dictionary<float, NoteOnEvent> noteDictionary = midi.Messages
                                         .Where(x => x is NoteOnEvent)
                                         .GroupBy(x => (x as NoteOnEvent).atTime, x => x as NoteOnEvent)
-                                        .Select(name => new
+                                        .Select(group => new
                                         {
-                                            name = name.Key,
-                                            note = name.FirstOrDefault(nn => nn.Key == specialNoteKey) ?? name.FirstOrDefault()
+                                            atTime = group.Key,
+                                            note = group.FirstOrDefault(n => n.Key == specialNoteKey) ?? group.FirstOrDefault()
                                         })
-                                         .ToDictionary(x => x.name, x => x.note);
+                                         .ToDictionary(x => x.atTime, x => x.note);
 
             List<double> allStepNotes = new List<double>();
 
