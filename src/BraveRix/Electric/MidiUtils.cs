@@ -308,9 +308,9 @@ namespace BraveRix.Electric
                         allChains.Add(chainNotes);
                     }
 
-                    List<double> list2 = new List<double>();
-                    list2.Add(stepNotesList[i]);
-                    chainNotes = list2;
+                    List<double> newChainNotes = new List<double>();
+                    newChainNotes.Add(stepNotesList[i]);
+                    chainNotes = newChainNotes;
                 }
                 else
                 {
