@@ -272,11 +272,9 @@ namespace BraveRix.Electric
                 }
             }
 
-            string lastId = string.Empty;
             // Tab-separated row: id, total time, min gap, 20 slice counts, chains of at least
             // 3/5/9/15 notes, then the dividing-note count.
-            return lastId
-                + id + "\t"
+            return id + "\t"
                 + totalTime + "\t"
                 + minStepNote + "\t"
                 + string.Join("\t", notesByPercentage.Select(x => x.Count + string.Empty).ToArray()) + "\t"
