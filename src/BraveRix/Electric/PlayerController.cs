@@ -515,15 +515,15 @@ namespace BraveRix.Electric
             }
             
             // Reborn-at-star uses the star count as it was at death.
-            int captureSW = this.star;
-            savePointAtStar = captureSW;
+            int starAtDeath = this.star;
+            savePointAtStar = starAtDeath;
             float processTemp = process;
             try
             {
-                if (captureSW > 0)
+                if (starAtDeath > 0)
                 {
                     // This raised value is used only inside this try block.
-                    processTemp = Mathf.Max(Config.gameConfig.pointStar[captureSW - 1], process);
+                    processTemp = Mathf.Max(Config.gameConfig.pointStar[starAtDeath - 1], process);
                 }
             }
             catch (System.Exception ex)
