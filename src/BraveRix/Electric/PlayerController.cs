@@ -341,8 +341,8 @@ namespace BraveRix.Electric
             }
 
             // Subtracting 90 converts the math angle (0° along +x) so that 0 means facing up.
-            float angle1 = Mathf.Atan2(director.y, director.x) * Mathf.Rad2Deg - 90;
-            character.SetDirector(angle1);
+            float directorAngle = Mathf.Atan2(director.y, director.x) * Mathf.Rad2Deg - 90;
+            character.SetDirector(directorAngle);
 
             if (onActionInTouch != null)
             {
