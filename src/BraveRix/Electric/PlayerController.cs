@@ -270,7 +270,7 @@ namespace BraveRix.Electric
                 var dy = smoothCameraLevel == 1 ? 1 : 2;
                 // Lower bound for the zoom clamp. For example, smoothCameraLevel 1 gives (4 * 0.8)
                 // + 0.6 = 3.8, so the zoom stays between 3.8 and 4.
-                var maxMaxOrthorgraphicSize = ((5 - smoothCameraLevel) * 0.8f) + 0.6f;
+                var minOrthographicSize = ((5 - smoothCameraLevel) * 0.8f) + 0.6f;
 
                 // difficult is an int, so this is the same as difficulty 2 and up.
                 if (difficult >= 1.75f)
@@ -284,7 +284,7 @@ namespace BraveRix.Electric
                     {
                         // 6 - 1.5 * difficulty gives 3 at difficulty 2, which the clamp lifts to
                         // the level's lower bound.
-                        CameraFollow.instance.SetZoom(Mathf.Clamp(6f - (difficult * 1.5f), maxMaxOrthorgraphicSize, 4F), false);
+                        CameraFollow.instance.SetZoom(Mathf.Clamp(6f - (difficult * 1.5f), minOrthographicSize, 4F), false);
                     }
                 }
 
@@ -292,7 +292,7 @@ namespace BraveRix.Electric
                 {
                     var rotateDirection = (Random.Range(0, 2) == 0 ? -1 : 1);
                     float angle = 45 * rotateDirection * (difficult > levelLeftOff ? dy : 1);
-                    CameraFollow.instance.SetRotate(angle, Mathf.Clamp(6f - (difficult * 1.5f), maxMaxOrthorgraphicSize, 4));
+                    CameraFollow.instance.SetRotate(angle, Mathf.Clamp(6f - (difficult * 1.5f), minOrthographicSize, 4));
                 }
             }
             else
@@ -304,7 +304,7 @@ namespace BraveRix.Electric
 
                 var levelLeftOff = (8 - smoothCameraLevel) * 0.5f;
                 var dy = smoothCameraLevel == 1 ? 1 : 2;
-                var maxMaxOrthorgraphicSize = ((5 - smoothCameraLevel) * 0.8F) + 0.6f;
+                var minOrthographicSize = ((5 - smoothCameraLevel) * 0.8F) + 0.6f;
 
                 if (difficult >= 1.75f)
                 {
@@ -315,7 +315,7 @@ namespace BraveRix.Electric
 
                     if (roll <= difficult + extend)
                     {
-                        CameraFollow.instance.Change(Mathf.Clamp(6f - (difficult * 1.5f), maxMaxOrthorgraphicSize, 4), angle);
+                        CameraFollow.instance.Change(Mathf.Clamp(6f - (difficult * 1.5f), minOrthographicSize, 4), angle);
                     }
                 }
             }
