@@ -399,19 +399,19 @@ namespace BraveRix.Electric
             isCanTouch = false;
             // Total start offset. It can be negative when the learned user latency outweighs the
             // music latency.
-            float timePerFrame = MusicController.latency + autoLatencyForUser;
+            float startOffset = MusicController.latency + autoLatencyForUser;
 
             var wait0dot1s = new WaitForSeconds(0.1f);
             character.Move();
 
             // Negative offset: the game starts first and the music begins only once elapsedTime
             // has made up the offset, checked in 0.1 s steps.
-            if (timePerFrame < 0)
+            if (startOffset < 0)
             {
                 isStart = true;
                 isCanTouch = true;
                 StartGame();
-                while (elapsedTime + timePerFrame < 0)
+                while (elapsedTime + startOffset < 0)
                 {
                     yield return wait0dot1s;
                 }
@@ -425,7 +425,7 @@ namespace BraveRix.Electric
 
             // Waits until the music has played past the offset. If playback stops meanwhile, the
             // start is cancelled and touch is re-enabled.
-            while (MusicController.TimeReal < elapsedTime + timePerFrame)
+            while (MusicController.TimeReal < elapsedTime + startOffset)
             {
                 if (!MusicController.IsRealPlaying)
                 {
