@@ -1067,8 +1067,7 @@ namespace BraveRix.Electric
             // multiplier. With perfectRank 5, the thresholds are 5, 10, 25, 50, 100 and 250.
             for (; tempRank < perfectRanks.Length; tempRank++)
             {
-                var tmp = perfectRank * perfectRanks[tempRank];
-                if (this.currentPerfectRank < tmp)
+                if (this.currentPerfectRank < perfectRank * perfectRanks[tempRank])
                 {
                     break;
                 }
