@@ -315,28 +315,28 @@ namespace BraveRix.Electric
         /// </summary>
         public void Reborn(int fromIndex = 0)
         {
-            int indexjum = 0;
-            int star = 0;
+            int mapIndex = 0;
+            int jumpCount = 0;
             int counttime = 2;
             playerActionQueue.Clear();
             foreach (var item in allMaps)
             {
-                item.gameObject.SetActive(indexjum < 10);
+                item.gameObject.SetActive(mapIndex < 10);
                 item.star.SetActive(false);
                 item.playerState.isStar = false;
                 // Tap labels go on the first 10 pieces and on later jumps until 3 are counted.
                 // After that, a percent label marks each first piece past 20%, 30% … 90% of
                 // midiDuration.
-                if (item.playerState.mapType >= MapType.UP && indexjum >= fromIndex && fromIndex <= 0)
+                if (item.playerState.mapType >= MapType.UP && mapIndex >= fromIndex && fromIndex <= 0)
                 {
-                    if (indexjum < 10)
+                    if (mapIndex < 10)
                     {
                         item.ShowText(tapString);
-                        if (item.playerState.isJump) { star++; }
+                        if (item.playerState.isJump) { jumpCount++; }
                     }
-                    else if (star < 3 && item.playerState.isJump)
+                    else if (jumpCount < 3 && item.playerState.isJump)
                     {
-                        star++;
+                        jumpCount++;
                         item.ShowText(tapString);
                     }
                     else if (item.playerState.atTime >= counttime * 0.1f * midiDuration && counttime < 10)
@@ -345,7 +345,7 @@ namespace BraveRix.Electric
                         counttime++;
                     }
                 }
-                indexjum++;
+                mapIndex++;
             }
             // Resetting preCount makes the next visibility pass run even if mapCount is unchanged.
             preCount = 0;
@@ -366,7 +366,7 @@ namespace BraveRix.Electric
                     int process = Config.gameConfig.pointStar[i];
                     // pointStar values are percents, so 40 becomes 0.4 here. A result of index 0
                     // means no suitable piece was found, and that star is skipped.
-                    GetMapAtProcess((float)process * 0.01f, out sIndex);
+                    GetMapAtProcess(process * 0.01f, out sIndex);
                     if (sIndex == 0)
                     {
                         continue;
@@ -377,8 +377,7 @@ namespace BraveRix.Electric
                         fStar.action.SetActive(false);
                         fStar.star.SetActive(true);
                         fStar.playerState.isStar = true;
-                        float rPro = fStar.playerState.atTime / midiDuration;
-                        realCheckpointProcess.Add(rPro * 100);
+                        realCheckpointProcess.Add(fStar.playerState.atTime / midiDuration * 100);
                     }
                 }
 
@@ -400,11 +399,11 @@ namespace BraveRix.Electric
             allMaps[allMaps.Count - 1].star.SetActive(true);
 
 
-            indexjum = 0;
-            for (; indexjum < allMaps.Count; indexjum++)
+            mapIndex = 0;
+            for (; mapIndex < allMaps.Count; mapIndex++)
             {
-                MapChild child = allMaps[indexjum];
-                if (child.playerState.mapType >= MapType.UP && indexjum >= fromIndex)
+                MapChild child = allMaps[mapIndex];
+                if (child.playerState.mapType >= MapType.UP && mapIndex >= fromIndex)
                 {
                     playerActionQueue.Enqueue(child.playerState);
                 }
@@ -424,7 +423,7 @@ namespace BraveRix.Electric
         /// <summary>
         /// Polling form of the LateUpdate visibility pass. It uses a wider window: from 2.5 ×
         /// offset behind to offset + 7 ahead. It waits 0.7 s after a change, 0.2 s when idle, and 1
-        /// s while loading. wait0dot02s actually waits 0.2 s.
+        /// s while loading.
         /// </summary>
         private IEnumerator DoUpdateRoad()
         {
@@ -432,7 +431,7 @@ namespace BraveRix.Electric
             mapChildIndex = 0;
             int offset = GetMapOffsetAppear();
             WaitForSeconds wait0dot7s = new WaitForSeconds(0.7f);
-            WaitForSeconds wait0dot02s = new WaitForSeconds(0.2f);
+            WaitForSeconds wait0dot2s = new WaitForSeconds(0.2f);
             WaitForSeconds wait1s = new WaitForSeconds(1);
             while (true)
             {
@@ -454,7 +453,7 @@ namespace BraveRix.Electric
                     }
                     else
                     {
-                        yield return wait0dot02s;
+                        yield return wait0dot2s;
                     }
                 }
                 else
@@ -489,14 +488,14 @@ namespace BraveRix.Electric
             var nextCode = i >= count - 1 ? new PlayerState() : mapCode[i + 1];
             // Length comes from the time gap times speed × 60. For a gap of 0.5 and a speed of
             // 0.1, that is 0.5 × 6 = 3 units along the direction of the previous code.
-            float pixelIn10ms = (code.atTime - atTime) * (speed * 60);
+            float roadLength = (code.atTime - atTime) * (speed * 60);
             Vector3 vel = PlayerState.GetVelocity((int)type);
 
             // Tap pieces are the only ones that move currPosGen forward and the only ones queued
             // as actions. NORMAL pieces fill the stretch behind them.
             if (code.mapType >= MapType.UP)
             {
-                currPosGen += vel * pixelIn10ms;
+                currPosGen += vel * roadLength;
                 var child = mapPrefab.childPrefab.Spawn();
                 child.SetType(code, type);
                 child.transform.SetParent(transform, false);
@@ -524,12 +523,12 @@ namespace BraveRix.Electric
                 Vector3 jumpedPosGen = currPosGen + vel * 0.5f;
                 if (isLastMapJump)
                 {
-                    pixelIn10ms -= MidiToGame.jumpDistance;
+                    roadLength -= MidiToGame.jumpDistance;
                     jumpedPosGen += vel * MidiToGame.jumpDistance;
                     code.isSmall = false;
                 }
 
-                float realY = pixelIn10ms - 1;
+                float realY = roadLength - 1;
 
                 var child = mapPrefab.childPrefab.Spawn();
                 child.SetType(new PlayerState() { atTime = code.atTime, isSmall = code.isSmall }, type);
@@ -598,11 +597,11 @@ namespace BraveRix.Electric
         }
 
         /// <summary>
-        /// Places one decoration group on piece tf, alternating the flip side each time a prefab-1
+        /// Places one decoration group on piece mapChild, alternating the flip side each time a prefab-1
         /// item is placed. It is skipped when its y is within 6 − 0.4 × graphicQuality of the
         /// previous one. The group size is capped at graphicQuality.
         /// </summary>
-        private void SpawnTrash(MapChild tf, int size, bool isActive)
+        private void SpawnTrash(MapChild mapChild, int size, bool isActive)
         {
             if (!onTrash || size == 0)
             {
@@ -615,12 +614,12 @@ namespace BraveRix.Electric
                 var lastTrash = allTrashes[allTrashes.Count - 1];
                 // Spacing is compared on y only. For graphicQuality 2, the gap must be at least
                 // 5.2.
-                if (tf.transform.position.y - lastTrash.transform.position.y < (6 - (int)Config.gameConfig.graphicQuality * 0.4)) { return; }
+                if (mapChild.transform.position.y - lastTrash.transform.position.y < (6 - (int)Config.gameConfig.graphicQuality * 0.4)) { return; }
             }
 
             int tId = UnityEngine.Random.Range(0, mapPrefab.trashObjPrefabs.Length);
             var trash = mapPrefab.trashObjPrefabs[tId].Spawn();
-            float rotate = tf.GetRotateByType();
+            float rotate = mapChild.GetRotateByType();
             trash.transform.SetParent(transform, false);
             size = Mathf.Min(size, (int)Config.gameConfig.graphicQuality);
             trash.SetSize(size, true);
@@ -629,8 +628,8 @@ namespace BraveRix.Electric
             trash.SetFlip(mul);
             // Moves the sprites up by a quarter of the piece's extra Y scale. TrashChild undoes
             // this offset when it is disabled, so the pooled object comes back clean.
-            trash.SetChildPositionOffset((tf.transform.GetScaleY() - 1) * Vector3.up * 0.25f);
-            Vector3 pos = tf.transform.position;
+            trash.SetChildPositionOffset((mapChild.transform.GetScaleY() - 1) * Vector3.up * 0.25f);
+            Vector3 pos = mapChild.transform.position;
             if (player)
             {
                 // Uses the player's light z so decorations share its depth.
@@ -642,7 +641,7 @@ namespace BraveRix.Electric
             {
                 trashCount++;
             }
-            tf.trash = trash;
+            mapChild.trash = trash;
             allTrashes.Add(trash);
         }
 
@@ -667,13 +666,13 @@ namespace BraveRix.Electric
         /// </summary>
         public MapChild GetMapAtStar(int star, out int index)
         {
-            int tmp = 0;
+            int starCount = 0;
             for (int i = 0; i < allMaps.Count; i++)
             {
                 if (i >= 0 && allMaps[i].playerState.isStar)
                 {
-                    tmp++;
-                    if (tmp == star)
+                    starCount++;
+                    if (starCount == star)
                     {
                         index = i;
                         return allMaps[i];

@@ -141,11 +141,11 @@ namespace BraveRix.Electric
                 Dictionary<float, List<NoteOnEvent>> noteDictionary = midi.Messages
                     .Where(x => x is NoteOnEvent)
                     .GroupBy(x => (x as NoteOnEvent).atTime, x => x as NoteOnEvent)
-                    .Select(name => new
+                    .Select(group => new
                     {
-                        name = name.Key,
-                        notes = name.OrderBy(n => specialNotes.Contains(n.Key) ? 0 : 1).ToList()
-                    }).ToDictionary(x => x.name, x => x.notes);
+                        atTime = group.Key,
+                        notes = group.OrderBy(n => specialNotes.Contains(n.Key) ? 0 : 1).ToList()
+                    }).ToDictionary(x => x.atTime, x => x.notes);
 
                 // Duyệt qua từng nhóm note đã tạo
                 foreach (float key in noteDictionary.Keys)
@@ -191,12 +191,12 @@ namespace BraveRix.Electric
             Dictionary<float, NoteOnEvent> noteDictionary = midi.Messages
                                         .Where(x => x is NoteOnEvent)
                                         .GroupBy(x => (x as NoteOnEvent).atTime, x => x as NoteOnEvent)
-                                        .Select(name => new
+                                        .Select(group => new
                                         {
-                                            name = name.Key,
-                                            note = name.FirstOrDefault(nn => nn.Key == specialNoteKey) ?? name.FirstOrDefault()
+                                            atTime = group.Key,
+                                            note = group.FirstOrDefault(n => n.Key == specialNoteKey) ?? group.FirstOrDefault()
                                         })
-                                         .ToDictionary(x => x.name, x => x.note);
+                                         .ToDictionary(x => x.atTime, x => x.note);
 
             List<double> allStepNotes = new List<double>();
 
@@ -205,7 +205,7 @@ namespace BraveRix.Electric
             double minStepNote = 100;
             // Minimum spacing between counted notes: 1/(60*speed). Example: speed 1 gives about
             // 0.0167.
-            float msPerNote = 1f / (60f * speed);
+            float minTimePerNote = 1f / (60f * speed);
             foreach (float timeKey in noteDictionary.Keys)
             {
                 if (allStepNotes.Count > 0)
@@ -214,9 +214,9 @@ namespace BraveRix.Electric
                 float time = noteDictionary[timeKey].atTime;
                 double minNoteDelta = (time - lastStepNote) * 1.0f;
 
-                // Notes closer than msPerNote to the last counted note are skipped and do not move
+                // Notes closer than minTimePerNote to the last counted note are skipped and do not move
                 // the reference point.
-                if (minNoteDelta < msPerNote)
+                if (minNoteDelta < minTimePerNote)
                     continue;
 
                 if (minNoteDelta < minStepNote)
@@ -248,7 +248,7 @@ namespace BraveRix.Electric
             allStaticNotes.Add(allStepNotes[0]);
 
             // Lấy ra các node đánh theo phách
-            List<List<double>> noteChains = GetNoteChains(allStepNotes, msPerNote);
+            List<List<double>> noteChains = GetNoteChains(allStepNotes, minTimePerNote);
 
             List<double> availableNotes = new List<double>();
             for (int i = 0; i < noteChains.Count; i++)
@@ -264,19 +264,17 @@ namespace BraveRix.Electric
             {
                 double currentTime = allStepNotes[i];
                 double prevTime = allStepNotes[i - 1];
-                // Counts notes that follow a pause of at least 2.5 * msPerNote after a note
+                // Counts notes that follow a pause of at least 2.5 * minTimePerNote after a note
                 // belonging to a chain of three or more.
-                if (currentTime - prevTime >= msPerNote * dividingNote && availableNotes.Contains(prevTime))
+                if (currentTime - prevTime >= minTimePerNote * dividingNote && availableNotes.Contains(prevTime))
                 {
                     dividingNotes.Add(currentTime);
                 }
             }
 
-            string lastId = string.Empty;
             // Tab-separated row: id, total time, min gap, 20 slice counts, chains of at least
             // 3/5/9/15 notes, then the dividing-note count.
-            return lastId
-                + id + "\t"
+            return id + "\t"
                 + totalTime + "\t"
                 + minStepNote + "\t"
                 + string.Join("\t", notesByPercentage.Select(x => x.Count + string.Empty).ToArray()) + "\t"
@@ -289,10 +287,10 @@ namespace BraveRix.Electric
 
 
         /// <summary>
-        /// Splits sorted times into runs where each gap is at most 2 * msPerNote. Only runs of two
+        /// Splits sorted times into runs where each gap is at most 2 * minTimePerNote. Only runs of two
         /// or more notes are kept. A single-element input returns no chains.
         /// </summary>
-        internal static List<List<double>> GetNoteChains(List<double> stepNotesList, float msPerNote)
+        internal static List<List<double>> GetNoteChains(List<double> stepNotesList, float minTimePerNote)
         {
             List<double> nextChainNotes = new List<double>();
             nextChainNotes.Add(stepNotesList[0]);
@@ -301,16 +299,16 @@ namespace BraveRix.Electric
             for (int i = 1; i < stepNotesList.Count; i++)
             {
                 double deltaNote = stepNotesList[i] - chainNotes.LastOrDefault();
-                if (deltaNote > msPerNote * 2)
+                if (deltaNote > minTimePerNote * 2)
                 {
                     if (chainNotes.Count >= 2)
                     {
                         allChains.Add(chainNotes);
                     }
 
-                    List<double> list2 = new List<double>();
-                    list2.Add(stepNotesList[i]);
-                    chainNotes = list2;
+                    List<double> newChainNotes = new List<double>();
+                    newChainNotes.Add(stepNotesList[i]);
+                    chainNotes = newChainNotes;
                 }
                 else
                 {

@@ -270,7 +270,7 @@ namespace BraveRix.Electric
                 var dy = smoothCameraLevel == 1 ? 1 : 2;
                 // Lower bound for the zoom clamp. For example, smoothCameraLevel 1 gives (4 * 0.8)
                 // + 0.6 = 3.8, so the zoom stays between 3.8 and 4.
-                var maxMaxOrthorgraphicSize = ((5 - smoothCameraLevel) * 0.8f) + 0.6f;
+                var minOrthographicSize = ((5 - smoothCameraLevel) * 0.8f) + 0.6f;
 
                 // difficult is an int, so this is the same as difficulty 2 and up.
                 if (difficult >= 1.75f)
@@ -284,7 +284,7 @@ namespace BraveRix.Electric
                     {
                         // 6 - 1.5 * difficulty gives 3 at difficulty 2, which the clamp lifts to
                         // the level's lower bound.
-                        CameraFollow.instance.SetZoom(Mathf.Clamp(6f - (difficult * 1.5f), maxMaxOrthorgraphicSize, 4F), false);
+                        CameraFollow.instance.SetZoom(Mathf.Clamp(6f - (difficult * 1.5f), minOrthographicSize, 4F), false);
                     }
                 }
 
@@ -292,7 +292,7 @@ namespace BraveRix.Electric
                 {
                     var rotateDirection = (Random.Range(0, 2) == 0 ? -1 : 1);
                     float angle = 45 * rotateDirection * (difficult > levelLeftOff ? dy : 1);
-                    CameraFollow.instance.SetRotate(angle, Mathf.Clamp(6f - (difficult * 1.5f), maxMaxOrthorgraphicSize, 4));
+                    CameraFollow.instance.SetRotate(angle, Mathf.Clamp(6f - (difficult * 1.5f), minOrthographicSize, 4));
                 }
             }
             else
@@ -304,7 +304,7 @@ namespace BraveRix.Electric
 
                 var levelLeftOff = (8 - smoothCameraLevel) * 0.5f;
                 var dy = smoothCameraLevel == 1 ? 1 : 2;
-                var maxMaxOrthorgraphicSize = ((5 - smoothCameraLevel) * 0.8F) + 0.6f;
+                var minOrthographicSize = ((5 - smoothCameraLevel) * 0.8F) + 0.6f;
 
                 if (difficult >= 1.75f)
                 {
@@ -315,7 +315,7 @@ namespace BraveRix.Electric
 
                     if (roll <= difficult + extend)
                     {
-                        CameraFollow.instance.Change(Mathf.Clamp(6f - (difficult * 1.5f), maxMaxOrthorgraphicSize, 4), angle);
+                        CameraFollow.instance.Change(Mathf.Clamp(6f - (difficult * 1.5f), minOrthographicSize, 4), angle);
                     }
                 }
             }
@@ -341,8 +341,8 @@ namespace BraveRix.Electric
             }
 
             // Subtracting 90 converts the math angle (0° along +x) so that 0 means facing up.
-            float angle1 = Mathf.Atan2(director.y, director.x) * Mathf.Rad2Deg - 90;
-            character.SetDirector(angle1);
+            float directorAngle = Mathf.Atan2(director.y, director.x) * Mathf.Rad2Deg - 90;
+            character.SetDirector(directorAngle);
 
             if (onActionInTouch != null)
             {
@@ -399,19 +399,19 @@ namespace BraveRix.Electric
             isCanTouch = false;
             // Total start offset. It can be negative when the learned user latency outweighs the
             // music latency.
-            float timePerFrame = MusicController.latency + autoLatencyForUser;
+            float startOffset = MusicController.latency + autoLatencyForUser;
 
             var wait0dot1s = new WaitForSeconds(0.1f);
             character.Move();
 
             // Negative offset: the game starts first and the music begins only once elapsedTime
             // has made up the offset, checked in 0.1 s steps.
-            if (timePerFrame < 0)
+            if (startOffset < 0)
             {
                 isStart = true;
                 isCanTouch = true;
                 StartGame();
-                while (elapsedTime + timePerFrame < 0)
+                while (elapsedTime + startOffset < 0)
                 {
                     yield return wait0dot1s;
                 }
@@ -425,7 +425,7 @@ namespace BraveRix.Electric
 
             // Waits until the music has played past the offset. If playback stops meanwhile, the
             // start is cancelled and touch is re-enabled.
-            while (MusicController.TimeReal < elapsedTime + timePerFrame)
+            while (MusicController.TimeReal < elapsedTime + startOffset)
             {
                 if (!MusicController.IsRealPlaying)
                 {
@@ -515,15 +515,15 @@ namespace BraveRix.Electric
             }
             
             // Reborn-at-star uses the star count as it was at death.
-            int captureSW = this.star;
-            savePointAtStar = captureSW;
+            int starAtDeath = this.star;
+            savePointAtStar = starAtDeath;
             float processTemp = process;
             try
             {
-                if (captureSW > 0)
+                if (starAtDeath > 0)
                 {
                     // This raised value is used only inside this try block.
-                    processTemp = Mathf.Max(Config.gameConfig.pointStar[captureSW - 1], process);
+                    processTemp = Mathf.Max(Config.gameConfig.pointStar[starAtDeath - 1], process);
                 }
             }
             catch (System.Exception ex)
@@ -1067,8 +1067,7 @@ namespace BraveRix.Electric
             // multiplier. With perfectRank 5, the thresholds are 5, 10, 25, 50, 100 and 250.
             for (; tempRank < perfectRanks.Length; tempRank++)
             {
-                var tmp = perfectRank * perfectRanks[tempRank];
-                if (this.currentPerfectRank < tmp)
+                if (this.currentPerfectRank < perfectRank * perfectRanks[tempRank])
                 {
                     break;
                 }
