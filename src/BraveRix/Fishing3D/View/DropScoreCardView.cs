@@ -132,25 +132,25 @@ namespace BraveRix.Fishing3D.View
             // Big cards start at 65 and small cards at 15, so big cards stay above small ones
             // while fewer than 26 small cards are playing. For example, three big cards use 65/66,
             // 67/68 and 69/70.
-            int sortord = 65;
-            int sortord2 = 15;
+            int bigSortingOrder = 65;
+            int smallSortingOrder = 15;
 
             if (m_OnBigPlayList != null && m_OnBigPlayList.Count != 0)
             {
                 for (int i = 0; i < m_OnBigPlayList.Count; i++)
                 {
-                    m_OnBigPlayList[i].m_SpineMeshRenderer.sortingOrder = sortord;
-                    m_OnBigPlayList[i].m_WinScore.SortingOrder = sortord + 1;
-                    sortord = sortord + 2;
+                    m_OnBigPlayList[i].m_SpineMeshRenderer.sortingOrder = bigSortingOrder;
+                    m_OnBigPlayList[i].m_WinScore.SortingOrder = bigSortingOrder + 1;
+                    bigSortingOrder = bigSortingOrder + 2;
                 }
             }
             if (m_OnSmallPlayList != null && m_OnSmallPlayList.Count != 0)
             {
                 for (int i = 0; i < m_OnSmallPlayList.Count; i++)
                 {
-                    m_OnSmallPlayList[i].m_SpineMeshRenderer.sortingOrder = sortord2;
-                    m_OnSmallPlayList[i].m_WinScore.SortingOrder = sortord2 + 1;
-                    sortord2 = sortord2 + 2;
+                    m_OnSmallPlayList[i].m_SpineMeshRenderer.sortingOrder = smallSortingOrder;
+                    m_OnSmallPlayList[i].m_WinScore.SortingOrder = smallSortingOrder + 1;
+                    smallSortingOrder = smallSortingOrder + 2;
                 }
             }
         }
