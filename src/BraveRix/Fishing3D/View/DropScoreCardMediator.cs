@@ -61,7 +61,7 @@ namespace BraveRix.Fishing3D.View
         /// <summary>
         /// Looks up the proxy on every call, with no caching.
         /// </summary>
-        private SelfDeskModel GetProxyCache()
+        private SelfDeskModel GetSelfDeskModel()
         {
             SelfDeskProxy proxy = (SelfDeskProxy)Facade.RetrieveProxy("SelfDeskProxy");
             return proxy.GetModel();
@@ -77,7 +77,7 @@ namespace BraveRix.Fishing3D.View
             bool isSelf = false;
             // The catch counts as the local player's only when the bullet's seat matches the local
             // desk seat.
-            if (fishVo.bulletCollisionResult.seatindex == GetProxyCache().seatindex)
+            if (fishVo.bulletCollisionResult.seatindex == GetSelfDeskModel().seatindex)
             {
                 isSelf = true;
             }
