@@ -75,8 +75,8 @@ namespace BraveRix.Fishing3D.View
 			// Counts up linearly from 0 to num over 0.8 seconds, committing the mesh on each step.
 			// For example, 500 shows about 250 at 0.4 seconds.
 			DOTween.To(() => {
-				return addnum;}, (myTime)=> {
-					this.m_WinScore.text = myTime.ToString();
+				return addnum;}, (value)=> {
+					this.m_WinScore.text = value.ToString();
 					this.m_WinScore.Commit();}, num,0.8f).SetEase (Ease.Linear);
 		}
 	}
