@@ -27,11 +27,11 @@ namespace BraveRix.Fishing3D.View
         public override void HandleNotification(INotification notification)
         {
             object body = notification.Body;
-            string text = notification.Name;
+            string name = notification.Name;
 
-            if (text != null)
+            if (name != null)
             {
-                if (text == "Update")
+                if (name == "Update")
                 {
                     // The Update body is the frame delta as a float; any other body type makes
                     // this cast throw.

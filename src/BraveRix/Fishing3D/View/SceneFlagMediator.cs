@@ -32,11 +32,11 @@ namespace BraveRix.Fishing3D.View
         public override void HandleNotification(INotification notification)
         {
             object body = notification.Body;
-            string text = notification.Name;
+            string name = notification.Name;
 
-            if (text != null)
+            if (name != null)
             {
-                if (text == "Fishing3D.SceneInitFinished")
+                if (name == "Fishing3D.SceneInitFinished")
                 {
                     SceneInitFinished = true;
                     // Each arrival sets its own latch and then calls InitFlag; only the second one
@@ -44,7 +44,7 @@ namespace BraveRix.Fishing3D.View
                     InitFlag();
                     return;
                 }
-                if (text == "Fishing3D.ServerMessage")
+                if (name == "Fishing3D.ServerMessage")
                 {
                     var msgPack = (NetCmdPack)body;
                     // Every other server message is ignored here; only RoomSetting marks the room

@@ -29,11 +29,11 @@ namespace BraveRix.Fishing3D.View
         public override void HandleNotification(INotification notification)
         {
             object body = notification.Body;
-            string text = notification.Name;
+            string name = notification.Name;
 
-            if (text != null)
+            if (name != null)
             {
-                if (text == "SwitchScreen")
+                if (name == "SwitchScreen")
                 {
                     // Only a true body triggers a re-fit; a false body is ignored.
                     if((bool)notification.Body)
@@ -42,7 +42,7 @@ namespace BraveRix.Fishing3D.View
                     }
                     return;
                 }
-                if (text == "LoadingFinished")
+                if (name == "LoadingFinished")
                 {
                     // Binds the UI camera to EasyTouch only after this scene's own resources
                     // finish loading, not when other modules finish.

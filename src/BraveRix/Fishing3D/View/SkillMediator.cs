@@ -29,11 +29,11 @@ namespace BraveRix.Fishing3D.View
         public override void HandleNotification(INotification notification)
         {
             object body = notification.Body;
-            string text = notification.Name;
+            string name = notification.Name;
 
-            if (text != null)
+            if (name != null)
             {
-                if (text == "LoadingFinished")
+                if (name == "LoadingFinished")
                 {
                     if (body.Equals("Fishing3D"))
                     {
@@ -47,12 +47,12 @@ namespace BraveRix.Fishing3D.View
                     }
                     return;
                 }
-                if (text == "SkillView.ClickSkill")
+                if (name == "SkillView.ClickSkill")
                 {
                     this.SkillStateChanged((UseSkillVO)body);
                     return;
                 }
-                if (text == "Fishing3D.QuitScene")
+                if (name == "Fishing3D.QuitScene")
                 {
                     this.OnQuitScene();
                     return;
