@@ -123,9 +123,9 @@ namespace BraveRix.Fishing3D.View
 
             if (clearSceneWaveObj != null)
             {
-                GameObject spObject = Object.Instantiate(clearSceneWaveObj) as GameObject;
-                spObject.SetActive(false);
-                return new ClearSceneWave(spObject, 4f, 0);
+                GameObject waveObject = Object.Instantiate(clearSceneWaveObj) as GameObject;
+                waveObject.SetActive(false);
+                return new ClearSceneWave(waveObject, 4f, 0);
             }
             else
             {
