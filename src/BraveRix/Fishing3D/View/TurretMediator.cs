@@ -209,7 +209,7 @@ namespace BraveRix.Fishing3D.View
             {
                 // Message 111 carries a custom operation whose optType picks the turret update to
                 // apply.
-                case 111:
+                case (ushort)FishNetMsgProtocol.NetMsgType.CustomOperation:
                     CustomOperationMsgProtocol.CustomOperation copt = ((CustomOperationMsgProtocol.CustomOperation)cmdPack.msgPack);
                     switch (copt.optType)
                     {
@@ -233,11 +233,11 @@ namespace BraveRix.Fishing3D.View
                     break;
                 // Message 116 carries match info; 102 carries room settings, whose roomtype
                 // decides turret data and score handling.
-                case 116:
+                case (ushort)FishNetMsgProtocol.NetMsgType.SRspMatchInfo:
                     FishNetMsgProtocol.SRspMatchInfo matchInfo = (FishNetMsgProtocol.SRspMatchInfo)cmdPack.msgPack;
                     MatchStateChanged(matchInfo);
                     break;
-                case 102:
+                case (ushort)FishNetMsgProtocol.NetMsgType.ID_GAME_MSG_RoomSetting:
                     GetViewComponent().RoomType = ((FishNetMsgProtocol.SRspRoomSetting)cmdPack.msgPack).roomtype;
                     break;
             }
