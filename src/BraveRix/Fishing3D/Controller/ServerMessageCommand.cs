@@ -85,14 +85,14 @@ namespace BraveRix.Fishing3D.Controller
                     if (seatPlayerMatch == null) break;
                     // Room type 3 updates bullets, wins and rank; type 2 updates only the coin
                     // total; other types change nothing.
-                    if (Utility.GetRoomType() == 3)
+                    if (Utility.GetRoomType() == (int)GameCitySceneType.GameCitySceneType_GroundFish)
                     {
                         seatPlayerMatch.playermatchinfo.bulletnum = rspFishHit.remainBulletNum;
                         seatPlayerMatch.playermatchinfo.countwin = rspFishHit.winCountThisMatch;
                         proxyFishHit.OnSycnMatchScore(new SyncMatchScoreVO(rspFishHit.seatindex, rspFishHit.remainBulletNum, rspFishHit.winCountThisMatch, rspFishHit.thisWinScore));
                         proxyFishHit.OnSycnMatchRank(new SyncMatchRankVO(rspFishHit.seatindex, rspFishHit.rank));
                     }
-                    else if(Utility.GetRoomType() == 2)
+                    else if(Utility.GetRoomType() == (int)GameCitySceneType.GameCitySceneType_PvECoin)
                     {
                         seatPlayerMatch.tatolcoin = rspFishHit.centerscore;
                         proxyFishHit.OnSycnRateScore(new SyncRateScoreVO(rspFishHit.seatindex, rspFishHit.centerscore, rspFishHit.thisWinScore));

@@ -317,7 +317,7 @@ namespace BraveRix.Fishing3D.View
             GetViewComponent().RemoveAll();
             // Only in room type 2 is the own coin total reported to Lua on leaving, and only if
             // the own seat is still among the players.
-            if (GetViewComponent().RoomType == 2)
+            if (GetViewComponent().RoomType == (int)FishNetMsgProtocol.GameCitySceneType.GameCitySceneType_PvECoin)
             {
 
                 for (int i = 0; i < m_SelfDeskProxy.GetModel().players.Count; i++)

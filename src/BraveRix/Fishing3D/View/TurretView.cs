@@ -61,7 +61,7 @@ namespace BraveRix.Fishing3D.View
         {
             TurretData turretData;
             // Room type 2 uses turret data key 1, every other room type key 2.
-            if (RoomType == 2)
+            if (RoomType == (int)GameCitySceneType.GameCitySceneType_PvECoin)
             {
                 TurretDataCfg.TryGetValue(1, out turretData);
             }
@@ -181,7 +181,7 @@ namespace BraveRix.Fishing3D.View
         {
             // Room type 3 carries a match score payload and 2 a rate score payload; the pack must
             // match, or the cast throws. A seat with no turret in it is skipped.
-            if (Utility.GetRoomType() == 3)
+            if (Utility.GetRoomType() == (int)GameCitySceneType.GameCitySceneType_GroundFish)
             {
                 SyncMatchScoreVO syncMatchScoreVO = (SyncMatchScoreVO)pack;
                 if (TurretGroup[syncMatchScoreVO.seatIndex] != null)
@@ -189,7 +189,7 @@ namespace BraveRix.Fishing3D.View
                     TurretGroup[syncMatchScoreVO.seatIndex].SyncMatchRoomScore(syncMatchScoreVO.winScore, syncMatchScoreVO.thisWinScore, syncMatchScoreVO.bulletNum);
                 }
             }
-            else if (Utility.GetRoomType() == 2)
+            else if (Utility.GetRoomType() == (int)GameCitySceneType.GameCitySceneType_PvECoin)
             {
                 SyncRateScoreVO syncRateScoreVO = (SyncRateScoreVO)pack;
                 if (TurretGroup[syncRateScoreVO.seatIndex] != null)
@@ -263,7 +263,7 @@ namespace BraveRix.Fishing3D.View
                 }
             }
             // In room type 3 an empty magazine prompts a match restart after the touch.
-            if (CurSelfTurret.BulletNumber == 0 && RoomType == 3)
+            if (CurSelfTurret.BulletNumber == 0 && RoomType == (int)GameCitySceneType.GameCitySceneType_GroundFish)
             {
                 SendNotification("Fishing3D.RemindRestartMatch", null, null);
             }
