@@ -72,7 +72,7 @@ namespace BraveRix.Fishing3D.View
             FishInfo fishInfo;
             // TryGetValue's result is ignored. A fish type missing from the table leaves fishInfo
             // at its default value.
-            m_FishCfg.TryGetValue((ushort)fishVo.fish.FishType, out fishInfo);
+            m_FishCfg.TryGetValue(fishVo.fish.FishType, out fishInfo);
             if (isSelf)
             {
                 m_CurFont = m_SelfFontData;
