@@ -20,11 +20,9 @@ namespace BraveRix.Fishing3D.Controller
             bool up = body.waveside == 1 ? true : false;
             // The current fish are handed to the wave, so this must run before the scene's fish
             // are removed.
-            var allFish = sceneFishMediator.View.GetAllFish();
-            clearSceneMediator.View.ShowWave(up, allFish);
+            clearSceneMediator.View.ShowWave(up, sceneFishMediator.View.GetAllFish());
 
-            AudioManager mgr = LuaHelper.GetAudioManager("Fishing3D");
-            mgr.PlaySound("Audio", "019");
+            LuaHelper.GetAudioManager("Fishing3D").PlaySound("Audio", "019");
         }
 
     }

@@ -14,8 +14,7 @@ namespace BraveRix.Fishing3D.Controller
             // The body must be a NetCmdPack; any other type makes sendBody null and the next line
             // throws.
             var sendBody = notification.Body as NetCmdPack;
-            ushort msgID = sendBody.msgID;
-            switch (msgID)
+            switch (sendBody.msgID)
             {
                 case (ushort)NetMsgType.SRspSelectDesk://玩家选择一个桌子坐下 
                     var rspSelectDesk  =  (FishNetMsgProtocol.SRspSelectDesk) sendBody.msgPack;
