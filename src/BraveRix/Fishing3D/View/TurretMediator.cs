@@ -204,8 +204,7 @@ namespace BraveRix.Fishing3D.View
         }
         void OnServerMessage(NetCmdPack cmdPack)
         {
-            UInt16 key = cmdPack.msgID;
-            switch (key)
+            switch (cmdPack.msgID)
             {
                 // Message 111 carries a custom operation whose optType picks the turret update to
                 // apply.
@@ -234,8 +233,7 @@ namespace BraveRix.Fishing3D.View
                 // Message 116 carries match info; 102 carries room settings, whose roomtype
                 // decides turret data and score handling.
                 case (ushort)FishNetMsgProtocol.NetMsgType.SRspMatchInfo:
-                    FishNetMsgProtocol.SRspMatchInfo matchInfo = (FishNetMsgProtocol.SRspMatchInfo)cmdPack.msgPack;
-                    MatchStateChanged(matchInfo);
+                    MatchStateChanged((FishNetMsgProtocol.SRspMatchInfo)cmdPack.msgPack);
                     break;
                 case (ushort)FishNetMsgProtocol.NetMsgType.ID_GAME_MSG_RoomSetting:
                     GetViewComponent().RoomType = ((FishNetMsgProtocol.SRspRoomSetting)cmdPack.msgPack).roomtype;
@@ -299,8 +297,7 @@ namespace BraveRix.Fishing3D.View
                 // shown.
                 if (!string.IsNullOrEmpty(deadName))
                 {
-                    Vector3 fishDiePos = UICamera.currentCamera.ScreenToWorldPoint(catchedFishVO.fish.ScreenPos);
-                    SendNotification("Fishing3D.DisplayEffect", new DisplayEffectVO(deadName, fishDiePos));
+                    SendNotification("Fishing3D.DisplayEffect", new DisplayEffectVO(deadName, UICamera.currentCamera.ScreenToWorldPoint(catchedFishVO.fish.ScreenPos)));
                 }
             }
             catch
