@@ -135,8 +135,7 @@ namespace BraveRix.Fishing3D.View
             // point. For example, start (0, 2) and end (1.3, -0.9) give a control point of (0.65,
             // 0.8).
             float _y = sPos.y * 2.0f / 5.0f;
-            Vector3 _centerPoint = new Vector3(_x, _y, 0);
-            return _centerPoint;
+            return new Vector3(_x, _y, 0);
         }
 
         private float MoveTime(Vector3 startPoint, Vector3 centerPoint, Vector3 endPoint)

@@ -89,8 +89,7 @@ namespace BraveRix.Fishing3D.View
                     // notification.
                     if (!string.IsNullOrEmpty(bigScoreCardName))
                     {
-                        DisplayEffectVO effectVo = new DisplayEffectVO(bigScoreCardName, Vector3.zero);
-                        SendNotification("Fishing3D.DisplayEffect", effectVo);
+                        SendNotification("Fishing3D.DisplayEffect", new DisplayEffectVO(bigScoreCardName, Vector3.zero));
                     }
                 });
             }

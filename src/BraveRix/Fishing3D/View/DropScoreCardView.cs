@@ -46,18 +46,15 @@ namespace BraveRix.Fishing3D.View
             m_SmallScoreCardFishPrefab = gameObject.transform.Find("Parent/SmallScoreCardParent/SmallScoreCardFishPrefab").gameObject;
             m_BigScoreCardPool = new ObjectPoolEx(m_BigScoreCardPrefab, m_BigScoreCardPrefab.transform.parent, 1, () =>
             {
-                BigScoreCard bigScoreCard = new BigScoreCard();
-                return bigScoreCard;
+                return new BigScoreCard();
             });
             m_SmallScoreCardPool = new ObjectPoolEx(m_SmallScoreCardPrefab, m_SmallScoreCardPrefab.transform.parent, 1, () =>
             {
-                SmallScoreCard smallScoreCard = new SmallScoreCard();
-                return smallScoreCard;
+                return new SmallScoreCard();
             });
             m_SmallScoreCardFishPool = new ObjectPoolEx(m_SmallScoreCardFishPrefab, m_SmallScoreCardFishPrefab.transform.parent, 1, () =>
             {
-                SmallScoreCard smallScoreCard = new SmallScoreCard();
-                return smallScoreCard;
+                return new SmallScoreCard();
             });
             //添加TK2D字体资源.
             m_OtherFontData = gameObject.transform.Find("Parent/TK2DFonts/Font_Other").GetComponent<tk2dFont>().data;
