@@ -30,8 +30,7 @@ namespace BraveRix.Fishing3D.View
             // Routes per-frame ticks, effect requests and the end of resource loading to the view;
             // any other notification name is ignored.
             object body = notification.Body;
-            string name = notification.Name;
-            switch (name)
+            switch (notification.Name)
             {
                 case "Update":
                     this.OnUpdate((float)body);

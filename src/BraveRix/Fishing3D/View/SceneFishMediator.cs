@@ -40,8 +40,7 @@ namespace BraveRix.Fishing3D.View
         public override void HandleNotification(INotification notification)
         {
             object body = notification.Body;
-            string text = notification.Name;
-            switch (text)
+            switch (notification.Name)
             {
                 case "Update":
                     // Fish are not ticked until both the scene and its resources are ready, even

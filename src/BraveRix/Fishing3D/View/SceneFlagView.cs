@@ -28,8 +28,7 @@ namespace BraveRix.Fishing3D.View
                 FlagGo.SetActive(true);
                 // A null shop URL becomes "", which SetFlagIcon then treats as no icon to
                 // download.
-                string url = roomSettingInfo.matchseting.shopheadurl ?? "";
-                SetFlagIcon(url);
+                SetFlagIcon(roomSettingInfo.matchseting.shopheadurl ?? "");
                 FlagMove();
             }
             else if (roomSettingInfo.roomtype == (uint)GameCitySceneType.GameCitySceneType_PvECoin) 
