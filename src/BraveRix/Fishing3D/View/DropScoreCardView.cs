@@ -46,18 +46,15 @@ namespace BraveRix.Fishing3D.View
             m_SmallScoreCardFishPrefab = gameObject.transform.Find("Parent/SmallScoreCardParent/SmallScoreCardFishPrefab").gameObject;
             m_BigScoreCardPool = new ObjectPoolEx(m_BigScoreCardPrefab, m_BigScoreCardPrefab.transform.parent, 1, () =>
             {
-                BigScoreCard bigScoreCard = new BigScoreCard();
-                return bigScoreCard;
+                return new BigScoreCard();
             });
             m_SmallScoreCardPool = new ObjectPoolEx(m_SmallScoreCardPrefab, m_SmallScoreCardPrefab.transform.parent, 1, () =>
             {
-                SmallScoreCard smallScoreCard = new SmallScoreCard();
-                return smallScoreCard;
+                return new SmallScoreCard();
             });
             m_SmallScoreCardFishPool = new ObjectPoolEx(m_SmallScoreCardFishPrefab, m_SmallScoreCardFishPrefab.transform.parent, 1, () =>
             {
-                SmallScoreCard smallScoreCard = new SmallScoreCard();
-                return smallScoreCard;
+                return new SmallScoreCard();
             });
             //添加TK2D字体资源.
             m_OtherFontData = gameObject.transform.Find("Parent/TK2DFonts/Font_Other").GetComponent<tk2dFont>().data;
@@ -72,7 +69,7 @@ namespace BraveRix.Fishing3D.View
             FishInfo fishInfo;
             // TryGetValue's result is ignored. A fish type missing from the table leaves fishInfo
             // at its default value.
-            m_FishCfg.TryGetValue((ushort)fishVo.fish.FishType, out fishInfo);
+            m_FishCfg.TryGetValue(fishVo.fish.FishType, out fishInfo);
             if (isSelf)
             {
                 m_CurFont = m_SelfFontData;
@@ -132,25 +129,25 @@ namespace BraveRix.Fishing3D.View
             // Big cards start at 65 and small cards at 15, so big cards stay above small ones
             // while fewer than 26 small cards are playing. For example, three big cards use 65/66,
             // 67/68 and 69/70.
-            int sortord = 65;
-            int sortord2 = 15;
+            int bigSortingOrder = 65;
+            int smallSortingOrder = 15;
 
             if (m_OnBigPlayList != null && m_OnBigPlayList.Count != 0)
             {
                 for (int i = 0; i < m_OnBigPlayList.Count; i++)
                 {
-                    m_OnBigPlayList[i].m_SpineMeshRenderer.sortingOrder = sortord;
-                    m_OnBigPlayList[i].m_WinScore.SortingOrder = sortord + 1;
-                    sortord = sortord + 2;
+                    m_OnBigPlayList[i].m_SpineMeshRenderer.sortingOrder = bigSortingOrder;
+                    m_OnBigPlayList[i].m_WinScore.SortingOrder = bigSortingOrder + 1;
+                    bigSortingOrder = bigSortingOrder + 2;
                 }
             }
             if (m_OnSmallPlayList != null && m_OnSmallPlayList.Count != 0)
             {
                 for (int i = 0; i < m_OnSmallPlayList.Count; i++)
                 {
-                    m_OnSmallPlayList[i].m_SpineMeshRenderer.sortingOrder = sortord2;
-                    m_OnSmallPlayList[i].m_WinScore.SortingOrder = sortord2 + 1;
-                    sortord2 = sortord2 + 2;
+                    m_OnSmallPlayList[i].m_SpineMeshRenderer.sortingOrder = smallSortingOrder;
+                    m_OnSmallPlayList[i].m_WinScore.SortingOrder = smallSortingOrder + 1;
+                    smallSortingOrder = smallSortingOrder + 2;
                 }
             }
         }

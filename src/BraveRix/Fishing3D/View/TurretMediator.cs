@@ -204,12 +204,11 @@ namespace BraveRix.Fishing3D.View
         }
         void OnServerMessage(NetCmdPack cmdPack)
         {
-            UInt16 key = cmdPack.msgID;
-            switch (key)
+            switch (cmdPack.msgID)
             {
                 // Message 111 carries a custom operation whose optType picks the turret update to
                 // apply.
-                case 111:
+                case (ushort)FishNetMsgProtocol.NetMsgType.CustomOperation:
                     CustomOperationMsgProtocol.CustomOperation copt = ((CustomOperationMsgProtocol.CustomOperation)cmdPack.msgPack);
                     switch (copt.optType)
                     {
@@ -233,11 +232,10 @@ namespace BraveRix.Fishing3D.View
                     break;
                 // Message 116 carries match info; 102 carries room settings, whose roomtype
                 // decides turret data and score handling.
-                case 116:
-                    FishNetMsgProtocol.SRspMatchInfo matchInfo = (FishNetMsgProtocol.SRspMatchInfo)cmdPack.msgPack;
-                    MatchStateChanged(matchInfo);
+                case (ushort)FishNetMsgProtocol.NetMsgType.SRspMatchInfo:
+                    MatchStateChanged((FishNetMsgProtocol.SRspMatchInfo)cmdPack.msgPack);
                     break;
-                case 102:
+                case (ushort)FishNetMsgProtocol.NetMsgType.ID_GAME_MSG_RoomSetting:
                     GetViewComponent().RoomType = ((FishNetMsgProtocol.SRspRoomSetting)cmdPack.msgPack).roomtype;
                     break;
             }
@@ -299,8 +297,7 @@ namespace BraveRix.Fishing3D.View
                 // shown.
                 if (!string.IsNullOrEmpty(deadName))
                 {
-                    Vector3 fishDiePos = UICamera.currentCamera.ScreenToWorldPoint(catchedFishVO.fish.ScreenPos);
-                    SendNotification("Fishing3D.DisplayEffect", new DisplayEffectVO(deadName, fishDiePos));
+                    SendNotification("Fishing3D.DisplayEffect", new DisplayEffectVO(deadName, UICamera.currentCamera.ScreenToWorldPoint(catchedFishVO.fish.ScreenPos)));
                 }
             }
             catch
@@ -317,7 +314,7 @@ namespace BraveRix.Fishing3D.View
             GetViewComponent().RemoveAll();
             // Only in room type 2 is the own coin total reported to Lua on leaving, and only if
             // the own seat is still among the players.
-            if (GetViewComponent().RoomType == 2)
+            if (GetViewComponent().RoomType == (int)FishNetMsgProtocol.GameCitySceneType.GameCitySceneType_PvECoin)
             {
 
                 for (int i = 0; i < m_SelfDeskProxy.GetModel().players.Count; i++)
