@@ -90,7 +90,7 @@ public class LuaFramework_ABManagerWrap
 				// and a non-boolean raises a Lua error.
 				bool isAdditive = LuaDLL.luaL_checkboolean(L, 3);
 				LuaFunction func = ToLua.ToLuaFunction(L, 4);
-				aBManager.LoadLevelAsync(levelName, isAdditive, func, (LuaTable)null);
+				aBManager.LoadLevelAsync(levelName, isAdditive, func, null);
 				result = 0;
 			}
 			else if (count == 4 && TypeChecker.CheckTypes<Action<bool>>(L, 4))
@@ -128,7 +128,7 @@ public class LuaFramework_ABManagerWrap
 				bool isAdditive = LuaDLL.lua_toboolean(L, 3);
 				bool autoUnload = LuaDLL.lua_toboolean(L, 4);
 				LuaFunction func = ToLua.ToLuaFunction(L, 5);
-				aBManager.LoadLevelAsync(levelName, isAdditive, autoUnload, func, (LuaTable)null);
+				aBManager.LoadLevelAsync(levelName, isAdditive, autoUnload, func, null);
 				result = 0;
 			}
 			else if (count == 5 && TypeChecker.CheckTypes<string, bool, Action<bool>>(L, 3))
@@ -190,7 +190,7 @@ public class LuaFramework_ABManagerWrap
 				bool isAdditive = LuaDLL.lua_toboolean(L, 4);
 				bool autoUnload = LuaDLL.lua_toboolean(L, 5);
 				LuaFunction func = ToLua.ToLuaFunction(L, 6);
-				aBManager.LoadLevelAsync(assetName, levelName, isAdditive, autoUnload, func, (LuaTable)null);
+				aBManager.LoadLevelAsync(assetName, levelName, isAdditive, autoUnload, func, null);
 				result = 0;
 			}
 			else if (count == 6 && TypeChecker.CheckTypes<string, bool, bool, Action<bool>>(L, 3))
