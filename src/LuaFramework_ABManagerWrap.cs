@@ -274,8 +274,8 @@ public class LuaFramework_ABManagerWrap
 			UnityEngine.Object y = (UnityEngine.Object)ToLua.ToObject(L, 2);
 			// UnityEngine.Object's overloaded == applies, so a destroyed object compares equal to
 			// null.
-			bool flag = x == y;
-			LuaDLL.lua_pushboolean(L, flag);
+			bool isEqual = x == y;
+			LuaDLL.lua_pushboolean(L, isEqual);
 			result = 1;
 		}
 		catch (Exception e)
