@@ -73,92 +73,92 @@ public class LuaFramework_ResourceManagerWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 3)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 3)
 			{
 				// Slot 1 is the instance that was called with Lua's colon syntax. CheckObject
 				// raises an error if the value is nil or not a ResourceManager.
 				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string assetBundleName = LuaInterface.ToLua.CheckString(L, 2);
-				string crc = LuaInterface.ToLua.CheckString(L, 3);
+				string baseUrl = LuaInterface.ToLua.CheckString(L, 2);
+				string gameName = LuaInterface.ToLua.CheckString(L, 3);
 				// 1048576 is 1024 * 1024. This value and the trailing 8 are the defaults passed
 				// for the parameters a shorter call leaves out. The six-argument form names them
-				// unzipSize and unzipInterval, so every shorter form must keep passing the same
+				// filterWaitingUpdateSize and progressCount, so every shorter form must keep passing the same
 				// pair or calls will behave differently depending on argument count.
-				resourceManager.Validation(assetBundleName, crc, 1048576L, 8);
+				resourceManager.Validation(baseUrl, gameName, 1048576L, 8);
 				result = 0;
 				return result;
 			}
-			// Four arguments are ambiguous between a retry count and a file size. The first
+			// Four arguments are ambiguous between a game id and a size filter. The first
 			// matching type check wins, and an argument that satisfies both checks is treated as a
-			// retry count.
-			if (num == 4 && LuaInterface.TypeChecker.CheckTypes<int>(L, 4))
+			// game id.
+			if (count == 4 && LuaInterface.TypeChecker.CheckTypes<int>(L, 4))
 			{
-				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string assetBundleName2 = LuaInterface.ToLua.CheckString(L, 2);
-				string crc2 = LuaInterface.ToLua.CheckString(L, 3);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string baseUrl = LuaInterface.ToLua.CheckString(L, 2);
+				string gameName = LuaInterface.ToLua.CheckString(L, 3);
 				// lua_tonumber is not a strict check, but CheckTypes<int> has already accepted
 				// this slot. The double is truncated toward zero when cast to int.
-				int retryTimes = (int)LuaInterface.LuaDLL.lua_tonumber(L, 4);
-				resourceManager2.Validation(assetBundleName2, crc2, retryTimes, 1048576L, 8);
+				int gameID = (int)LuaInterface.LuaDLL.lua_tonumber(L, 4);
+				resourceManager.Validation(baseUrl, gameName, gameID, 1048576L, 8);
 				result = 0;
 				return result;
 			}
 			// A four-argument call reaches this branch only when slot 4 failed the int check
-			// above, so a plain Lua number is read as a retry count, never as a file size. Keep
+			// above, so a plain Lua number is read as a game id, never as a size filter. Keep
 			// the int test before this one, or four-argument calls will start passing sizes
-			// instead of retry counts.
-			if (num == 4 && LuaInterface.TypeChecker.CheckTypes<long>(L, 4))
+			// instead of game ids.
+			if (count == 4 && LuaInterface.TypeChecker.CheckTypes<long>(L, 4))
 			{
-				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string assetBundleName3 = LuaInterface.ToLua.CheckString(L, 2);
-				string crc3 = LuaInterface.ToLua.CheckString(L, 3);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string baseUrl = LuaInterface.ToLua.CheckString(L, 2);
+				string gameName = LuaInterface.ToLua.CheckString(L, 3);
 				// tolua_toint64 reads the value as a 64-bit integer, so sizes above the int range
 				// are kept intact.
-				long fileSize = LuaInterface.LuaDLL.tolua_toint64(L, 4);
-				resourceManager3.Validation(assetBundleName3, crc3, fileSize, 8);
+				long filterWaitingUpdateSize = LuaInterface.LuaDLL.tolua_toint64(L, 4);
+				resourceManager.Validation(baseUrl, gameName, filterWaitingUpdateSize, 8);
 				result = 0;
 				return result;
 			}
 			// In the five-argument forms the order of slots 4 and 5 picks the overload. Int then
-			// long means retry count then size, long then int means size then retry count. If both
+			// long means game id then size, long then int means size then progress count. If both
 			// checks could match, this int-first branch wins.
-			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<int, long>(L, 4))
+			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<int, long>(L, 4))
 			{
-				LuaFramework.ResourceManager resourceManager4 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string assetBundleName4 = LuaInterface.ToLua.CheckString(L, 2);
-				string crc4 = LuaInterface.ToLua.CheckString(L, 3);
-				int retryTimes2 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 4);
-				long fileSize2 = LuaInterface.LuaDLL.tolua_toint64(L, 5);
-				resourceManager4.Validation(assetBundleName4, crc4, retryTimes2, fileSize2, 8);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string baseUrl = LuaInterface.ToLua.CheckString(L, 2);
+				string gameName = LuaInterface.ToLua.CheckString(L, 3);
+				int gameID = (int)LuaInterface.LuaDLL.lua_tonumber(L, 4);
+				long filterWaitingUpdateSize = LuaInterface.LuaDLL.tolua_toint64(L, 5);
+				resourceManager.Validation(baseUrl, gameName, gameID, filterWaitingUpdateSize, 8);
 				result = 0;
 				return result;
 			}
-			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<long, int>(L, 4))
+			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<long, int>(L, 4))
 			{
-				LuaFramework.ResourceManager resourceManager5 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string assetBundleName5 = LuaInterface.ToLua.CheckString(L, 2);
-				string crc5 = LuaInterface.ToLua.CheckString(L, 3);
-				long fileSize3 = LuaInterface.LuaDLL.tolua_toint64(L, 4);
-				int retryTimes3 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 5);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string baseUrl = LuaInterface.ToLua.CheckString(L, 2);
+				string gameName = LuaInterface.ToLua.CheckString(L, 3);
+				long filterWaitingUpdateSize = LuaInterface.LuaDLL.tolua_toint64(L, 4);
+				int progressCount = (int)LuaInterface.LuaDLL.lua_tonumber(L, 5);
 				// This call passes no trailing 8, unlike the other short forms, so the managed
 				// overload picked here supplies its own default for the last parameter.
-				resourceManager5.Validation(assetBundleName5, crc5, fileSize3, retryTimes3);
+				resourceManager.Validation(baseUrl, gameName, filterWaitingUpdateSize, progressCount);
 				result = 0;
 				return result;
 			}
 			// With all six arguments there is no ambiguity left to resolve. The luaL_check*
 			// readers raise a Lua error on a wrong type instead of silently converting it.
-			if (num == 6)
+			if (count == 6)
 			{
-				LuaFramework.ResourceManager resourceManager6 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string assetBundleName6 = LuaInterface.ToLua.CheckString(L, 2);
-				string crc6 = LuaInterface.ToLua.CheckString(L, 3);
-				// A fractional Lua number is truncated here, so 2.9 becomes 2 retries.
-				int retryTimes4 = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 4);
-				long unzipSize = LuaInterface.LuaDLL.tolua_checkint64(L, 5);
-				int unzipInterval = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
-				resourceManager6.Validation(assetBundleName6, crc6, retryTimes4, unzipSize, unzipInterval);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string baseUrl = LuaInterface.ToLua.CheckString(L, 2);
+				string gameName = LuaInterface.ToLua.CheckString(L, 3);
+				// A fractional Lua number is truncated here, so 2.9 becomes game id 2.
+				int gameID = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 4);
+				long filterWaitingUpdateSize = LuaInterface.LuaDLL.tolua_checkint64(L, 5);
+				int progressCount = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+				resourceManager.Validation(baseUrl, gameName, gameID, filterWaitingUpdateSize, progressCount);
 				result = 0;
 				return result;
 			}
