@@ -179,84 +179,84 @@ public class LuaFramework_ResourceManagerWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// Arity alone selects the overload. Every slot that is present is read with a strict
 			// check, so a nil passed for an optional callback raises an error rather than counting
 			// as absent.
-			if (num == 3)
+			if (count == 3)
 			{
 				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				LuaInterface.LuaTable table = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				LuaInterface.LuaFunction onLoadFinish = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				// The defaults 0.7 and 0.3 fill progressStep and callbackStep when Lua omits them,
+				LuaInterface.LuaTable assetNameDictTable = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction batchLoadingProgressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				// The defaults 0.7 and 0.3 fill assetBundleLoadingProgressRatio and embeddedAssetLoadingProgressRatio when Lua omits them,
 				// and they add up to 1.0. Each extra Lua argument replaces exactly one trailing
-				// default, from left to right. Missing callbacks and the reset table are passed as
+				// default, from left to right. Missing callbacks and the self table are passed as
 				// null, so the manager must accept null for every optional slot.
-				resourceManager.InitializeBatchLoadSetUp(table, onLoadFinish, null, null, 0.7f, 0.3f, null);
+				resourceManager.InitializeBatchLoadSetUp(assetNameDictTable, batchLoadingProgressFunc, null, null, 0.7f, 0.3f, null);
 				result = 0;
 				return result;
 			}
-			if (num == 4)
+			if (count == 4)
 			{
-				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				LuaInterface.LuaTable table2 = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				LuaInterface.LuaFunction onLoadFinish2 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onUpdateProgress = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				resourceManager2.InitializeBatchLoadSetUp(table2, onLoadFinish2, onUpdateProgress, null, 0.7f, 0.3f, null);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable assetNameDictTable = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction batchLoadingProgressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction batchLoadingStepFinished = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager.InitializeBatchLoadSetUp(assetNameDictTable, batchLoadingProgressFunc, batchLoadingStepFinished, null, 0.7f, 0.3f, null);
 				result = 0;
 				return result;
 			}
-			if (num == 5)
+			if (count == 5)
 			{
-				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				LuaInterface.LuaTable table3 = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				LuaInterface.LuaFunction onLoadFinish3 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onUpdateProgress2 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				LuaInterface.LuaFunction onLoadFail = LuaInterface.ToLua.CheckLuaFunction(L, 5);
-				resourceManager3.InitializeBatchLoadSetUp(table3, onLoadFinish3, onUpdateProgress2, onLoadFail, 0.7f, 0.3f, null);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable assetNameDictTable = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction batchLoadingProgressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction batchLoadingStepFinished = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaFunction batchLoadingEndFunc = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				resourceManager.InitializeBatchLoadSetUp(assetNameDictTable, batchLoadingProgressFunc, batchLoadingStepFinished, batchLoadingEndFunc, 0.7f, 0.3f, null);
 				result = 0;
 				return result;
 			}
-			if (num == 6)
+			if (count == 6)
 			{
-				LuaFramework.ResourceManager resourceManager4 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				LuaInterface.LuaTable table4 = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				LuaInterface.LuaFunction onLoadFinish4 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onUpdateProgress3 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				LuaInterface.LuaFunction onLoadFail2 = LuaInterface.ToLua.CheckLuaFunction(L, 5);
-				float progressStep = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
-				// Only progressStep comes from Lua here. callbackStep keeps its 0.3 default even
-				// if the caller's progressStep makes the pair no longer add up to 1.0.
-				resourceManager4.InitializeBatchLoadSetUp(table4, onLoadFinish4, onUpdateProgress3, onLoadFail2, progressStep, 0.3f, null);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable assetNameDictTable = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction batchLoadingProgressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction batchLoadingStepFinished = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaFunction batchLoadingEndFunc = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				float assetBundleLoadingProgressRatio = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+				// Only assetBundleLoadingProgressRatio comes from Lua here. embeddedAssetLoadingProgressRatio keeps its 0.3 default even
+				// if the caller's assetBundleLoadingProgressRatio makes the pair no longer add up to 1.0.
+				resourceManager.InitializeBatchLoadSetUp(assetNameDictTable, batchLoadingProgressFunc, batchLoadingStepFinished, batchLoadingEndFunc, assetBundleLoadingProgressRatio, 0.3f, null);
 				result = 0;
 				return result;
 			}
-			if (num == 7)
+			if (count == 7)
 			{
-				LuaFramework.ResourceManager resourceManager5 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				LuaInterface.LuaTable table5 = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				LuaInterface.LuaFunction onLoadFinish5 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onUpdateProgress4 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				LuaInterface.LuaFunction onLoadFail3 = LuaInterface.ToLua.CheckLuaFunction(L, 5);
-				float progressStep2 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
-				float callbackStep = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 7);
-				resourceManager5.InitializeBatchLoadSetUp(table5, onLoadFinish5, onUpdateProgress4, onLoadFail3, progressStep2, callbackStep, null);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable assetNameDictTable = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction batchLoadingProgressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction batchLoadingStepFinished = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaFunction batchLoadingEndFunc = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				float assetBundleLoadingProgressRatio = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+				float embeddedAssetLoadingProgressRatio = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 7);
+				resourceManager.InitializeBatchLoadSetUp(assetNameDictTable, batchLoadingProgressFunc, batchLoadingStepFinished, batchLoadingEndFunc, assetBundleLoadingProgressRatio, embeddedAssetLoadingProgressRatio, null);
 				result = 0;
 				return result;
 			}
-			if (num == 8)
+			if (count == 8)
 			{
-				LuaFramework.ResourceManager resourceManager6 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				LuaInterface.LuaTable table6 = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				LuaInterface.LuaFunction onLoadFinish6 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onUpdateProgress5 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				LuaInterface.LuaFunction onLoadFail4 = LuaInterface.ToLua.CheckLuaFunction(L, 5);
-				float progressStep3 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
-				float callbackStep2 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 7);
-				// resetProgress must be a table. Passing nil to this eight-argument form raises an
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				LuaInterface.LuaTable assetNameDictTable = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				LuaInterface.LuaFunction batchLoadingProgressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction batchLoadingStepFinished = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaFunction batchLoadingEndFunc = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				float assetBundleLoadingProgressRatio = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+				float embeddedAssetLoadingProgressRatio = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 7);
+				// self must be a table. Passing nil to this eight-argument form raises an
 				// error instead of falling back to the seven-argument behaviour.
-				LuaInterface.LuaTable resetProgress = LuaInterface.ToLua.CheckLuaTable(L, 8);
-				resourceManager6.InitializeBatchLoadSetUp(table6, onLoadFinish6, onUpdateProgress5, onLoadFail4, progressStep3, callbackStep2, resetProgress);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 8);
+				resourceManager.InitializeBatchLoadSetUp(assetNameDictTable, batchLoadingProgressFunc, batchLoadingStepFinished, batchLoadingEndFunc, assetBundleLoadingProgressRatio, embeddedAssetLoadingProgressRatio, self);
 				result = 0;
 				return result;
 			}
