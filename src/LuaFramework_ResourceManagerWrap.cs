@@ -295,13 +295,13 @@ public class LuaFramework_ResourceManagerWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 3)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 3)
 			{
 				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
-				LuaInterface.LuaFunction onLoad = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				resourceManager.LoadAsset(unzipFullName, onLoad, null);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				resourceManager.LoadAsset(assetName, func, null);
 				result = 0;
 				return result;
 			}
@@ -310,90 +310,90 @@ public class LuaFramework_ResourceManagerWrap
 			// Each branch reads with To* instead of Check* because CheckTypes has already
 			// confirmed the types. A new four-argument shape must not overlap with these checks,
 			// or the earlier branch will take it.
-			if (num == 4 && LuaInterface.TypeChecker.CheckTypes<LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			if (count == 4 && LuaInterface.TypeChecker.CheckTypes<LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName2 = LuaInterface.ToLua.CheckString(L, 2);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
 				// ToLuaFunction is used without a check because the branch condition already
 				// proved slot 3 is a function.
-				LuaInterface.LuaFunction onLoad2 = LuaInterface.ToLua.ToLuaFunction(L, 3);
-				LuaInterface.LuaTable profile = LuaInterface.ToLua.ToLuaTable(L, 4);
-				resourceManager2.LoadAsset(unzipFullName2, onLoad2, profile);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 3);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.ToLuaTable(L, 4);
+				resourceManager.LoadAsset(assetName, func, self);
 				result = 0;
 				return result;
 			}
-			if (num == 4 && LuaInterface.TypeChecker.CheckTypes<string, LuaInterface.LuaFunction>(L, 3))
+			if (count == 4 && LuaInterface.TypeChecker.CheckTypes<string, LuaInterface.LuaFunction>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName3 = LuaInterface.ToLua.CheckString(L, 2);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
 				// ToString is used without a check here. The CheckTypes<string, ...> guard has
 				// already accepted slot 3.
-				string assetBundleName = LuaInterface.ToLua.ToString(L, 3);
-				LuaInterface.LuaFunction onLoad3 = LuaInterface.ToLua.ToLuaFunction(L, 4);
-				resourceManager3.LoadAsset(unzipFullName3, assetBundleName, onLoad3, null);
+				string embeddedAssetName = LuaInterface.ToLua.ToString(L, 3);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				resourceManager.LoadAsset(assetName, embeddedAssetName, func, null);
 				result = 0;
 				return result;
 			}
-			if (num == 4 && LuaInterface.TypeChecker.CheckTypes<bool, LuaInterface.LuaFunction>(L, 3))
+			if (count == 4 && LuaInterface.TypeChecker.CheckTypes<bool, LuaInterface.LuaFunction>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager4 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName4 = LuaInterface.ToLua.CheckString(L, 2);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
 				// lua_toboolean follows Lua truthiness, but the guard has already required a real
 				// boolean, so only true and false get this far.
-				bool recordLoad = LuaInterface.LuaDLL.lua_toboolean(L, 3);
-				LuaInterface.LuaFunction onLoad4 = LuaInterface.ToLua.ToLuaFunction(L, 4);
-				resourceManager4.LoadAsset(unzipFullName4, recordLoad, onLoad4, null);
+				bool autoUnload = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				resourceManager.LoadAsset(assetName, autoUnload, func, null);
 				result = 0;
 				return result;
 			}
 			// The five-argument shapes are checked in this order: string, function, table; then
 			// boolean, function, table; then string, boolean, function. They differ in slot 3 or
 			// slot 5, so at most one can match.
-			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<string, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<string, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager5 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName5 = LuaInterface.ToLua.CheckString(L, 2);
-				string assetBundleName2 = LuaInterface.ToLua.ToString(L, 3);
-				LuaInterface.LuaFunction onLoad5 = LuaInterface.ToLua.ToLuaFunction(L, 4);
-				LuaInterface.LuaTable profile2 = LuaInterface.ToLua.ToLuaTable(L, 5);
-				resourceManager5.LoadAsset(unzipFullName5, assetBundleName2, onLoad5, profile2);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
+				string embeddedAssetName = LuaInterface.ToLua.ToString(L, 3);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.ToLuaTable(L, 5);
+				resourceManager.LoadAsset(assetName, embeddedAssetName, func, self);
 				result = 0;
 				return result;
 			}
-			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager6 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName6 = LuaInterface.ToLua.CheckString(L, 2);
-				bool recordLoad2 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
-				LuaInterface.LuaFunction onLoad6 = LuaInterface.ToLua.ToLuaFunction(L, 4);
-				LuaInterface.LuaTable profile3 = LuaInterface.ToLua.ToLuaTable(L, 5);
-				resourceManager6.LoadAsset(unzipFullName6, recordLoad2, onLoad6, profile3);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
+				bool autoUnload = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.ToLuaTable(L, 5);
+				resourceManager.LoadAsset(assetName, autoUnload, func, self);
 				result = 0;
 				return result;
 			}
-			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<string, bool, LuaInterface.LuaFunction>(L, 3))
+			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<string, bool, LuaInterface.LuaFunction>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager7 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName7 = LuaInterface.ToLua.CheckString(L, 2);
-				string assetBundleName3 = LuaInterface.ToLua.ToString(L, 3);
-				bool recordLoad3 = LuaInterface.LuaDLL.lua_toboolean(L, 4);
-				LuaInterface.LuaFunction onLoad7 = LuaInterface.ToLua.ToLuaFunction(L, 5);
-				resourceManager7.LoadAsset(unzipFullName7, assetBundleName3, recordLoad3, onLoad7, null);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
+				string embeddedAssetName = LuaInterface.ToLua.ToString(L, 3);
+				bool autoUnload = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				resourceManager.LoadAsset(assetName, embeddedAssetName, autoUnload, func, null);
 				result = 0;
 				return result;
 			}
 			// The six-argument form is the only LoadAsset shape that uses the strict Check*
 			// readers. A wrong type here becomes a Lua error instead of falling through to the
 			// "invalid arguments" message.
-			if (num == 6)
+			if (count == 6)
 			{
-				LuaFramework.ResourceManager resourceManager8 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName8 = LuaInterface.ToLua.CheckString(L, 2);
-				string assetBundleName4 = LuaInterface.ToLua.CheckString(L, 3);
-				bool recordLoad4 = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
-				LuaInterface.LuaFunction onLoad8 = LuaInterface.ToLua.CheckLuaFunction(L, 5);
-				LuaInterface.LuaTable profile4 = LuaInterface.ToLua.CheckLuaTable(L, 6);
-				resourceManager8.LoadAsset(unzipFullName8, assetBundleName4, recordLoad4, onLoad8, profile4);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
+				string embeddedAssetName = LuaInterface.ToLua.CheckString(L, 3);
+				bool autoUnload = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 6);
+				resourceManager.LoadAsset(assetName, embeddedAssetName, autoUnload, func, self);
 				result = 0;
 				return result;
 			}
@@ -412,54 +412,54 @@ public class LuaFramework_ResourceManagerWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// The four-argument form is read strictly. CheckMonoType raises a Lua error unless
 			// slot 3 holds a System.Type.
-			if (num == 4)
+			if (count == 4)
 			{
 				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string assetBundleName = LuaInterface.ToLua.CheckString(L, 2);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
 				Type type = LuaInterface.ToLua.CheckMonoType(L, 3);
-				LuaInterface.LuaFunction onLoad = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				resourceManager.LoadAllAssets(assetBundleName, type, onLoad, null);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager.LoadAllAssets(assetName, type, func, null);
 				result = 0;
 				return result;
 			}
 			// Both five-argument shapes start at slot 3. Type, function, table means an optional
 			// profile. Boolean, Type, function means a recordLoad flag before the type.
-			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<Type, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<Type, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string assetBundleName2 = LuaInterface.ToLua.CheckString(L, 2);
-				Type type2 = (Type)LuaInterface.ToLua.ToObject(L, 3);
-				LuaInterface.LuaFunction onLoad2 = LuaInterface.ToLua.ToLuaFunction(L, 4);
-				LuaInterface.LuaTable profile = LuaInterface.ToLua.ToLuaTable(L, 5);
-				resourceManager2.LoadAllAssets(assetBundleName2, type2, onLoad2, profile);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
+				Type type = (Type)LuaInterface.ToLua.ToObject(L, 3);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.ToLuaTable(L, 5);
+				resourceManager.LoadAllAssets(assetName, type, func, self);
 				result = 0;
 				return result;
 			}
-			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<bool, Type, LuaInterface.LuaFunction>(L, 3))
+			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<bool, Type, LuaInterface.LuaFunction>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string assetBundleName3 = LuaInterface.ToLua.CheckString(L, 2);
-				bool recordLoad = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
+				bool autoUnload = LuaInterface.LuaDLL.lua_toboolean(L, 3);
 				// The unchecked cast to Type relies on CheckTypes having accepted slot 4 as a
 				// Type.
-				Type type3 = (Type)LuaInterface.ToLua.ToObject(L, 4);
-				LuaInterface.LuaFunction onLoad3 = LuaInterface.ToLua.ToLuaFunction(L, 5);
-				resourceManager3.LoadAllAssets(assetBundleName3, recordLoad, type3, onLoad3, null);
+				Type type = (Type)LuaInterface.ToLua.ToObject(L, 4);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				resourceManager.LoadAllAssets(assetName, autoUnload, type, func, null);
 				result = 0;
 				return result;
 			}
-			if (num == 6)
+			if (count == 6)
 			{
-				LuaFramework.ResourceManager resourceManager4 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string assetBundleName4 = LuaInterface.ToLua.CheckString(L, 2);
-				bool recordLoad2 = LuaInterface.LuaDLL.luaL_checkboolean(L, 3);
-				Type type4 = LuaInterface.ToLua.CheckMonoType(L, 4);
-				LuaInterface.LuaFunction onLoad4 = LuaInterface.ToLua.CheckLuaFunction(L, 5);
-				LuaInterface.LuaTable profile2 = LuaInterface.ToLua.CheckLuaTable(L, 6);
-				resourceManager4.LoadAllAssets(assetBundleName4, recordLoad2, type4, onLoad4, profile2);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
+				bool autoUnload = LuaInterface.LuaDLL.luaL_checkboolean(L, 3);
+				Type type = LuaInterface.ToLua.CheckMonoType(L, 4);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 5);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 6);
+				resourceManager.LoadAllAssets(assetName, autoUnload, type, func, self);
 				result = 0;
 				return result;
 			}
@@ -478,80 +478,80 @@ public class LuaFramework_ResourceManagerWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 4)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 4)
 			{
 				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string sceneName = LuaInterface.ToLua.CheckString(L, 2);
+				string levelName = LuaInterface.ToLua.CheckString(L, 2);
 				// The four-argument LoadScene form requires a real boolean. luaL_checkboolean
 				// rejects nil and numbers instead of applying Lua truthiness.
 				bool isAdditive = LuaInterface.LuaDLL.luaL_checkboolean(L, 3);
-				LuaInterface.LuaFunction onLoad = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				resourceManager.LoadScene(sceneName, isAdditive, onLoad, null);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager.LoadScene(levelName, isAdditive, func, null);
 				result = 0;
 				return result;
 			}
 			// Slot 3 decides the five-argument LoadScene shape. A boolean means scene name plus
-			// additive flag. A string means a full name plus a bundle name. Two booleans add the
-			// activeOnLoad flag.
-			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			// additive flag. A string means an asset name plus a level name. Two booleans add the
+			// autoUnload flag.
+			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string sceneName2 = LuaInterface.ToLua.CheckString(L, 2);
-				bool isAdditive2 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
-				LuaInterface.LuaFunction onLoad2 = LuaInterface.ToLua.ToLuaFunction(L, 4);
-				LuaInterface.LuaTable profile = LuaInterface.ToLua.ToLuaTable(L, 5);
-				resourceManager2.LoadScene(sceneName2, isAdditive2, onLoad2, profile);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string levelName = LuaInterface.ToLua.CheckString(L, 2);
+				bool isAdditive = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 4);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.ToLuaTable(L, 5);
+				resourceManager.LoadScene(levelName, isAdditive, func, self);
 				result = 0;
 				return result;
 			}
-			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<string, bool, LuaInterface.LuaFunction>(L, 3))
+			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<string, bool, LuaInterface.LuaFunction>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
-				string assetBundleName = LuaInterface.ToLua.ToString(L, 3);
-				bool isAdditive3 = LuaInterface.LuaDLL.lua_toboolean(L, 4);
-				LuaInterface.LuaFunction onLoad3 = LuaInterface.ToLua.ToLuaFunction(L, 5);
-				resourceManager3.LoadScene(unzipFullName, assetBundleName, isAdditive3, onLoad3, null);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
+				string levelName = LuaInterface.ToLua.ToString(L, 3);
+				bool isAdditive = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				resourceManager.LoadScene(assetName, levelName, isAdditive, func, null);
 				result = 0;
 				return result;
 			}
-			if (num == 5 && LuaInterface.TypeChecker.CheckTypes<bool, bool, LuaInterface.LuaFunction>(L, 3))
+			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<bool, bool, LuaInterface.LuaFunction>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager4 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string sceneName3 = LuaInterface.ToLua.CheckString(L, 2);
-				// The first flag is isAdditive and the second is activeOnLoad. Swapping them in
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string levelName = LuaInterface.ToLua.CheckString(L, 2);
+				// The first flag is isAdditive and the second is autoUnload. Swapping them in
 				// Lua swaps their meaning with no error, because both slots are booleans.
-				bool isAdditive4 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
-				bool activeOnLoad = LuaInterface.LuaDLL.lua_toboolean(L, 4);
-				LuaInterface.LuaFunction onLoad4 = LuaInterface.ToLua.ToLuaFunction(L, 5);
-				resourceManager4.LoadScene(sceneName3, isAdditive4, activeOnLoad, onLoad4, null);
+				bool isAdditive = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				bool autoUnload = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				resourceManager.LoadScene(levelName, isAdditive, autoUnload, func, null);
 				result = 0;
 				return result;
 			}
 			// The six-argument shapes again differ only in slot 3, string versus boolean. Slots 4
 			// to 6 are the same types in both.
-			if (num == 6 && LuaInterface.TypeChecker.CheckTypes<string, bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			if (count == 6 && LuaInterface.TypeChecker.CheckTypes<string, bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager5 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName2 = LuaInterface.ToLua.CheckString(L, 2);
-				string assetBundleName2 = LuaInterface.ToLua.ToString(L, 3);
-				bool isAdditive5 = LuaInterface.LuaDLL.lua_toboolean(L, 4);
-				LuaInterface.LuaFunction onLoad5 = LuaInterface.ToLua.ToLuaFunction(L, 5);
-				LuaInterface.LuaTable profile2 = LuaInterface.ToLua.ToLuaTable(L, 6);
-				resourceManager5.LoadScene(unzipFullName2, assetBundleName2, isAdditive5, onLoad5, profile2);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string assetName = LuaInterface.ToLua.CheckString(L, 2);
+				string levelName = LuaInterface.ToLua.ToString(L, 3);
+				bool isAdditive = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.ToLuaTable(L, 6);
+				resourceManager.LoadScene(assetName, levelName, isAdditive, func, self);
 				result = 0;
 				return result;
 			}
-			if (num == 6 && LuaInterface.TypeChecker.CheckTypes<bool, bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
+			if (count == 6 && LuaInterface.TypeChecker.CheckTypes<bool, bool, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
 			{
-				LuaFramework.ResourceManager resourceManager6 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName3 = LuaInterface.ToLua.CheckString(L, 2);
-				bool isAdditive6 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
-				bool activeOnLoad2 = LuaInterface.LuaDLL.lua_toboolean(L, 4);
-				LuaInterface.LuaFunction onLoad6 = LuaInterface.ToLua.ToLuaFunction(L, 5);
-				LuaInterface.LuaTable profile3 = LuaInterface.ToLua.ToLuaTable(L, 6);
-				resourceManager6.LoadScene(unzipFullName3, isAdditive6, activeOnLoad2, onLoad6, profile3);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string levelName = LuaInterface.ToLua.CheckString(L, 2);
+				bool isAdditive = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				bool autoUnload = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 5);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.ToLuaTable(L, 6);
+				resourceManager.LoadScene(levelName, isAdditive, autoUnload, func, self);
 				result = 0;
 				return result;
 			}
@@ -574,8 +574,8 @@ public class LuaFramework_ResourceManagerWrap
 			// error before the unload is attempted.
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-			string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
-			resourceManager.UnloadAssetBundle(unzipFullName);
+			string assetName = LuaInterface.ToLua.CheckString(L, 2);
+			resourceManager.UnloadAssetBundle(assetName);
 			result = 0;
 		}
 		catch (Exception e)
