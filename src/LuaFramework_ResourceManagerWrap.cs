@@ -593,9 +593,9 @@ public class LuaFramework_ResourceManagerWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-			string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+			string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
 			// The result is pushed as a Lua boolean, and one return value is reported.
-			bool b = resourceManager.CheckResourceLocalCache(unzipFullName);
+			bool b = resourceManager.CheckResourceLocalCache(relativeUrl);
 			LuaInterface.LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}
@@ -614,10 +614,10 @@ public class LuaFramework_ResourceManagerWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-			string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+			string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
 			// Only the manager's answer for this single name is returned. The count of all pending
 			// loads comes from GetLoadingResourceCount.
-			bool b = resourceManager.IsResourceLoading(unzipFullName);
+			bool b = resourceManager.IsResourceLoading(relativeUrl);
 			LuaInterface.LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}
@@ -634,34 +634,34 @@ public class LuaFramework_ResourceManagerWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 3)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 3)
 			{
 				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
-				LuaInterface.LuaFunction onFinished = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				resourceManager.LoadTextAssetResource(unzipFullName, onFinished, null, null);
+				string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction finishFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				resourceManager.LoadTextAssetResource(relativeUrl, finishFunc, null, null);
 				result = 0;
 				return result;
 			}
-			if (num == 4)
+			if (count == 4)
 			{
-				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName2 = LuaInterface.ToLua.CheckString(L, 2);
-				LuaInterface.LuaFunction onFinished2 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onProgress = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				resourceManager2.LoadTextAssetResource(unzipFullName2, onFinished2, onProgress, null);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction finishFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction progressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager.LoadTextAssetResource(relativeUrl, finishFunc, progressFunc, null);
 				result = 0;
 				return result;
 			}
-			if (num == 5)
+			if (count == 5)
 			{
-				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName3 = LuaInterface.ToLua.CheckString(L, 2);
-				LuaInterface.LuaFunction onFinished3 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onProgress2 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				LuaInterface.LuaTable profile = LuaInterface.ToLua.CheckLuaTable(L, 5);
-				resourceManager3.LoadTextAssetResource(unzipFullName3, onFinished3, onProgress2, profile);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction finishFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction progressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 5);
+				resourceManager.LoadTextAssetResource(relativeUrl, finishFunc, progressFunc, self);
 				result = 0;
 				return result;
 			}
@@ -680,34 +680,34 @@ public class LuaFramework_ResourceManagerWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 3)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 3)
 			{
 				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
-				LuaInterface.LuaFunction onFinished = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				resourceManager.LoadTextureResource(unzipFullName, onFinished, null, null);
+				string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction finishFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				resourceManager.LoadTextureResource(relativeUrl, finishFunc, null, null);
 				result = 0;
 				return result;
 			}
-			if (num == 4)
+			if (count == 4)
 			{
-				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName2 = LuaInterface.ToLua.CheckString(L, 2);
-				LuaInterface.LuaFunction onFinished2 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onProgress = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				resourceManager2.LoadTextureResource(unzipFullName2, onFinished2, onProgress, null);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction finishFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction progressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager.LoadTextureResource(relativeUrl, finishFunc, progressFunc, null);
 				result = 0;
 				return result;
 			}
-			if (num == 5)
+			if (count == 5)
 			{
-				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName3 = LuaInterface.ToLua.CheckString(L, 2);
-				LuaInterface.LuaFunction onFinished3 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onProgress2 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				LuaInterface.LuaTable profile = LuaInterface.ToLua.CheckLuaTable(L, 5);
-				resourceManager3.LoadTextureResource(unzipFullName3, onFinished3, onProgress2, profile);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction finishFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction progressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 5);
+				resourceManager.LoadTextureResource(relativeUrl, finishFunc, progressFunc, self);
 				result = 0;
 				return result;
 			}
@@ -726,34 +726,34 @@ public class LuaFramework_ResourceManagerWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 3)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 3)
 			{
 				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
-				LuaInterface.LuaFunction onFinished = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				resourceManager.LoadAudioClipResource(unzipFullName, onFinished, null, null);
+				string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction finishFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				resourceManager.LoadAudioClipResource(relativeUrl, finishFunc, null, null);
 				result = 0;
 				return result;
 			}
-			if (num == 4)
+			if (count == 4)
 			{
-				LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName2 = LuaInterface.ToLua.CheckString(L, 2);
-				LuaInterface.LuaFunction onFinished2 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onProgress = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				resourceManager2.LoadAudioClipResource(unzipFullName2, onFinished2, onProgress, null);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction finishFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction progressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				resourceManager.LoadAudioClipResource(relativeUrl, finishFunc, progressFunc, null);
 				result = 0;
 				return result;
 			}
-			if (num == 5)
+			if (count == 5)
 			{
-				LuaFramework.ResourceManager resourceManager3 = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-				string unzipFullName3 = LuaInterface.ToLua.CheckString(L, 2);
-				LuaInterface.LuaFunction onFinished3 = LuaInterface.ToLua.CheckLuaFunction(L, 3);
-				LuaInterface.LuaFunction onProgress2 = LuaInterface.ToLua.CheckLuaFunction(L, 4);
-				LuaInterface.LuaTable profile = LuaInterface.ToLua.CheckLuaTable(L, 5);
-				resourceManager3.LoadAudioClipResource(unzipFullName3, onFinished3, onProgress2, profile);
+				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+				string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
+				LuaInterface.LuaFunction finishFunc = LuaInterface.ToLua.CheckLuaFunction(L, 3);
+				LuaInterface.LuaFunction progressFunc = LuaInterface.ToLua.CheckLuaFunction(L, 4);
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 5);
+				resourceManager.LoadAudioClipResource(relativeUrl, finishFunc, progressFunc, self);
 				result = 0;
 				return result;
 			}
@@ -794,10 +794,10 @@ public class LuaFramework_ResourceManagerWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-			string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+			string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
 			// The object is pushed as it is, so Lua receives whatever the manager returns for this
 			// name, including a null result.
-			UnityEngine.Object resourceObject = resourceManager.GetResourceObject(unzipFullName);
+			UnityEngine.Object resourceObject = resourceManager.GetResourceObject(relativeUrl);
 			LuaInterface.ToLua.Push(L, resourceObject);
 			result = 1;
 		}
@@ -816,10 +816,10 @@ public class LuaFramework_ResourceManagerWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-			string unzipFullName = LuaInterface.ToLua.CheckString(L, 2);
+			string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
 			// Unloading goes through the manager by name. This wrapper keeps no reference of its
 			// own that would need clearing.
-			resourceManager.UnloadResource(unzipFullName);
+			resourceManager.UnloadResource(relativeUrl);
 			result = 0;
 		}
 		catch (Exception e)
