@@ -426,7 +426,7 @@ public class LuaFramework_ResourceManagerWrap
 				return result;
 			}
 			// Both five-argument shapes start at slot 3. Type, function, table means an optional
-			// profile. Boolean, Type, function means a recordLoad flag before the type.
+			// self table. Boolean, Type, function means an autoUnload flag before the type.
 			if (count == 5 && LuaInterface.TypeChecker.CheckTypes<Type, LuaInterface.LuaFunction, LuaInterface.LuaTable>(L, 3))
 			{
 				LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
