@@ -49,13 +49,13 @@ public class LuaFramework_ResourceManagerWrap
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
-			// CheckFirstPackage is static on ResourceManager, so slot 1 is the package id, not a
+			// CheckFirstPackage is static on ResourceManager, so slot 1 is the game name, not a
 			// manager instance. That is why only one argument is expected.
-			string iD = LuaInterface.ToLua.CheckString(L, 1);
-			bool b = LuaFramework.ResourceManager.CheckFirstPackage(iD);
+			string gameName = LuaInterface.ToLua.CheckString(L, 1);
+			bool isFirstPackage = LuaFramework.ResourceManager.CheckFirstPackage(gameName);
 			// The return value is the number of values pushed for Lua: 1 here for the boolean.
 			// Wrappers that push nothing return 0.
-			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			LuaInterface.LuaDLL.lua_pushboolean(L, isFirstPackage);
 			result = 1;
 		}
 		catch (Exception e)
@@ -595,8 +595,8 @@ public class LuaFramework_ResourceManagerWrap
 			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
 			string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
 			// The result is pushed as a Lua boolean, and one return value is reported.
-			bool b = resourceManager.CheckResourceLocalCache(relativeUrl);
-			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			bool isCached = resourceManager.CheckResourceLocalCache(relativeUrl);
+			LuaInterface.LuaDLL.lua_pushboolean(L, isCached);
 			result = 1;
 		}
 		catch (Exception e)
@@ -617,8 +617,8 @@ public class LuaFramework_ResourceManagerWrap
 			string relativeUrl = LuaInterface.ToLua.CheckString(L, 2);
 			// Only the manager's answer for this single name is returned. The count of all pending
 			// loads comes from GetLoadingResourceCount.
-			bool b = resourceManager.IsResourceLoading(relativeUrl);
-			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			bool isLoading = resourceManager.IsResourceLoading(relativeUrl);
+			LuaInterface.LuaDLL.lua_pushboolean(L, isLoading);
 			result = 1;
 		}
 		catch (Exception e)
@@ -774,9 +774,9 @@ public class LuaFramework_ResourceManagerWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
 			LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)LuaInterface.ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-			int i = resourceManager.GetLoadingResourceCount();
+			int loadingCount = resourceManager.GetLoadingResourceCount();
 			// The count goes to Lua as an integer.
-			LuaInterface.LuaDLL.lua_pushinteger(L, i);
+			LuaInterface.LuaDLL.lua_pushinteger(L, loadingCount);
 			result = 1;
 		}
 		catch (Exception e)
@@ -840,8 +840,8 @@ public class LuaFramework_ResourceManagerWrap
 			// InvalidCastException, which the catch below turns into a Lua error.
 			UnityEngine.Object x = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
 			UnityEngine.Object y = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
-			bool b = x == y;
-			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			bool isEqual = x == y;
+			LuaInterface.LuaDLL.lua_pushboolean(L, isEqual);
 			result = 1;
 		}
 		catch (Exception e)
