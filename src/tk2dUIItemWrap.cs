@@ -72,8 +72,8 @@ public class tk2dUIItemWrap
 			// Self counts as argument 1, so a count of one means a Lua call with no parameters,
 			// such as item:UpdateParent().
 			ToLua.CheckArgsCount(L, 1);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
-			val.UpdateParent();
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			item.UpdateParent();
 			// The return value is the number of results left on the Lua stack; 0 means the Lua
 			// call returns nothing.
 			result = 0;
@@ -96,9 +96,9 @@ public class tk2dUIItemWrap
 			// Both the item and the new parent must be tk2dUIItem instances, or a Lua error is
 			// raised before ManuallySetParent runs.
 			ToLua.CheckArgsCount(L, 2);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 			tk2dUIItem parent = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 2);
-			val.ManuallySetParent(parent);
+			item.ManuallySetParent(parent);
 			result = 0;
 		}
 		catch (Exception e)
@@ -115,8 +115,8 @@ public class tk2dUIItemWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
-			val.RemoveParent();
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			item.RemoveParent();
 			result = 0;
 		}
 		catch (Exception e)
@@ -141,20 +141,20 @@ public class tk2dUIItemWrap
 			int num = LuaDLL.lua_gettop(L);
 			if (num == 2)
 			{
-				tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+				tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 				// The touch is read through StackTraits, the same value path get_Touch uses to
 				// push it back.
 				tk2dUITouch arg = StackTraits<tk2dUITouch>.Check(L, 2);
-				bool value = val.Press(arg);
+				bool value = item.Press(arg);
 				LuaDLL.lua_pushboolean(L, value);
 				result = 1;
 			}
 			else if (num == 3)
 			{
-				tk2dUIItem val2 = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+				tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 				tk2dUITouch arg2 = StackTraits<tk2dUITouch>.Check(L, 2);
 				tk2dUIItem firstUIItem = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 3);
-				bool value2 = val2.Press(arg2, firstUIItem);
+				bool value2 = item.Press(arg2, firstUIItem);
 				LuaDLL.lua_pushboolean(L, value2);
 				result = 1;
 			}
@@ -178,9 +178,9 @@ public class tk2dUIItemWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 			tk2dUITouch arg = StackTraits<tk2dUITouch>.Check(L, 2);
-			val.UpdateTouch(arg);
+			item.UpdateTouch(arg);
 			result = 0;
 		}
 		catch (Exception e)
@@ -199,8 +199,8 @@ public class tk2dUIItemWrap
 			ToLua.CheckArgsCount(L, 1);
 			// Release takes no parameters beyond self; extra arguments from Lua raise an error
 			// instead of being ignored.
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
-			val.Release();
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			item.Release();
 			result = 0;
 		}
 		catch (Exception e)
@@ -218,9 +218,9 @@ public class tk2dUIItemWrap
 		{
 			// The second argument is a tk2dUIItem and is forwarded unchanged to CurrentOverUIItem.
 			ToLua.CheckArgsCount(L, 2);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 			tk2dUIItem uIItem = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 2);
-			val.CurrentOverUIItem(uIItem);
+			item.CurrentOverUIItem(uIItem);
 			result = 0;
 		}
 		catch (Exception e)
@@ -237,9 +237,9 @@ public class tk2dUIItemWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 			tk2dUIItem checkUIItem = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 2);
-			bool value = val.CheckIsUIItemChildOfMe(checkUIItem);
+			bool value = item.CheckIsUIItemChildOfMe(checkUIItem);
 			LuaDLL.lua_pushboolean(L, value);
 			// One result: the bool from CheckIsUIItemChildOfMe.
 			result = 1;
@@ -258,8 +258,8 @@ public class tk2dUIItemWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
-			val.Exit();
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			item.Exit();
 			result = 0;
 		}
 		catch (Exception e)
@@ -276,11 +276,11 @@ public class tk2dUIItemWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 			// HoverOver takes the item passed as firstUIItem and returns a bool that is handed
 			// back to Lua.
 			tk2dUIItem firstUIItem = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 2);
-			bool value = val.HoverOver(firstUIItem);
+			bool value = item.HoverOver(firstUIItem);
 			LuaDLL.lua_pushboolean(L, value);
 			result = 1;
 		}
@@ -298,10 +298,10 @@ public class tk2dUIItemWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 			tk2dUIItem firstUIItem = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 2);
 			// HoverOut takes the same argument as HoverOver but returns nothing to Lua.
-			val.HoverOut(firstUIItem);
+			item.HoverOut(firstUIItem);
 			result = 0;
 		}
 		catch (Exception e)
@@ -318,9 +318,9 @@ public class tk2dUIItemWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 			// SimulateClick takes no parameters beyond self.
-			val.SimulateClick();
+			item.SimulateClick();
 			result = 0;
 		}
 		catch (Exception e)
@@ -337,10 +337,10 @@ public class tk2dUIItemWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 			// luaL_checkboolean requires a real Lua boolean; numbers or nil raise a Lua error.
 			bool arg = LuaDLL.luaL_checkboolean(L, 2);
-			val.InternalSetIsChildOfAnotherUIItem(arg);
+			item.InternalSetIsChildOfAnotherUIItem(arg);
 			result = 0;
 		}
 		catch (Exception e)
@@ -357,9 +357,9 @@ public class tk2dUIItemWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			tk2dUIItem val = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 			// One result: the bool from InternalGetIsChildOfAnotherUIItem.
-			bool value = val.InternalGetIsChildOfAnotherUIItem();
+			bool value = item.InternalGetIsChildOfAnotherUIItem();
 			LuaDLL.lua_pushboolean(L, value);
 			result = 1;
 		}
@@ -738,9 +738,9 @@ public class tk2dUIItemWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)obj;
+			tk2dUIItem item = (tk2dUIItem)obj;
 			GameObject sendMessageTarget = (GameObject)ToLua.CheckObject(L, 2, typeof(GameObject));
-			tk2dUIItem.sendMessageTarget = sendMessageTarget;
+			item.sendMessageTarget = sendMessageTarget;
 			result = 0;
 		}
 		catch (Exception e)
@@ -758,11 +758,11 @@ public class tk2dUIItemWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)obj;
+			tk2dUIItem item = (tk2dUIItem)obj;
 			// The argument must be a Lua string; other types raise a Lua error through the catch
 			// below.
 			string sendMessageOnDownMethodName = ToLua.CheckString(L, 2);
-			tk2dUIItem.SendMessageOnDownMethodName = sendMessageOnDownMethodName;
+			item.SendMessageOnDownMethodName = sendMessageOnDownMethodName;
 			result = 0;
 		}
 		catch (Exception e)
@@ -780,9 +780,9 @@ public class tk2dUIItemWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)obj;
+			tk2dUIItem item = (tk2dUIItem)obj;
 			string sendMessageOnUpMethodName = ToLua.CheckString(L, 2);
-			tk2dUIItem.SendMessageOnUpMethodName = sendMessageOnUpMethodName;
+			item.SendMessageOnUpMethodName = sendMessageOnUpMethodName;
 			result = 0;
 		}
 		catch (Exception e)
@@ -800,9 +800,9 @@ public class tk2dUIItemWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)obj;
+			tk2dUIItem item = (tk2dUIItem)obj;
 			string sendMessageOnClickMethodName = ToLua.CheckString(L, 2);
-			tk2dUIItem.SendMessageOnClickMethodName = sendMessageOnClickMethodName;
+			item.SendMessageOnClickMethodName = sendMessageOnClickMethodName;
 			result = 0;
 		}
 		catch (Exception e)
@@ -820,9 +820,9 @@ public class tk2dUIItemWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)obj;
+			tk2dUIItem item = (tk2dUIItem)obj;
 			string sendMessageOnReleaseMethodName = ToLua.CheckString(L, 2);
-			tk2dUIItem.SendMessageOnReleaseMethodName = sendMessageOnReleaseMethodName;
+			item.SendMessageOnReleaseMethodName = sendMessageOnReleaseMethodName;
 			result = 0;
 		}
 		catch (Exception e)
@@ -840,10 +840,10 @@ public class tk2dUIItemWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)obj;
+			tk2dUIItem item = (tk2dUIItem)obj;
 			// Requires a Lua boolean; any other type raises a Lua error.
 			bool registerPressFromChildren = LuaDLL.luaL_checkboolean(L, 2);
-			tk2dUIItem.registerPressFromChildren = registerPressFromChildren;
+			item.registerPressFromChildren = registerPressFromChildren;
 			result = 0;
 		}
 		catch (Exception e)
@@ -861,9 +861,9 @@ public class tk2dUIItemWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)obj;
+			tk2dUIItem item = (tk2dUIItem)obj;
 			bool isHoverEnabled = LuaDLL.luaL_checkboolean(L, 2);
-			tk2dUIItem.isHoverEnabled = isHoverEnabled;
+			item.isHoverEnabled = isHoverEnabled;
 			result = 0;
 		}
 		catch (Exception e)
@@ -881,11 +881,11 @@ public class tk2dUIItemWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)obj;
+			tk2dUIItem item = (tk2dUIItem)obj;
 			// The Lua value must convert to a Transform array. On success the whole array on the
 			// item is replaced, not merged.
 			Transform[] editorExtraBounds = ToLua.CheckObjectArray<Transform>(L, 2);
-			tk2dUIItem.editorExtraBounds = editorExtraBounds;
+			item.editorExtraBounds = editorExtraBounds;
 			result = 0;
 		}
 		catch (Exception e)
@@ -903,11 +903,11 @@ public class tk2dUIItemWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)obj;
+			tk2dUIItem item = (tk2dUIItem)obj;
 			// Same rule as editorExtraBounds: the value must convert to a Transform array and
 			// replaces the existing one.
 			Transform[] editorIgnoreBounds = ToLua.CheckObjectArray<Transform>(L, 2);
-			tk2dUIItem.editorIgnoreBounds = editorIgnoreBounds;
+			item.editorIgnoreBounds = editorIgnoreBounds;
 			result = 0;
 		}
 		catch (Exception e)
@@ -930,7 +930,7 @@ public class tk2dUIItemWrap
 		{
 			// The typed check here rejects a nil or wrongly typed self with a Lua error before the
 			// second argument is read.
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			// A plain Lua function is not userdata, so a direct assignment such as item.OnDown = f
 			// is rejected here. Only the form item.OnDown = item.OnDown + f (or - f) gets through,
@@ -951,14 +951,14 @@ public class tk2dUIItemWrap
 				// The cast throws if the EventObject holds a delegate of another type, for example
 				// one built for an Action<tk2dUIItem> event.
 				Action action = (Action)eventObject.func;
-				tk2dUIItem.OnDown += action;
+				item.OnDown += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action action2 = (Action)eventObject.func;
 				// Removing a delegate that is not in the invocation list leaves OnDown as it was,
 				// following normal C# event rules.
-				tk2dUIItem.OnDown -= action2;
+				item.OnDown -= action2;
 			}
 			result = 0;
 		}
@@ -975,7 +975,7 @@ public class tk2dUIItemWrap
 		int result;
 		try
 		{
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -989,12 +989,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action action = (Action)eventObject.func;
-				tk2dUIItem.OnUp += action;
+				item.OnUp += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action action2 = (Action)eventObject.func;
-				tk2dUIItem.OnUp -= action2;
+				item.OnUp -= action2;
 			}
 			result = 0;
 		}
@@ -1011,7 +1011,7 @@ public class tk2dUIItemWrap
 		int result;
 		try
 		{
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -1025,12 +1025,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action action = (Action)eventObject.func;
-				tk2dUIItem.OnClick += action;
+				item.OnClick += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action action2 = (Action)eventObject.func;
-				tk2dUIItem.OnClick -= action2;
+				item.OnClick -= action2;
 			}
 			result = 0;
 		}
@@ -1047,7 +1047,7 @@ public class tk2dUIItemWrap
 		int result;
 		try
 		{
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -1061,12 +1061,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action action = (Action)eventObject.func;
-				tk2dUIItem.OnRelease += action;
+				item.OnRelease += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action action2 = (Action)eventObject.func;
-				tk2dUIItem.OnRelease -= action2;
+				item.OnRelease -= action2;
 			}
 			result = 0;
 		}
@@ -1083,7 +1083,7 @@ public class tk2dUIItemWrap
 		int result;
 		try
 		{
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -1097,12 +1097,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action action = (Action)eventObject.func;
-				tk2dUIItem.OnHoverOver += action;
+				item.OnHoverOver += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action action2 = (Action)eventObject.func;
-				tk2dUIItem.OnHoverOver -= action2;
+				item.OnHoverOver -= action2;
 			}
 			result = 0;
 		}
@@ -1119,7 +1119,7 @@ public class tk2dUIItemWrap
 		int result;
 		try
 		{
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -1133,12 +1133,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action action = (Action)eventObject.func;
-				tk2dUIItem.OnHoverOut += action;
+				item.OnHoverOut += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action action2 = (Action)eventObject.func;
-				tk2dUIItem.OnHoverOut -= action2;
+				item.OnHoverOut -= action2;
 			}
 			result = 0;
 		}
@@ -1159,7 +1159,7 @@ public class tk2dUIItemWrap
 		int result;
 		try
 		{
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -1173,12 +1173,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnDownUIItem += action;
+				item.OnDownUIItem += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnDownUIItem -= action2;
+				item.OnDownUIItem -= action2;
 			}
 			result = 0;
 		}
@@ -1195,7 +1195,7 @@ public class tk2dUIItemWrap
 		int result;
 		try
 		{
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -1209,12 +1209,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnUpUIItem += action;
+				item.OnUpUIItem += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnUpUIItem -= action2;
+				item.OnUpUIItem -= action2;
 			}
 			result = 0;
 		}
@@ -1231,7 +1231,7 @@ public class tk2dUIItemWrap
 		int result;
 		try
 		{
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -1245,12 +1245,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnClickUIItem += action;
+				item.OnClickUIItem += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnClickUIItem -= action2;
+				item.OnClickUIItem -= action2;
 			}
 			result = 0;
 		}
@@ -1267,7 +1267,7 @@ public class tk2dUIItemWrap
 		int result;
 		try
 		{
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -1281,12 +1281,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnReleaseUIItem += action;
+				item.OnReleaseUIItem += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnReleaseUIItem -= action2;
+				item.OnReleaseUIItem -= action2;
 			}
 			result = 0;
 		}
@@ -1303,7 +1303,7 @@ public class tk2dUIItemWrap
 		int result;
 		try
 		{
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -1317,12 +1317,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnHoverOverUIItem += action;
+				item.OnHoverOverUIItem += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnHoverOverUIItem -= action2;
+				item.OnHoverOverUIItem -= action2;
 			}
 			result = 0;
 		}
@@ -1341,7 +1341,7 @@ public class tk2dUIItemWrap
 		{
 			// Same pattern as the other ...UIItem setters: only an EventObject holding an
 			// Action<tk2dUIItem> with op Add or Sub changes the event.
-			tk2dUIItem tk2dUIItem = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
+			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject(L, 1, typeof(tk2dUIItem));
 			EventObject eventObject = null;
 			if (LuaDLL.lua_isuserdata(L, 2) != 0)
 			{
@@ -1355,12 +1355,12 @@ public class tk2dUIItemWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnHoverOutUIItem += action;
+				item.OnHoverOutUIItem += action;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				tk2dUIItem.OnHoverOutUIItem -= action2;
+				item.OnHoverOutUIItem -= action2;
 			}
 			result = 0;
 		}
