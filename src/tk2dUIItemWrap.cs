@@ -138,24 +138,24 @@ public class tk2dUIItemWrap
 		{
 			// The raw stack size is read here instead of CheckArgsCount because the count picks
 			// the overload.
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2)
 			{
 				tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 				// The touch is read through StackTraits, the same value path get_Touch uses to
 				// push it back.
-				tk2dUITouch arg = StackTraits<tk2dUITouch>.Check(L, 2);
-				bool value = item.Press(arg);
+				tk2dUITouch touch = StackTraits<tk2dUITouch>.Check(L, 2);
+				bool value = item.Press(touch);
 				LuaDLL.lua_pushboolean(L, value);
 				result = 1;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
 				tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
-				tk2dUITouch arg2 = StackTraits<tk2dUITouch>.Check(L, 2);
+				tk2dUITouch touch = StackTraits<tk2dUITouch>.Check(L, 2);
 				tk2dUIItem firstUIItem = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 3);
-				bool value2 = item.Press(arg2, firstUIItem);
-				LuaDLL.lua_pushboolean(L, value2);
+				bool value = item.Press(touch, firstUIItem);
+				LuaDLL.lua_pushboolean(L, value);
 				result = 1;
 			}
 			else
@@ -179,8 +179,8 @@ public class tk2dUIItemWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
-			tk2dUITouch arg = StackTraits<tk2dUITouch>.Check(L, 2);
-			item.UpdateTouch(arg);
+			tk2dUITouch touch = StackTraits<tk2dUITouch>.Check(L, 2);
+			item.UpdateTouch(touch);
 			result = 0;
 		}
 		catch (Exception e)
@@ -219,8 +219,8 @@ public class tk2dUIItemWrap
 			// The second argument is a tk2dUIItem and is forwarded unchanged to CurrentOverUIItem.
 			ToLua.CheckArgsCount(L, 2);
 			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
-			tk2dUIItem uIItem = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 2);
-			item.CurrentOverUIItem(uIItem);
+			tk2dUIItem overUIItem = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 2);
+			item.CurrentOverUIItem(overUIItem);
 			result = 0;
 		}
 		catch (Exception e)
@@ -339,8 +339,8 @@ public class tk2dUIItemWrap
 			ToLua.CheckArgsCount(L, 2);
 			tk2dUIItem item = (tk2dUIItem)ToLua.CheckObject<tk2dUIItem>(L, 1);
 			// luaL_checkboolean requires a real Lua boolean; numbers or nil raise a Lua error.
-			bool arg = LuaDLL.luaL_checkboolean(L, 2);
-			item.InternalSetIsChildOfAnotherUIItem(arg);
+			bool state = LuaDLL.luaL_checkboolean(L, 2);
+			item.InternalSetIsChildOfAnotherUIItem(state);
 			result = 0;
 		}
 		catch (Exception e)
@@ -382,9 +382,9 @@ public class tk2dUIItemWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object obj = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object obj2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool value = obj == obj2;
+			UnityEngine.Object x = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object y = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			bool value = x == y;
 			LuaDLL.lua_pushboolean(L, value);
 			result = 1;
 		}
@@ -524,8 +524,8 @@ public class tk2dUIItemWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			bool flag = ((tk2dUIItem)obj).isHoverEnabled;
-			LuaDLL.lua_pushboolean(L, flag);
+			bool isHoverEnabled = ((tk2dUIItem)obj).isHoverEnabled;
+			LuaDLL.lua_pushboolean(L, isHoverEnabled);
 			result = 1;
 		}
 		catch (Exception e)
@@ -955,10 +955,10 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action action2 = (Action)eventObject.func;
+				Action action = (Action)eventObject.func;
 				// Removing a delegate that is not in the invocation list leaves OnDown as it was,
 				// following normal C# event rules.
-				item.OnDown -= action2;
+				item.OnDown -= action;
 			}
 			result = 0;
 		}
@@ -993,8 +993,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action action2 = (Action)eventObject.func;
-				item.OnUp -= action2;
+				Action action = (Action)eventObject.func;
+				item.OnUp -= action;
 			}
 			result = 0;
 		}
@@ -1029,8 +1029,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action action2 = (Action)eventObject.func;
-				item.OnClick -= action2;
+				Action action = (Action)eventObject.func;
+				item.OnClick -= action;
 			}
 			result = 0;
 		}
@@ -1065,8 +1065,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action action2 = (Action)eventObject.func;
-				item.OnRelease -= action2;
+				Action action = (Action)eventObject.func;
+				item.OnRelease -= action;
 			}
 			result = 0;
 		}
@@ -1101,8 +1101,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action action2 = (Action)eventObject.func;
-				item.OnHoverOver -= action2;
+				Action action = (Action)eventObject.func;
+				item.OnHoverOver -= action;
 			}
 			result = 0;
 		}
@@ -1137,8 +1137,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action action2 = (Action)eventObject.func;
-				item.OnHoverOut -= action2;
+				Action action = (Action)eventObject.func;
+				item.OnHoverOut -= action;
 			}
 			result = 0;
 		}
@@ -1177,8 +1177,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				item.OnDownUIItem -= action2;
+				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
+				item.OnDownUIItem -= action;
 			}
 			result = 0;
 		}
@@ -1213,8 +1213,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				item.OnUpUIItem -= action2;
+				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
+				item.OnUpUIItem -= action;
 			}
 			result = 0;
 		}
@@ -1249,8 +1249,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				item.OnClickUIItem -= action2;
+				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
+				item.OnClickUIItem -= action;
 			}
 			result = 0;
 		}
@@ -1285,8 +1285,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				item.OnReleaseUIItem -= action2;
+				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
+				item.OnReleaseUIItem -= action;
 			}
 			result = 0;
 		}
@@ -1321,8 +1321,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				item.OnHoverOverUIItem -= action2;
+				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
+				item.OnHoverOverUIItem -= action;
 			}
 			result = 0;
 		}
@@ -1359,8 +1359,8 @@ public class tk2dUIItemWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				Action<tk2dUIItem> action2 = (Action<tk2dUIItem>)eventObject.func;
-				item.OnHoverOutUIItem -= action2;
+				Action<tk2dUIItem> action = (Action<tk2dUIItem>)eventObject.func;
+				item.OnHoverOutUIItem -= action;
 			}
 			result = 0;
 		}
