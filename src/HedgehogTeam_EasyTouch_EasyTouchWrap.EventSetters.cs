@@ -38,18 +38,18 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 				// The cast throws InvalidCastException when the script built the delegate for a
 				// different handler type; the catch below turns that into a Lua error instead of
 				// letting it cross into native code.
-				EasyTouch.Cancel2FingersHandler p_On_Cancel2Fingers = (EasyTouch.Cancel2FingersHandler)eventObject.func;
+				EasyTouch.Cancel2FingersHandler handler = (EasyTouch.Cancel2FingersHandler)eventObject.func;
 				// Adding the same delegate twice subscribes it twice, so it then runs twice per
 				// event.
-				EasyTouch.On_Cancel2Fingers += p_On_Cancel2Fingers;
+				EasyTouch.On_Cancel2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.Cancel2FingersHandler p_On_Cancel2Fingers2 = (EasyTouch.Cancel2FingersHandler)eventObject.func;
+				EasyTouch.Cancel2FingersHandler handler = (EasyTouch.Cancel2FingersHandler)eventObject.func;
 				// Removing a delegate that was never added leaves the event as it was. Removal
 				// only matches when the script passes an equal delegate to the one it added
 				// earlier.
-				EasyTouch.On_Cancel2Fingers -= p_On_Cancel2Fingers2;
+				EasyTouch.On_Cancel2Fingers -= handler;
 			}
 			// Zero tells Lua that no return values were pushed.
 			result = 0;
@@ -85,15 +85,15 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			if (eventObject.op == EventOp.Add)
 			{
 				// A delegate type mismatch throws here and is reported as a script error.
-				EasyTouch.TouchStartHandler p_On_TouchStart = (EasyTouch.TouchStartHandler)eventObject.func;
+				EasyTouch.TouchStartHandler handler = (EasyTouch.TouchStartHandler)eventObject.func;
 				// Adding the same delegate twice makes it fire twice per event. Each `+=` needs a
 				// matching `-=`.
-				EasyTouch.On_TouchStart += p_On_TouchStart;
+				EasyTouch.On_TouchStart += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.TouchStartHandler p_On_TouchStart2 = (EasyTouch.TouchStartHandler)eventObject.func;
-				EasyTouch.On_TouchStart -= p_On_TouchStart2;
+				EasyTouch.TouchStartHandler handler = (EasyTouch.TouchStartHandler)eventObject.func;
+				EasyTouch.On_TouchStart -= handler;
 			}
 			result = 0;
 		}
@@ -125,15 +125,15 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.TouchDownHandler p_On_TouchDown = (EasyTouch.TouchDownHandler)eventObject.func;
+				EasyTouch.TouchDownHandler handler = (EasyTouch.TouchDownHandler)eventObject.func;
 				// Each `+=` from the script needs a matching `-=`, or the handler stays
 				// subscribed.
-				EasyTouch.On_TouchDown += p_On_TouchDown;
+				EasyTouch.On_TouchDown += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.TouchDownHandler p_On_TouchDown2 = (EasyTouch.TouchDownHandler)eventObject.func;
-				EasyTouch.On_TouchDown -= p_On_TouchDown2;
+				EasyTouch.TouchDownHandler handler = (EasyTouch.TouchDownHandler)eventObject.func;
+				EasyTouch.On_TouchDown -= handler;
 			}
 			result = 0;
 		}
@@ -165,13 +165,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.TouchUpHandler p_On_TouchUp = (EasyTouch.TouchUpHandler)eventObject.func;
-				EasyTouch.On_TouchUp += p_On_TouchUp;
+				EasyTouch.TouchUpHandler handler = (EasyTouch.TouchUpHandler)eventObject.func;
+				EasyTouch.On_TouchUp += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.TouchUpHandler p_On_TouchUp2 = (EasyTouch.TouchUpHandler)eventObject.func;
-				EasyTouch.On_TouchUp -= p_On_TouchUp2;
+				EasyTouch.TouchUpHandler handler = (EasyTouch.TouchUpHandler)eventObject.func;
+				EasyTouch.On_TouchUp -= handler;
 			}
 			result = 0;
 		}
@@ -203,14 +203,14 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.SimpleTapHandler p_On_SimpleTap = (EasyTouch.SimpleTapHandler)eventObject.func;
+				EasyTouch.SimpleTapHandler handler = (EasyTouch.SimpleTapHandler)eventObject.func;
 				// Repeated adds stack up. One `-=` removes only one of them.
-				EasyTouch.On_SimpleTap += p_On_SimpleTap;
+				EasyTouch.On_SimpleTap += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.SimpleTapHandler p_On_SimpleTap2 = (EasyTouch.SimpleTapHandler)eventObject.func;
-				EasyTouch.On_SimpleTap -= p_On_SimpleTap2;
+				EasyTouch.SimpleTapHandler handler = (EasyTouch.SimpleTapHandler)eventObject.func;
+				EasyTouch.On_SimpleTap -= handler;
 			}
 			result = 0;
 		}
@@ -242,13 +242,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.DoubleTapHandler p_On_DoubleTap = (EasyTouch.DoubleTapHandler)eventObject.func;
-				EasyTouch.On_DoubleTap += p_On_DoubleTap;
+				EasyTouch.DoubleTapHandler handler = (EasyTouch.DoubleTapHandler)eventObject.func;
+				EasyTouch.On_DoubleTap += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.DoubleTapHandler p_On_DoubleTap2 = (EasyTouch.DoubleTapHandler)eventObject.func;
-				EasyTouch.On_DoubleTap -= p_On_DoubleTap2;
+				EasyTouch.DoubleTapHandler handler = (EasyTouch.DoubleTapHandler)eventObject.func;
+				EasyTouch.On_DoubleTap -= handler;
 			}
 			result = 0;
 		}
@@ -280,13 +280,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.LongTapStartHandler p_On_LongTapStart = (EasyTouch.LongTapStartHandler)eventObject.func;
-				EasyTouch.On_LongTapStart += p_On_LongTapStart;
+				EasyTouch.LongTapStartHandler handler = (EasyTouch.LongTapStartHandler)eventObject.func;
+				EasyTouch.On_LongTapStart += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.LongTapStartHandler p_On_LongTapStart2 = (EasyTouch.LongTapStartHandler)eventObject.func;
-				EasyTouch.On_LongTapStart -= p_On_LongTapStart2;
+				EasyTouch.LongTapStartHandler handler = (EasyTouch.LongTapStartHandler)eventObject.func;
+				EasyTouch.On_LongTapStart -= handler;
 			}
 			result = 0;
 		}
@@ -318,13 +318,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.LongTapHandler p_On_LongTap = (EasyTouch.LongTapHandler)eventObject.func;
-				EasyTouch.On_LongTap += p_On_LongTap;
+				EasyTouch.LongTapHandler handler = (EasyTouch.LongTapHandler)eventObject.func;
+				EasyTouch.On_LongTap += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.LongTapHandler p_On_LongTap2 = (EasyTouch.LongTapHandler)eventObject.func;
-				EasyTouch.On_LongTap -= p_On_LongTap2;
+				EasyTouch.LongTapHandler handler = (EasyTouch.LongTapHandler)eventObject.func;
+				EasyTouch.On_LongTap -= handler;
 			}
 			result = 0;
 		}
@@ -356,13 +356,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.LongTapEndHandler p_On_LongTapEnd = (EasyTouch.LongTapEndHandler)eventObject.func;
-				EasyTouch.On_LongTapEnd += p_On_LongTapEnd;
+				EasyTouch.LongTapEndHandler handler = (EasyTouch.LongTapEndHandler)eventObject.func;
+				EasyTouch.On_LongTapEnd += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.LongTapEndHandler p_On_LongTapEnd2 = (EasyTouch.LongTapEndHandler)eventObject.func;
-				EasyTouch.On_LongTapEnd -= p_On_LongTapEnd2;
+				EasyTouch.LongTapEndHandler handler = (EasyTouch.LongTapEndHandler)eventObject.func;
+				EasyTouch.On_LongTapEnd -= handler;
 			}
 			result = 0;
 		}
@@ -394,14 +394,14 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.DragStartHandler p_On_DragStart = (EasyTouch.DragStartHandler)eventObject.func;
+				EasyTouch.DragStartHandler handler = (EasyTouch.DragStartHandler)eventObject.func;
 				// Handlers stay subscribed until the script removes them with `-=`.
-				EasyTouch.On_DragStart += p_On_DragStart;
+				EasyTouch.On_DragStart += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.DragStartHandler p_On_DragStart2 = (EasyTouch.DragStartHandler)eventObject.func;
-				EasyTouch.On_DragStart -= p_On_DragStart2;
+				EasyTouch.DragStartHandler handler = (EasyTouch.DragStartHandler)eventObject.func;
+				EasyTouch.On_DragStart -= handler;
 			}
 			result = 0;
 		}
@@ -433,15 +433,15 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.DragHandler p_On_Drag = (EasyTouch.DragHandler)eventObject.func;
-				EasyTouch.On_Drag += p_On_Drag;
+				EasyTouch.DragHandler handler = (EasyTouch.DragHandler)eventObject.func;
+				EasyTouch.On_Drag += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.DragHandler p_On_Drag2 = (EasyTouch.DragHandler)eventObject.func;
+				EasyTouch.DragHandler handler = (EasyTouch.DragHandler)eventObject.func;
 				// If this delegate was never added, the removal changes nothing and raises no
 				// error.
-				EasyTouch.On_Drag -= p_On_Drag2;
+				EasyTouch.On_Drag -= handler;
 			}
 			result = 0;
 		}
@@ -473,13 +473,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.DragEndHandler p_On_DragEnd = (EasyTouch.DragEndHandler)eventObject.func;
-				EasyTouch.On_DragEnd += p_On_DragEnd;
+				EasyTouch.DragEndHandler handler = (EasyTouch.DragEndHandler)eventObject.func;
+				EasyTouch.On_DragEnd += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.DragEndHandler p_On_DragEnd2 = (EasyTouch.DragEndHandler)eventObject.func;
-				EasyTouch.On_DragEnd -= p_On_DragEnd2;
+				EasyTouch.DragEndHandler handler = (EasyTouch.DragEndHandler)eventObject.func;
+				EasyTouch.On_DragEnd -= handler;
 			}
 			result = 0;
 		}
@@ -511,13 +511,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.SwipeStartHandler p_On_SwipeStart = (EasyTouch.SwipeStartHandler)eventObject.func;
-				EasyTouch.On_SwipeStart += p_On_SwipeStart;
+				EasyTouch.SwipeStartHandler handler = (EasyTouch.SwipeStartHandler)eventObject.func;
+				EasyTouch.On_SwipeStart += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.SwipeStartHandler p_On_SwipeStart2 = (EasyTouch.SwipeStartHandler)eventObject.func;
-				EasyTouch.On_SwipeStart -= p_On_SwipeStart2;
+				EasyTouch.SwipeStartHandler handler = (EasyTouch.SwipeStartHandler)eventObject.func;
+				EasyTouch.On_SwipeStart -= handler;
 			}
 			result = 0;
 		}
@@ -549,13 +549,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.SwipeHandler p_On_Swipe = (EasyTouch.SwipeHandler)eventObject.func;
-				EasyTouch.On_Swipe += p_On_Swipe;
+				EasyTouch.SwipeHandler handler = (EasyTouch.SwipeHandler)eventObject.func;
+				EasyTouch.On_Swipe += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.SwipeHandler p_On_Swipe2 = (EasyTouch.SwipeHandler)eventObject.func;
-				EasyTouch.On_Swipe -= p_On_Swipe2;
+				EasyTouch.SwipeHandler handler = (EasyTouch.SwipeHandler)eventObject.func;
+				EasyTouch.On_Swipe -= handler;
 			}
 			result = 0;
 		}
@@ -587,13 +587,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.SwipeEndHandler p_On_SwipeEnd = (EasyTouch.SwipeEndHandler)eventObject.func;
-				EasyTouch.On_SwipeEnd += p_On_SwipeEnd;
+				EasyTouch.SwipeEndHandler handler = (EasyTouch.SwipeEndHandler)eventObject.func;
+				EasyTouch.On_SwipeEnd += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.SwipeEndHandler p_On_SwipeEnd2 = (EasyTouch.SwipeEndHandler)eventObject.func;
-				EasyTouch.On_SwipeEnd -= p_On_SwipeEnd2;
+				EasyTouch.SwipeEndHandler handler = (EasyTouch.SwipeEndHandler)eventObject.func;
+				EasyTouch.On_SwipeEnd -= handler;
 			}
 			result = 0;
 		}
@@ -625,13 +625,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.TouchStart2FingersHandler p_On_TouchStart2Fingers = (EasyTouch.TouchStart2FingersHandler)eventObject.func;
-				EasyTouch.On_TouchStart2Fingers += p_On_TouchStart2Fingers;
+				EasyTouch.TouchStart2FingersHandler handler = (EasyTouch.TouchStart2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchStart2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.TouchStart2FingersHandler p_On_TouchStart2Fingers2 = (EasyTouch.TouchStart2FingersHandler)eventObject.func;
-				EasyTouch.On_TouchStart2Fingers -= p_On_TouchStart2Fingers2;
+				EasyTouch.TouchStart2FingersHandler handler = (EasyTouch.TouchStart2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchStart2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -663,13 +663,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.TouchDown2FingersHandler p_On_TouchDown2Fingers = (EasyTouch.TouchDown2FingersHandler)eventObject.func;
-				EasyTouch.On_TouchDown2Fingers += p_On_TouchDown2Fingers;
+				EasyTouch.TouchDown2FingersHandler handler = (EasyTouch.TouchDown2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchDown2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.TouchDown2FingersHandler p_On_TouchDown2Fingers2 = (EasyTouch.TouchDown2FingersHandler)eventObject.func;
-				EasyTouch.On_TouchDown2Fingers -= p_On_TouchDown2Fingers2;
+				EasyTouch.TouchDown2FingersHandler handler = (EasyTouch.TouchDown2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchDown2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -701,13 +701,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.TouchUp2FingersHandler p_On_TouchUp2Fingers = (EasyTouch.TouchUp2FingersHandler)eventObject.func;
-				EasyTouch.On_TouchUp2Fingers += p_On_TouchUp2Fingers;
+				EasyTouch.TouchUp2FingersHandler handler = (EasyTouch.TouchUp2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchUp2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.TouchUp2FingersHandler p_On_TouchUp2Fingers2 = (EasyTouch.TouchUp2FingersHandler)eventObject.func;
-				EasyTouch.On_TouchUp2Fingers -= p_On_TouchUp2Fingers2;
+				EasyTouch.TouchUp2FingersHandler handler = (EasyTouch.TouchUp2FingersHandler)eventObject.func;
+				EasyTouch.On_TouchUp2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -739,13 +739,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.SimpleTap2FingersHandler p_On_SimpleTap2Fingers = (EasyTouch.SimpleTap2FingersHandler)eventObject.func;
-				EasyTouch.On_SimpleTap2Fingers += p_On_SimpleTap2Fingers;
+				EasyTouch.SimpleTap2FingersHandler handler = (EasyTouch.SimpleTap2FingersHandler)eventObject.func;
+				EasyTouch.On_SimpleTap2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.SimpleTap2FingersHandler p_On_SimpleTap2Fingers2 = (EasyTouch.SimpleTap2FingersHandler)eventObject.func;
-				EasyTouch.On_SimpleTap2Fingers -= p_On_SimpleTap2Fingers2;
+				EasyTouch.SimpleTap2FingersHandler handler = (EasyTouch.SimpleTap2FingersHandler)eventObject.func;
+				EasyTouch.On_SimpleTap2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -777,13 +777,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.DoubleTap2FingersHandler p_On_DoubleTap2Fingers = (EasyTouch.DoubleTap2FingersHandler)eventObject.func;
-				EasyTouch.On_DoubleTap2Fingers += p_On_DoubleTap2Fingers;
+				EasyTouch.DoubleTap2FingersHandler handler = (EasyTouch.DoubleTap2FingersHandler)eventObject.func;
+				EasyTouch.On_DoubleTap2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.DoubleTap2FingersHandler p_On_DoubleTap2Fingers2 = (EasyTouch.DoubleTap2FingersHandler)eventObject.func;
-				EasyTouch.On_DoubleTap2Fingers -= p_On_DoubleTap2Fingers2;
+				EasyTouch.DoubleTap2FingersHandler handler = (EasyTouch.DoubleTap2FingersHandler)eventObject.func;
+				EasyTouch.On_DoubleTap2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -815,13 +815,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.LongTapStart2FingersHandler p_On_LongTapStart2Fingers = (EasyTouch.LongTapStart2FingersHandler)eventObject.func;
-				EasyTouch.On_LongTapStart2Fingers += p_On_LongTapStart2Fingers;
+				EasyTouch.LongTapStart2FingersHandler handler = (EasyTouch.LongTapStart2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTapStart2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.LongTapStart2FingersHandler p_On_LongTapStart2Fingers2 = (EasyTouch.LongTapStart2FingersHandler)eventObject.func;
-				EasyTouch.On_LongTapStart2Fingers -= p_On_LongTapStart2Fingers2;
+				EasyTouch.LongTapStart2FingersHandler handler = (EasyTouch.LongTapStart2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTapStart2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -853,13 +853,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.LongTap2FingersHandler p_On_LongTap2Fingers = (EasyTouch.LongTap2FingersHandler)eventObject.func;
-				EasyTouch.On_LongTap2Fingers += p_On_LongTap2Fingers;
+				EasyTouch.LongTap2FingersHandler handler = (EasyTouch.LongTap2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTap2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.LongTap2FingersHandler p_On_LongTap2Fingers2 = (EasyTouch.LongTap2FingersHandler)eventObject.func;
-				EasyTouch.On_LongTap2Fingers -= p_On_LongTap2Fingers2;
+				EasyTouch.LongTap2FingersHandler handler = (EasyTouch.LongTap2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTap2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -891,13 +891,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.LongTapEnd2FingersHandler p_On_LongTapEnd2Fingers = (EasyTouch.LongTapEnd2FingersHandler)eventObject.func;
-				EasyTouch.On_LongTapEnd2Fingers += p_On_LongTapEnd2Fingers;
+				EasyTouch.LongTapEnd2FingersHandler handler = (EasyTouch.LongTapEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTapEnd2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.LongTapEnd2FingersHandler p_On_LongTapEnd2Fingers2 = (EasyTouch.LongTapEnd2FingersHandler)eventObject.func;
-				EasyTouch.On_LongTapEnd2Fingers -= p_On_LongTapEnd2Fingers2;
+				EasyTouch.LongTapEnd2FingersHandler handler = (EasyTouch.LongTapEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_LongTapEnd2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -930,15 +930,15 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.TwistHandler p_On_Twist = (EasyTouch.TwistHandler)eventObject.func;
-				EasyTouch.On_Twist += p_On_Twist;
+				EasyTouch.TwistHandler handler = (EasyTouch.TwistHandler)eventObject.func;
+				EasyTouch.On_Twist += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
 				// The cast runs before removal, so a wrong delegate type is reported as an error
 				// rather than silently ignored.
-				EasyTouch.TwistHandler p_On_Twist2 = (EasyTouch.TwistHandler)eventObject.func;
-				EasyTouch.On_Twist -= p_On_Twist2;
+				EasyTouch.TwistHandler handler = (EasyTouch.TwistHandler)eventObject.func;
+				EasyTouch.On_Twist -= handler;
 			}
 			result = 0;
 		}
@@ -967,13 +967,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.TwistEndHandler p_On_TwistEnd = (EasyTouch.TwistEndHandler)eventObject.func;
-				EasyTouch.On_TwistEnd += p_On_TwistEnd;
+				EasyTouch.TwistEndHandler handler = (EasyTouch.TwistEndHandler)eventObject.func;
+				EasyTouch.On_TwistEnd += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.TwistEndHandler p_On_TwistEnd2 = (EasyTouch.TwistEndHandler)eventObject.func;
-				EasyTouch.On_TwistEnd -= p_On_TwistEnd2;
+				EasyTouch.TwistEndHandler handler = (EasyTouch.TwistEndHandler)eventObject.func;
+				EasyTouch.On_TwistEnd -= handler;
 			}
 			result = 0;
 		}
@@ -1002,13 +1002,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.PinchHandler p_On_Pinch = (EasyTouch.PinchHandler)eventObject.func;
-				EasyTouch.On_Pinch += p_On_Pinch;
+				EasyTouch.PinchHandler handler = (EasyTouch.PinchHandler)eventObject.func;
+				EasyTouch.On_Pinch += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.PinchHandler p_On_Pinch2 = (EasyTouch.PinchHandler)eventObject.func;
-				EasyTouch.On_Pinch -= p_On_Pinch2;
+				EasyTouch.PinchHandler handler = (EasyTouch.PinchHandler)eventObject.func;
+				EasyTouch.On_Pinch -= handler;
 			}
 			result = 0;
 		}
@@ -1037,13 +1037,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.PinchInHandler p_On_PinchIn = (EasyTouch.PinchInHandler)eventObject.func;
-				EasyTouch.On_PinchIn += p_On_PinchIn;
+				EasyTouch.PinchInHandler handler = (EasyTouch.PinchInHandler)eventObject.func;
+				EasyTouch.On_PinchIn += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.PinchInHandler p_On_PinchIn2 = (EasyTouch.PinchInHandler)eventObject.func;
-				EasyTouch.On_PinchIn -= p_On_PinchIn2;
+				EasyTouch.PinchInHandler handler = (EasyTouch.PinchInHandler)eventObject.func;
+				EasyTouch.On_PinchIn -= handler;
 			}
 			result = 0;
 		}
@@ -1072,13 +1072,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.PinchOutHandler p_On_PinchOut = (EasyTouch.PinchOutHandler)eventObject.func;
-				EasyTouch.On_PinchOut += p_On_PinchOut;
+				EasyTouch.PinchOutHandler handler = (EasyTouch.PinchOutHandler)eventObject.func;
+				EasyTouch.On_PinchOut += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.PinchOutHandler p_On_PinchOut2 = (EasyTouch.PinchOutHandler)eventObject.func;
-				EasyTouch.On_PinchOut -= p_On_PinchOut2;
+				EasyTouch.PinchOutHandler handler = (EasyTouch.PinchOutHandler)eventObject.func;
+				EasyTouch.On_PinchOut -= handler;
 			}
 			result = 0;
 		}
@@ -1107,13 +1107,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.PinchEndHandler p_On_PinchEnd = (EasyTouch.PinchEndHandler)eventObject.func;
-				EasyTouch.On_PinchEnd += p_On_PinchEnd;
+				EasyTouch.PinchEndHandler handler = (EasyTouch.PinchEndHandler)eventObject.func;
+				EasyTouch.On_PinchEnd += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.PinchEndHandler p_On_PinchEnd2 = (EasyTouch.PinchEndHandler)eventObject.func;
-				EasyTouch.On_PinchEnd -= p_On_PinchEnd2;
+				EasyTouch.PinchEndHandler handler = (EasyTouch.PinchEndHandler)eventObject.func;
+				EasyTouch.On_PinchEnd -= handler;
 			}
 			result = 0;
 		}
@@ -1142,13 +1142,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.DragStart2FingersHandler p_On_DragStart2Fingers = (EasyTouch.DragStart2FingersHandler)eventObject.func;
-				EasyTouch.On_DragStart2Fingers += p_On_DragStart2Fingers;
+				EasyTouch.DragStart2FingersHandler handler = (EasyTouch.DragStart2FingersHandler)eventObject.func;
+				EasyTouch.On_DragStart2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.DragStart2FingersHandler p_On_DragStart2Fingers2 = (EasyTouch.DragStart2FingersHandler)eventObject.func;
-				EasyTouch.On_DragStart2Fingers -= p_On_DragStart2Fingers2;
+				EasyTouch.DragStart2FingersHandler handler = (EasyTouch.DragStart2FingersHandler)eventObject.func;
+				EasyTouch.On_DragStart2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -1177,13 +1177,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.Drag2FingersHandler p_On_Drag2Fingers = (EasyTouch.Drag2FingersHandler)eventObject.func;
-				EasyTouch.On_Drag2Fingers += p_On_Drag2Fingers;
+				EasyTouch.Drag2FingersHandler handler = (EasyTouch.Drag2FingersHandler)eventObject.func;
+				EasyTouch.On_Drag2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.Drag2FingersHandler p_On_Drag2Fingers2 = (EasyTouch.Drag2FingersHandler)eventObject.func;
-				EasyTouch.On_Drag2Fingers -= p_On_Drag2Fingers2;
+				EasyTouch.Drag2FingersHandler handler = (EasyTouch.Drag2FingersHandler)eventObject.func;
+				EasyTouch.On_Drag2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -1212,13 +1212,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.DragEnd2FingersHandler p_On_DragEnd2Fingers = (EasyTouch.DragEnd2FingersHandler)eventObject.func;
-				EasyTouch.On_DragEnd2Fingers += p_On_DragEnd2Fingers;
+				EasyTouch.DragEnd2FingersHandler handler = (EasyTouch.DragEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_DragEnd2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.DragEnd2FingersHandler p_On_DragEnd2Fingers2 = (EasyTouch.DragEnd2FingersHandler)eventObject.func;
-				EasyTouch.On_DragEnd2Fingers -= p_On_DragEnd2Fingers2;
+				EasyTouch.DragEnd2FingersHandler handler = (EasyTouch.DragEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_DragEnd2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -1247,13 +1247,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.SwipeStart2FingersHandler p_On_SwipeStart2Fingers = (EasyTouch.SwipeStart2FingersHandler)eventObject.func;
-				EasyTouch.On_SwipeStart2Fingers += p_On_SwipeStart2Fingers;
+				EasyTouch.SwipeStart2FingersHandler handler = (EasyTouch.SwipeStart2FingersHandler)eventObject.func;
+				EasyTouch.On_SwipeStart2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.SwipeStart2FingersHandler p_On_SwipeStart2Fingers2 = (EasyTouch.SwipeStart2FingersHandler)eventObject.func;
-				EasyTouch.On_SwipeStart2Fingers -= p_On_SwipeStart2Fingers2;
+				EasyTouch.SwipeStart2FingersHandler handler = (EasyTouch.SwipeStart2FingersHandler)eventObject.func;
+				EasyTouch.On_SwipeStart2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -1282,13 +1282,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.Swipe2FingersHandler p_On_Swipe2Fingers = (EasyTouch.Swipe2FingersHandler)eventObject.func;
-				EasyTouch.On_Swipe2Fingers += p_On_Swipe2Fingers;
+				EasyTouch.Swipe2FingersHandler handler = (EasyTouch.Swipe2FingersHandler)eventObject.func;
+				EasyTouch.On_Swipe2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.Swipe2FingersHandler p_On_Swipe2Fingers2 = (EasyTouch.Swipe2FingersHandler)eventObject.func;
-				EasyTouch.On_Swipe2Fingers -= p_On_Swipe2Fingers2;
+				EasyTouch.Swipe2FingersHandler handler = (EasyTouch.Swipe2FingersHandler)eventObject.func;
+				EasyTouch.On_Swipe2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -1317,13 +1317,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.SwipeEnd2FingersHandler p_On_SwipeEnd2Fingers = (EasyTouch.SwipeEnd2FingersHandler)eventObject.func;
-				EasyTouch.On_SwipeEnd2Fingers += p_On_SwipeEnd2Fingers;
+				EasyTouch.SwipeEnd2FingersHandler handler = (EasyTouch.SwipeEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_SwipeEnd2Fingers += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.SwipeEnd2FingersHandler p_On_SwipeEnd2Fingers2 = (EasyTouch.SwipeEnd2FingersHandler)eventObject.func;
-				EasyTouch.On_SwipeEnd2Fingers -= p_On_SwipeEnd2Fingers2;
+				EasyTouch.SwipeEnd2FingersHandler handler = (EasyTouch.SwipeEnd2FingersHandler)eventObject.func;
+				EasyTouch.On_SwipeEnd2Fingers -= handler;
 			}
 			result = 0;
 		}
@@ -1352,13 +1352,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.EasyTouchIsReadyHandler p_On_EasyTouchIsReady = (EasyTouch.EasyTouchIsReadyHandler)eventObject.func;
-				EasyTouch.On_EasyTouchIsReady += p_On_EasyTouchIsReady;
+				EasyTouch.EasyTouchIsReadyHandler handler = (EasyTouch.EasyTouchIsReadyHandler)eventObject.func;
+				EasyTouch.On_EasyTouchIsReady += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.EasyTouchIsReadyHandler p_On_EasyTouchIsReady2 = (EasyTouch.EasyTouchIsReadyHandler)eventObject.func;
-				EasyTouch.On_EasyTouchIsReady -= p_On_EasyTouchIsReady2;
+				EasyTouch.EasyTouchIsReadyHandler handler = (EasyTouch.EasyTouchIsReadyHandler)eventObject.func;
+				EasyTouch.On_EasyTouchIsReady -= handler;
 			}
 			result = 0;
 		}
@@ -1387,13 +1387,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.OverUIElementHandler p_On_OverUIElement = (EasyTouch.OverUIElementHandler)eventObject.func;
-				EasyTouch.On_OverUIElement += p_On_OverUIElement;
+				EasyTouch.OverUIElementHandler handler = (EasyTouch.OverUIElementHandler)eventObject.func;
+				EasyTouch.On_OverUIElement += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.OverUIElementHandler p_On_OverUIElement2 = (EasyTouch.OverUIElementHandler)eventObject.func;
-				EasyTouch.On_OverUIElement -= p_On_OverUIElement2;
+				EasyTouch.OverUIElementHandler handler = (EasyTouch.OverUIElementHandler)eventObject.func;
+				EasyTouch.On_OverUIElement -= handler;
 			}
 			result = 0;
 		}
@@ -1422,13 +1422,13 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			}
 			if (eventObject.op == EventOp.Add)
 			{
-				EasyTouch.UIElementTouchUpHandler p_On_UIElementTouchUp = (EasyTouch.UIElementTouchUpHandler)eventObject.func;
-				EasyTouch.On_UIElementTouchUp += p_On_UIElementTouchUp;
+				EasyTouch.UIElementTouchUpHandler handler = (EasyTouch.UIElementTouchUpHandler)eventObject.func;
+				EasyTouch.On_UIElementTouchUp += handler;
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				EasyTouch.UIElementTouchUpHandler p_On_UIElementTouchUp2 = (EasyTouch.UIElementTouchUpHandler)eventObject.func;
-				EasyTouch.On_UIElementTouchUp -= p_On_UIElementTouchUp2;
+				EasyTouch.UIElementTouchUpHandler handler = (EasyTouch.UIElementTouchUpHandler)eventObject.func;
+				EasyTouch.On_UIElementTouchUp -= handler;
 			}
 			result = 0;
 		}
