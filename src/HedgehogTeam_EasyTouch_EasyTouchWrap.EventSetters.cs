@@ -1455,8 +1455,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.UIElementTouchUpHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.UIElementTouchUpHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1483,8 +1483,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.OverUIElementHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.OverUIElementHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1511,8 +1511,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.EasyTouchIsReadyHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.EasyTouchIsReadyHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1539,8 +1539,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeEnd2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeEnd2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1567,8 +1567,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.Swipe2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.Swipe2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1595,8 +1595,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeStart2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeStart2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1623,8 +1623,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragEnd2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragEnd2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1651,8 +1651,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.Drag2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.Drag2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1679,8 +1679,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragStart2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragStart2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1707,8 +1707,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchEndHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchEndHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1735,8 +1735,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchOutHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchOutHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1763,8 +1763,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchInHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchInHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1791,8 +1791,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.PinchHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1819,8 +1819,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TwistEndHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TwistEndHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1847,8 +1847,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TwistHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TwistHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1875,8 +1875,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapEnd2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapEnd2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1903,8 +1903,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTap2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTap2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1931,8 +1931,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapStart2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapStart2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1959,8 +1959,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DoubleTap2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DoubleTap2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -1987,8 +1987,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SimpleTap2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SimpleTap2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2015,8 +2015,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchUp2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchUp2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2043,8 +2043,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchDown2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchDown2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2071,8 +2071,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchStart2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchStart2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2099,8 +2099,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeEndHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeEndHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2127,8 +2127,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2155,8 +2155,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeStartHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SwipeStartHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2183,8 +2183,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragEndHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragEndHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2211,8 +2211,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2239,8 +2239,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragStartHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DragStartHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2267,8 +2267,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapEndHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapEndHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2295,8 +2295,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2323,8 +2323,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapStartHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.LongTapStartHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2351,8 +2351,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.DoubleTapHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.DoubleTapHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2379,8 +2379,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.SimpleTapHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.SimpleTapHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2407,8 +2407,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchUpHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchUpHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2435,8 +2435,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchDownHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchDownHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2463,8 +2463,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchStartHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchStartHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2491,8 +2491,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.Cancel2FingersHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.Cancel2FingersHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
@@ -2519,8 +2519,8 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate arg2 = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchCancelHandler), func, self);
-				ToLua.Push(L, arg2);
+				Delegate arg = DelegateFactory.CreateDelegate(typeof(EasyTouch.TouchCancelHandler), func, self);
+				ToLua.Push(L, arg);
 			}
 			result = 1;
 		}
