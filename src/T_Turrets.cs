@@ -169,10 +169,9 @@ public class T_Turrets : MonoBehaviour {
 
             //适应区
             BulletObj fit = fitBulletPool.Spawn<BulletObj>();
-            Vector3 fitDirection = GetDev2FitGunDirection();
             // The mirrored bullet starts at 6000 on each axis until the next Update overwrites its
             // position from the driving bullet.
-            fit.Reset(Vector3.one * 6000, fitDirection, false);
+            fit.Reset(Vector3.one * 6000, GetDev2FitGunDirection(), false);
             fitBulletList.Add(fit);
         }
         else
@@ -184,8 +183,7 @@ public class T_Turrets : MonoBehaviour {
 
             //开发区
             BulletObj dev = devBulletPool.Spawn<BulletObj>();
-            Vector3 devDirection = GetFit2DevGunDirection(); 
-            dev.Reset(Vector3.one * 6000, devDirection, false);
+            dev.Reset(Vector3.one * 6000, GetFit2DevGunDirection(), false);
             devBulletList.Add(dev);
         }
     }
@@ -207,8 +205,7 @@ public class T_Turrets : MonoBehaviour {
         // (0.83,0.55).
         Vector3 origin = SceneRuntime.Instance.GetUIDevPosition(fitDirection);
         Vector3 fitTarget = SceneRuntime.Instance.GetUIDevPosition(fitDirection * 10);
-        Vector3 newDevDirection = (fitTarget - origin).normalized;
-        return newDevDirection;
+        return (fitTarget - origin).normalized;
     }
 
     private Vector3 GetDev2FitGunDirection()
@@ -220,9 +217,7 @@ public class T_Turrets : MonoBehaviour {
     {
         Vector3 origin = SceneRuntime.Instance.GetUIFitPosition(devDirection);
         Vector3 devTarget = SceneRuntime.Instance.GetUIFitPosition(devDirection * 10);
-        Vector3 newFitDirection = (devTarget - origin).normalized;
-        
-        return newFitDirection;
+        return (devTarget - origin).normalized;
     }
 }
 
@@ -310,8 +305,7 @@ public class BulletObj : BraveRix.IPoolObject
         if (lastNormal != normal)
         {
             // Example: heading (1,1,0)/√2 hitting Top (normal down) becomes (1,-1,0)/√2.
-            Vector3 reflect = Vector3.Reflect(PoolObject.transform.up, normal);
-            PoolObject.transform.up = reflect;
+            PoolObject.transform.up = Vector3.Reflect(PoolObject.transform.up, normal);
             lastNormal = normal;
         }
     }
