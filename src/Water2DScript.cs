@@ -17,7 +17,6 @@ public class Water2DScript : MonoBehaviour
     void LateUpdate()
     {
         // Multiplying by deltaTime makes speed UV units per second.
-        Vector2 offset = Time.deltaTime * speed;
-        mat.mainTextureOffset += offset;
+        mat.mainTextureOffset += Time.deltaTime * speed;
     }
 }
