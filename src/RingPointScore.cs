@@ -41,11 +41,11 @@ public class RingPointScore : MonoBehaviour
         int count = 10;
         for (int i = 1; i < ringList.Count; i++)
         {
-            var trans1 = new GameObject(count + "_Y") { transform = { parent = center.transform } }.transform;
-            trans1.localPosition = new Vector3(0,
+            var yMarker = new GameObject(count + "_Y") { transform = { parent = center.transform } }.transform;
+            yMarker.localPosition = new Vector3(0,
                 ringList[i].bounds.extents.y, ringList[i].bounds.extents.z);
-            var trans2 = new GameObject(count + "_X") { transform = { parent = center.transform } }.transform;
-            trans2.localPosition = new Vector3(ringList[i].bounds.extents.x,
+            var xMarker = new GameObject(count + "_X") { transform = { parent = center.transform } }.transform;
+            xMarker.localPosition = new Vector3(ringList[i].bounds.extents.x,
                 0, 0);
             count--;
         }
